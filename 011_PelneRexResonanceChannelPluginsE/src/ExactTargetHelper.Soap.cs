@@ -90,8 +90,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 APIObject[] page = null;
                 string status = CallWithRetry(actionInstance, attempt, apiCallRetryPeriod, description, false, () =>
                 {
-                    var overallStatus = client.Retrieve(currentRequest, out requestId, out page);
-                    return overallStatus;
+                    return client.Retrieve(currentRequest, out requestId, out page);
                 });
 
                 if (string.Equals(status, ErrorStatus, StringComparison.InvariantCultureIgnoreCase))

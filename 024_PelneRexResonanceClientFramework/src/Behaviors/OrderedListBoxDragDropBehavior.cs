@@ -22,8 +22,7 @@ namespace PelneRex.Resonance.ClientFramework.Behaviors
         }
         public override bool CanDrop(DragDropState state)
         {
-            bool ret = base.CanDrop(state);
-            return ret;
+            return base.CanDrop(state);
         }
 
         public override void DragDropCompleted(DragDropState state)

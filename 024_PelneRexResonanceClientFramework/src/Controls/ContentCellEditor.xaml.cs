@@ -792,8 +792,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 // and Update clear it in their finally blocks.
                 Mouse.OverrideCursor = Cursors.Wait;
                 var session = ClientSessionHelper.CurrentSession;
-                var objectAttach = session.LoadObject(file);
-                return objectAttach;
+                return session.LoadObject(file);
             }
 
             return null;

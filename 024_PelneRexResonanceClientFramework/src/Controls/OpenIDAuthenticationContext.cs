@@ -70,8 +70,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 action();
             }
 
-            string authorizationResult2 = await Task<string>.Factory.StartNew(() => authorizationResult).ConfigureAwait(false);
-            return authorizationResult2;
+            return await Task<string>.Factory.StartNew(() => authorizationResult).ConfigureAwait(false);
         }
 
         internal string Authenticate(string loginUrl, string redirectUrl)

@@ -262,8 +262,7 @@ public class ClientPluginHelper
             }
             if (plugingObject is T)
             {
-                T plugInObject = ((T)(plugingObject));
-                return plugInObject;
+                return (T)plugingObject;
             }
             else
             {

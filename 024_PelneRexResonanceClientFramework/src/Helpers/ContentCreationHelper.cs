@@ -50,9 +50,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 
                         try
                         {
-                            var response = await connector.GenerateContentAsync(prompt);
-
-                            return response;
+                            return await connector.GenerateContentAsync(prompt);
                         }
                         finally
                         {

@@ -43,9 +43,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
             // empty string.
             if (colorRaw is Color)
             {
-                var color = (Color)colorRaw;
-
-                return color;
+                return (Color)colorRaw;
             }
             else
             {

@@ -415,8 +415,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
         {
             get
             {
-                var issues = base.ValidationIssues;
-                return issues;
+                return base.ValidationIssues;
             }
         }
     }
