@@ -446,7 +446,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             ExactTargetHelper.MonitorAsyncRequest(requestId,
                                                                   this,
                                                                   client,
-                                                                  1,
+                                                                  ExactTargetHelper.RetryAttemptStart,
                                                                   channel.APICallRetryPeriod,
                                                                   channel.AsynchronousCallPollingTimeout,
                                                                   "Data extension objects");

@@ -348,7 +348,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             cmd.DestinationFolder = "/Import";
                             cmd.DestinationFileName = fileName;
 
-                            ExactTargetHelper.RequestWorkflowCommand(this, this.ProcessInstance, cmd, 1, out _);
+                            ExactTargetHelper.RequestWorkflowCommand(this, this.ProcessInstance, cmd, ExactTargetHelper.RetryAttemptStart, out _);
                         }
 
                         if (_cleanUpImageFiles == null)
@@ -410,7 +410,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     // to finish before polling for each upload.
                     if (channel.EnableAsynchronousProcessing)
                     {
-                        ExactTargetHelper.MonitorAsyncRequest(requestId, this, client, 1, channel.APICallRetryPeriod, channel.AsynchronousCallPollingTimeout, "Portfolio object");
+                        ExactTargetHelper.MonitorAsyncRequest(requestId, this, client, ExactTargetHelper.RetryAttemptStart, channel.APICallRetryPeriod, channel.AsynchronousCallPollingTimeout, "Portfolio object");
                     }
                 }
 

@@ -453,7 +453,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 // until it finishes.
                 if (channel.EnableAsynchronousProcessing)
                 {
-                    ExactTargetHelper.MonitorAsyncRequest(asyncRequestId, this, client, 1, channel.APICallRetryPeriod, channel.AsynchronousCallPollingTimeout, "Data extension objects");
+                    ExactTargetHelper.MonitorAsyncRequest(asyncRequestId, this, client, ExactTargetHelper.RetryAttemptStart, channel.APICallRetryPeriod, channel.AsynchronousCallPollingTimeout, "Data extension objects");
                 }
             }
             catch (Exception ex)

@@ -841,7 +841,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 ftpCmd.LocalFilePath = this.ExportFilePath;
                 ftpCmd.DestinationFolder = destinationFolder;
                 ftpCmd.DestinationFileName = this.ExportFileName;
-                ExactTargetHelper.RequestWorkflowCommand(this, this.ProcessInstance, ftpCmd, 1, out _);
+                ExactTargetHelper.RequestWorkflowCommand(this, this.ProcessInstance, ftpCmd, ExactTargetHelper.RetryAttemptStart, out _);
                 // Recorded only after the transfer succeeds, so TidyUp deletes only files that
                 // were actually uploaded.
                 this._cleanUpFiles.Add(string.Format("{1}/{0}", this.ExportFileName, destinationFolder));

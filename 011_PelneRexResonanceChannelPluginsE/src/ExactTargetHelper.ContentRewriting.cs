@@ -127,7 +127,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         FilePath = filePath
                     };
 
-                    RequestWorkflowCommand(actionInstance, actionInstance.ProcessInstance, workflowCommand, 1, out var result);
+                    RequestWorkflowCommand(actionInstance, actionInstance.ProcessInstance, workflowCommand, RetryAttemptStart, out var result);
 
                     // A result that is not a bool leaves found unchanged, so the loop keeps
                     // polling.

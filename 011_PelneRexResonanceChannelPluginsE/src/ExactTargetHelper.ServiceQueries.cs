@@ -82,7 +82,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 };
                 ExactTargetClient.APIObject[] results;
                 string status;
-                PerformRetrieveRequest(client, request, 1, channel.APICallRetryPeriod, "Send IDs", out results, out status, ignoreRetry);
+                PerformRetrieveRequest(client, request, RetryAttemptStart, channel.APICallRetryPeriod, "Send IDs", out results, out status, ignoreRetry);
                 // Any status other than OK, including MoreDataAvailable, produces an empty array
                 // rather than partial results.
                 if (string.Equals(OkStatus, status, StringComparison.InvariantCultureIgnoreCase))
@@ -132,7 +132,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 };
                 ExactTargetClient.APIObject[] results;
                 string status;
-                PerformRetrieveRequest(client, request, 1, channel.APICallRetryPeriod, "Send objects", out results, out status);
+                PerformRetrieveRequest(client, request, RetryAttemptStart, channel.APICallRetryPeriod, "Send objects", out results, out status);
                 // The literal "OK" is compared here, where the other methods compare against
                 // OkStatus. Any other status returns an empty array.
                 if (string.Equals("OK", status, StringComparison.InvariantCultureIgnoreCase))
@@ -237,7 +237,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                     ExactTargetClient.APIObject[] results;
                     string status;
-                    PerformRetrieveRequest(client, request, 1, channel.APICallRetryPeriod, "Subscriber email addresses", out results, out status);
+                    PerformRetrieveRequest(client, request, RetryAttemptStart, channel.APICallRetryPeriod, "Subscriber email addresses", out results, out status);
 
                     if (results != null)
                     {
@@ -467,7 +467,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                                 ExactTargetClient.APIObject[] results;
                                 string status;
-                                PerformRetrieveRequest(client, request, 1, channel.APICallRetryPeriod, request.ObjectType, out results, out status);
+                                PerformRetrieveRequest(client, request, RetryAttemptStart, channel.APICallRetryPeriod, request.ObjectType, out results, out status);
 
                                 // Only unsubscribed matches are reactivated, each under its own
                                 // SubscriberKey. If none match, Update is still called with an
@@ -571,7 +571,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                 using (ExactTargetClient.SoapClient client = GetExactTargetClient(channel))
                 {
-                    PerformRetrieveRequest(client, request, 1, channel.APICallRetryPeriod, Plugins.Globalization.Shared.RetrieveDataExtensionFolder, out resultsDataFolder, out statusDataFolder);
+                    PerformRetrieveRequest(client, request, RetryAttemptStart, channel.APICallRetryPeriod, Plugins.Globalization.Shared.RetrieveDataExtensionFolder, out resultsDataFolder, out statusDataFolder);
                     // A non-OK status, a null result or an empty result all give an empty sequence
                     // rather than null.
                     if (!string.Equals(statusDataFolder, OkStatus, StringComparison.InvariantCultureIgnoreCase) || resultsDataFolder == null || (resultsDataFolder != null && !resultsDataFolder.Any()))
