@@ -9,8 +9,8 @@ using Xunit;
 
 namespace PelneRex.Tests.Resonance;
 
-/// <summary>The sampler rules and criterion operators that the first commit's data flows name.</summary>
-public class QueryGeneratorFirstCommitRulesTests
+/// <summary>The sampler's dedupe rules and the gate criterion operators that the shipped data flows name.</summary>
+public class QueryGeneratorDedupeAndGateTests
 {
     private static (DatabaseTable Table, DatabaseColumn Id, DatabaseColumn Email) Customers()
     {
