@@ -196,7 +196,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Processors
             {
                 if (TotalStepCount > 0)
                 {
-                    return Math.Min(((double)CompletedStepCount / (double)TotalStepCount) * 100, 100);
+                    return Math.Min(((double)CompletedStepCount / TotalStepCount) * 100, 100);
                 }
 
                 return 0;
