@@ -278,7 +278,7 @@ namespace PelneRex.Resonance.ClusterShared
                             var port = (int)webValues["ServiceHostPortNumber"];
                             // 443 counts as the default port, so a custom port is recorded only
                             // for other values.
-                            if (port != 443)
+                            if (port != ClusterJobs.Processors.ConfigurationParameters.DefaultIISPortNumber)
                             {
                                 result.CustomIISPortNumber = port.ToString();
                             }
