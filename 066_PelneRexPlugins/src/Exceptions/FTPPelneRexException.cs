@@ -49,18 +49,14 @@ namespace PelneRex.Plugins.Exceptions
         {
             // The caller's text is used as is, with no resource lookup, so no invariant message is
             // set for this path.
-            var localized_message = message;
-
-            var x = new FTPPelneRexException(localized_message);
+            var x = new FTPPelneRexException(message);
 
             return x.AddMetadata();
         }
 
         public static FTPPelneRexException WithMessage(string message, Exception exception)
         {
-            var localized_message = message;
-
-            var x = new FTPPelneRexException(localized_message, exception);
+            var x = new FTPPelneRexException(message, exception);
 
             return x.AddMetadata();
         }

@@ -46,18 +46,14 @@ namespace PelneRex.Plugins.Exceptions
         public static GenericWebAdapterPelneRexException WithMessage(string message)
         {
             // Free text from the caller; it is not localized and carries no invariant message.
-            var localized_message = message;
-
-            var x = new GenericWebAdapterPelneRexException(localized_message);
+            var x = new GenericWebAdapterPelneRexException(message);
 
             return x.AddMetadata();
         }
 
         public static GenericWebAdapterPelneRexException WithMessage(string message, Exception exception)
         {
-            var localized_message = message;
-
-            var x = new GenericWebAdapterPelneRexException(localized_message, exception);
+            var x = new GenericWebAdapterPelneRexException(message, exception);
 
             return x.AddMetadata();
         }

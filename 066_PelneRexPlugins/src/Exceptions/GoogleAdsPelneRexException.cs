@@ -46,18 +46,14 @@ namespace PelneRex.Plugins.Exceptions
         public static GoogleAdsPelneRexException WithMessage(string message)
         {
             // Message is passed through unchanged, so InvariantMessage is never set here.
-            var localized_message = message;
-
-            var x = new GoogleAdsPelneRexException(localized_message);
+            var x = new GoogleAdsPelneRexException(message);
 
             return x.AddMetadata();
         }
 
         public static GoogleAdsPelneRexException WithMessage(string message, Exception exception)
         {
-            var localized_message = message;
-
-            var x = new GoogleAdsPelneRexException(localized_message, exception);
+            var x = new GoogleAdsPelneRexException(message, exception);
 
             return x.AddMetadata();
         }
