@@ -86,18 +86,18 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         // The message comes from the generated resource property, which reads it in the resource
         // class's Culture. ResourceKey must match that property name exactly, because the same
         // name is passed to GetString below.
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.ClientIdNotFound) { ExceptionCode = "Plugins-OutboundDelivery-B8018527", ResourceKey = "ClientIdNotFound", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.ClientIdNotFound) { ExceptionCode = "Plugins-OutboundDelivery-B8018527", ResourceKey = "ClientIdNotFound", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         // When the resource culture is already the invariant UI culture, Message holds the
         // invariant text. The second lookup is then skipped and InvariantMessage is left as the
         // base type sets it.
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("ClientIdNotFound", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("ClientIdNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // AddMetadata is called last, so it sees the code, the resource names and both messages
         // already set. The type argument keeps the return type specific, so no cast is needed.
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-E2E794F3", "E2E794F3", "Plugins", "OutboundDelivery", "ExternalContentConnectorWithIdNotFound", "OutboundDeliveryPelneRexException")]
@@ -106,15 +106,15 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         // The resource text is a composite format string. If it contains a placeholder index above
         // {0}, string.Format throws FormatException, and the factory throws that in place of
         // returning an error. Extra arguments that the text does not use are ignored.
-        var x = new OutboundDeliveryPelneRexException(string.Format(PelneRexExceptions.OutboundDelivery.ExternalContentConnectorWithIdNotFound, arg0)) { ExceptionCode = "Plugins-OutboundDelivery-E2E794F3", ResourceKey = "ExternalContentConnectorWithIdNotFound", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(string.Format(PelneRexExceptions.OutboundDelivery.ExternalContentConnectorWithIdNotFound, arg0)) { ExceptionCode = "Plugins-OutboundDelivery-E2E794F3", ResourceKey = "ExternalContentConnectorWithIdNotFound", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
             // The same argument must be formatted into both the localized text and the invariant
             // text, or the two messages will describe different values.
-            x.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("ExternalContentConnectorWithIdNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
+            ex.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("ExternalContentConnectorWithIdNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-B6B7F0E2", "B6B7F0E2", "Plugins", "OutboundDelivery", "FailedToBuildPrimaryContentForTemplate", "OutboundDeliveryPelneRexException")]
@@ -122,325 +122,325 @@ public class OutboundDeliveryPelneRexException : PelneRexException
     {
         // This constructor overload keeps the inner exception. Using the one-argument constructor
         // here would drop the cause.
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToBuildPrimaryContentForTemplate, exception) { ExceptionCode = "Plugins-OutboundDelivery-B6B7F0E2", ResourceKey = "FailedToBuildPrimaryContentForTemplate", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToBuildPrimaryContentForTemplate, exception) { ExceptionCode = "Plugins-OutboundDelivery-B6B7F0E2", ResourceKey = "FailedToBuildPrimaryContentForTemplate", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToBuildPrimaryContentForTemplate", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToBuildPrimaryContentForTemplate", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-8EA8F8BB", "8EA8F8BB", "Plugins", "OutboundDelivery", "FailedToCalculateMailMergeContentHashcode", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToCalculateMailMergeContentHashcode(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToCalculateMailMergeContentHashcode, exception) { ExceptionCode = "Plugins-OutboundDelivery-8EA8F8BB", ResourceKey = "FailedToCalculateMailMergeContentHashcode", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToCalculateMailMergeContentHashcode, exception) { ExceptionCode = "Plugins-OutboundDelivery-8EA8F8BB", ResourceKey = "FailedToCalculateMailMergeContentHashcode", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-13A5A516", "13A5A516", "Plugins", "OutboundDelivery", "FailedToCombineRowAndAssetData", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToCombineRowAndAssetData(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToCombineRowAndAssetData, exception) { ExceptionCode = "Plugins-OutboundDelivery-13A5A516", ResourceKey = "FailedToCombineRowAndAssetData", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToCombineRowAndAssetData, exception) { ExceptionCode = "Plugins-OutboundDelivery-13A5A516", ResourceKey = "FailedToCombineRowAndAssetData", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCombineRowAndAssetData", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCombineRowAndAssetData", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-5D1D5606", "5D1D5606", "Plugins", "OutboundDelivery", "FailedToConvertRowToAMailMergeSRowFormat", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToConvertRowToAMailMergeSRowFormat(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToConvertRowToAMailMergeSRowFormat, exception) { ExceptionCode = "Plugins-OutboundDelivery-5D1D5606", ResourceKey = "FailedToConvertRowToAMailMergeSRowFormat", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToConvertRowToAMailMergeSRowFormat, exception) { ExceptionCode = "Plugins-OutboundDelivery-5D1D5606", ResourceKey = "FailedToConvertRowToAMailMergeSRowFormat", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToConvertRowToAMailMergeSRowFormat", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToConvertRowToAMailMergeSRowFormat", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-7AD3E590", "7AD3E590", "Plugins", "OutboundDelivery", "FailedToCreateANewChannelOutboundDeliveryChannelObject", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToCreateANewChannelOutboundDeliveryChannelObject(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToCreateANewChannelOutboundDeliveryChannelObject, exception) { ExceptionCode = "Plugins-OutboundDelivery-7AD3E590", ResourceKey = "FailedToCreateANewChannelOutboundDeliveryChannelObject", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToCreateANewChannelOutboundDeliveryChannelObject, exception) { ExceptionCode = "Plugins-OutboundDelivery-7AD3E590", ResourceKey = "FailedToCreateANewChannelOutboundDeliveryChannelObject", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCreateANewChannelOutboundDeliveryChannelObject", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCreateANewChannelOutboundDeliveryChannelObject", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-516202C9", "516202C9", "Plugins", "OutboundDelivery", "FailedToCreateTemplateContent", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToCreateTemplateContent(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToCreateTemplateContent, exception) { ExceptionCode = "Plugins-OutboundDelivery-516202C9", ResourceKey = "FailedToCreateTemplateContent", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToCreateTemplateContent, exception) { ExceptionCode = "Plugins-OutboundDelivery-516202C9", ResourceKey = "FailedToCreateTemplateContent", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCreateTemplateContent", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCreateTemplateContent", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-CD07861B", "CD07861B", "Plugins", "OutboundDelivery", "FailedToGetTheRowContentAssets", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToGetTheRowContentAssets(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToGetTheRowContentAssets, exception) { ExceptionCode = "Plugins-OutboundDelivery-CD07861B", ResourceKey = "FailedToGetTheRowContentAssets", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToGetTheRowContentAssets, exception) { ExceptionCode = "Plugins-OutboundDelivery-CD07861B", ResourceKey = "FailedToGetTheRowContentAssets", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToGetTheRowContentAssets", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToGetTheRowContentAssets", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-A3F484D5", "A3F484D5", "Plugins", "OutboundDelivery", "FailedToInitializeTheFTPLocationsWhenLoadingTheOutboundDeliveryChannelAdminPage", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToInitializeTheFTPLocationsWhenLoadingTheOutboundDeliveryChannelAdminPage(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToInitializeTheFTPLocationsWhenLoadingTheOutboundDeliveryChannelAdminPage, exception) { ExceptionCode = "Plugins-OutboundDelivery-A3F484D5", ResourceKey = "FailedToInitializeTheFTPLocationsWhenLoadingTheOutboundDeliveryChannelAdminPage", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToInitializeTheFTPLocationsWhenLoadingTheOutboundDeliveryChannelAdminPage, exception) { ExceptionCode = "Plugins-OutboundDelivery-A3F484D5", ResourceKey = "FailedToInitializeTheFTPLocationsWhenLoadingTheOutboundDeliveryChannelAdminPage", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToInitializeTheFTPLocationsWhenLoadingTheOutboundDeliveryChannelAdminPage", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToInitializeTheFTPLocationsWhenLoadingTheOutboundDeliveryChannelAdminPage", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-FA8F9989", "FA8F9989", "Plugins", "OutboundDelivery", "FailedToLoadRootFolders", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToLoadRootFolders()
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToLoadRootFolders) { ExceptionCode = "Plugins-OutboundDelivery-FA8F9989", ResourceKey = "FailedToLoadRootFolders", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToLoadRootFolders) { ExceptionCode = "Plugins-OutboundDelivery-FA8F9989", ResourceKey = "FailedToLoadRootFolders", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-F34A3E78", "F34A3E78", "Plugins", "OutboundDelivery", "FailedToLoadRootFoldersException", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToLoadRootFoldersException(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToLoadRootFoldersException, exception) { ExceptionCode = "Plugins-OutboundDelivery-F34A3E78", ResourceKey = "FailedToLoadRootFoldersException", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToLoadRootFoldersException, exception) { ExceptionCode = "Plugins-OutboundDelivery-F34A3E78", ResourceKey = "FailedToLoadRootFoldersException", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToLoadRootFoldersException", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToLoadRootFoldersException", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-7959E901", "7959E901", "Plugins", "OutboundDelivery", "FailedToParseAssetContentOnAGivenRow", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToParseAssetContentOnAGivenRow(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToParseAssetContentOnAGivenRow, exception) { ExceptionCode = "Plugins-OutboundDelivery-7959E901", ResourceKey = "FailedToParseAssetContentOnAGivenRow", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToParseAssetContentOnAGivenRow, exception) { ExceptionCode = "Plugins-OutboundDelivery-7959E901", ResourceKey = "FailedToParseAssetContentOnAGivenRow", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-F202EF20", "F202EF20", "Plugins", "OutboundDelivery", "FailedToReConstructAssetContentOnAGivenRow", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToReConstructAssetContentOnAGivenRow(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToReConstructAssetContentOnAGivenRow, exception) { ExceptionCode = "Plugins-OutboundDelivery-F202EF20", ResourceKey = "FailedToReConstructAssetContentOnAGivenRow", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToReConstructAssetContentOnAGivenRow, exception) { ExceptionCode = "Plugins-OutboundDelivery-F202EF20", ResourceKey = "FailedToReConstructAssetContentOnAGivenRow", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-9D4ED402", "9D4ED402", "Plugins", "OutboundDelivery", "FailedToRemoveSelectedAttributes", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToRemoveSelectedAttributes(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToRemoveSelectedAttributes, exception) { ExceptionCode = "Plugins-OutboundDelivery-9D4ED402", ResourceKey = "FailedToRemoveSelectedAttributes", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToRemoveSelectedAttributes, exception) { ExceptionCode = "Plugins-OutboundDelivery-9D4ED402", ResourceKey = "FailedToRemoveSelectedAttributes", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToRemoveSelectedAttributes", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToRemoveSelectedAttributes", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-38EB8251", "38EB8251", "Plugins", "OutboundDelivery", "FailedToReTagAllCustomFormattingFunctions", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToReTagAllCustomFormattingFunctions(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToReTagAllCustomFormattingFunctions, exception) { ExceptionCode = "Plugins-OutboundDelivery-38EB8251", ResourceKey = "FailedToReTagAllCustomFormattingFunctions", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToReTagAllCustomFormattingFunctions, exception) { ExceptionCode = "Plugins-OutboundDelivery-38EB8251", ResourceKey = "FailedToReTagAllCustomFormattingFunctions", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-AC4E0F57", "AC4E0F57", "Plugins", "OutboundDelivery", "FailedToSearchCustomFormattingFunctions", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToSearchCustomFormattingFunctions(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToSearchCustomFormattingFunctions, exception) { ExceptionCode = "Plugins-OutboundDelivery-AC4E0F57", ResourceKey = "FailedToSearchCustomFormattingFunctions", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToSearchCustomFormattingFunctions, exception) { ExceptionCode = "Plugins-OutboundDelivery-AC4E0F57", ResourceKey = "FailedToSearchCustomFormattingFunctions", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-38BFA3A4", "38BFA3A4", "Plugins", "OutboundDelivery", "FailedToSetAttributesFormat", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToSetAttributesFormat(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToSetAttributesFormat, exception) { ExceptionCode = "Plugins-OutboundDelivery-38BFA3A4", ResourceKey = "FailedToSetAttributesFormat", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToSetAttributesFormat, exception) { ExceptionCode = "Plugins-OutboundDelivery-38BFA3A4", ResourceKey = "FailedToSetAttributesFormat", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToSetAttributesFormat", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToSetAttributesFormat", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-94712671", "94712671", "Plugins", "OutboundDelivery", "FailedToSetTheFormattingFunctions", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToSetTheFormattingFunctions(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToSetTheFormattingFunctions, exception) { ExceptionCode = "Plugins-OutboundDelivery-94712671", ResourceKey = "FailedToSetTheFormattingFunctions", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToSetTheFormattingFunctions, exception) { ExceptionCode = "Plugins-OutboundDelivery-94712671", ResourceKey = "FailedToSetTheFormattingFunctions", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToSetTheFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToSetTheFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-88723B12", "88723B12", "Plugins", "OutboundDelivery", "FailedToUpdateThePreview", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException FailedToUpdateThePreview(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToUpdateThePreview, exception) { ExceptionCode = "Plugins-OutboundDelivery-88723B12", ResourceKey = "FailedToUpdateThePreview", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToUpdateThePreview, exception) { ExceptionCode = "Plugins-OutboundDelivery-88723B12", ResourceKey = "FailedToUpdateThePreview", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToUpdateThePreview", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToUpdateThePreview", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-20E7B4F3", "20E7B4F3", "Plugins", "OutboundDelivery", "MailMergeOutputForContentIsEmpty", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException MailMergeOutputForContentIsEmpty(object arg0)
     {
-        var x = new OutboundDeliveryPelneRexException(string.Format(PelneRexExceptions.OutboundDelivery.MailMergeOutputForContentIsEmpty, arg0)) { ExceptionCode = "Plugins-OutboundDelivery-20E7B4F3", ResourceKey = "MailMergeOutputForContentIsEmpty", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(string.Format(PelneRexExceptions.OutboundDelivery.MailMergeOutputForContentIsEmpty, arg0)) { ExceptionCode = "Plugins-OutboundDelivery-20E7B4F3", ResourceKey = "MailMergeOutputForContentIsEmpty", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("MailMergeOutputForContentIsEmpty", System.Globalization.CultureInfo.InvariantCulture), arg0);
+            ex.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("MailMergeOutputForContentIsEmpty", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-2B84424B", "2B84424B", "Plugins", "OutboundDelivery", "NoExternalContentConnectorsHaveBeenConfigured", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException NoExternalContentConnectorsHaveBeenConfigured()
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.NoExternalContentConnectorsHaveBeenConfigured) { ExceptionCode = "Plugins-OutboundDelivery-2B84424B", ResourceKey = "NoExternalContentConnectorsHaveBeenConfigured", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.NoExternalContentConnectorsHaveBeenConfigured) { ExceptionCode = "Plugins-OutboundDelivery-2B84424B", ResourceKey = "NoExternalContentConnectorsHaveBeenConfigured", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("NoExternalContentConnectorsHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("NoExternalContentConnectorsHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-FE636FE8", "FE636FE8", "Plugins", "OutboundDelivery", "NoTemplateHasBeenGeneratedForMailMerge", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException NoTemplateHasBeenGeneratedForMailMerge()
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.NoTemplateHasBeenGeneratedForMailMerge) { ExceptionCode = "Plugins-OutboundDelivery-FE636FE8", ResourceKey = "NoTemplateHasBeenGeneratedForMailMerge", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.NoTemplateHasBeenGeneratedForMailMerge) { ExceptionCode = "Plugins-OutboundDelivery-FE636FE8", ResourceKey = "NoTemplateHasBeenGeneratedForMailMerge", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-FEF87D8B", "FEF87D8B", "Plugins", "OutboundDelivery", "SaveFile", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException SaveFile()
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.SaveFile) { ExceptionCode = "Plugins-OutboundDelivery-FEF87D8B", ResourceKey = "SaveFile", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.SaveFile) { ExceptionCode = "Plugins-OutboundDelivery-FEF87D8B", ResourceKey = "SaveFile", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("SaveFile", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("SaveFile", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-927FE1B4", "927FE1B4", "Plugins", "OutboundDelivery", "TemplateContentDoesnTMatchThePreviousValue", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException TemplateContentDoesnTMatchThePreviousValue()
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.TemplateContentDoesnTMatchThePreviousValue) { ExceptionCode = "Plugins-OutboundDelivery-927FE1B4", ResourceKey = "TemplateContentDoesnTMatchThePreviousValue", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.TemplateContentDoesnTMatchThePreviousValue) { ExceptionCode = "Plugins-OutboundDelivery-927FE1B4", ResourceKey = "TemplateContentDoesnTMatchThePreviousValue", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TemplateContentDoesnTMatchThePreviousValue", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TemplateContentDoesnTMatchThePreviousValue", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-3B0D936C", "3B0D936C", "Plugins", "OutboundDelivery", "TemplateContentDoesnTMatchWithThePreviousValue", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException TemplateContentDoesnTMatchWithThePreviousValue()
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.TemplateContentDoesnTMatchWithThePreviousValue) { ExceptionCode = "Plugins-OutboundDelivery-3B0D936C", ResourceKey = "TemplateContentDoesnTMatchWithThePreviousValue", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.TemplateContentDoesnTMatchWithThePreviousValue) { ExceptionCode = "Plugins-OutboundDelivery-3B0D936C", ResourceKey = "TemplateContentDoesnTMatchWithThePreviousValue", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TemplateContentDoesnTMatchWithThePreviousValue", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TemplateContentDoesnTMatchWithThePreviousValue", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-F42C7C07", "F42C7C07", "Plugins", "OutboundDelivery", "TheDynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException TheDynamicViewCompilationToGenerateMailMergeTemplatesHasFailed(Exception exception)
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.TheDynamicViewCompilationToGenerateMailMergeTemplatesHasFailed, exception) { ExceptionCode = "Plugins-OutboundDelivery-F42C7C07", ResourceKey = "TheDynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.TheDynamicViewCompilationToGenerateMailMergeTemplatesHasFailed, exception) { ExceptionCode = "Plugins-OutboundDelivery-F42C7C07", ResourceKey = "TheDynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TheDynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TheDynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-663529A4", "663529A4", "Plugins", "OutboundDelivery", "TheTemplateForMailMergeCouldNotBeFound", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException TheTemplateForMailMergeCouldNotBeFound()
     {
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.TheTemplateForMailMergeCouldNotBeFound) { ExceptionCode = "Plugins-OutboundDelivery-663529A4", ResourceKey = "TheTemplateForMailMergeCouldNotBeFound", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.TheTemplateForMailMergeCouldNotBeFound) { ExceptionCode = "Plugins-OutboundDelivery-663529A4", ResourceKey = "TheTemplateForMailMergeCouldNotBeFound", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TheTemplateForMailMergeCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TheTemplateForMailMergeCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-85EB0833", "85EB0833", "Plugins", "OutboundDelivery", "UnableToFindCustomEncoding", "OutboundDeliveryPelneRexException")]
     public static OutboundDeliveryPelneRexException UnableToFindCustomEncoding(object arg0)
     {
-        var x = new OutboundDeliveryPelneRexException(string.Format(PelneRexExceptions.OutboundDelivery.UnableToFindCustomEncoding, arg0)) { ExceptionCode = "Plugins-OutboundDelivery-85EB0833", ResourceKey = "UnableToFindCustomEncoding", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(string.Format(PelneRexExceptions.OutboundDelivery.UnableToFindCustomEncoding, arg0)) { ExceptionCode = "Plugins-OutboundDelivery-85EB0833", ResourceKey = "UnableToFindCustomEncoding", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("UnableToFindCustomEncoding", System.Globalization.CultureInfo.InvariantCulture), arg0);
+            ex.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("UnableToFindCustomEncoding", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-F5B0708E", "F5B0708E", "Plugins", "OutboundDelivery", "UnableToLoadCustomEncoding", "OutboundDeliveryPelneRexException")]
@@ -448,13 +448,13 @@ public class OutboundDeliveryPelneRexException : PelneRexException
     {
         // If the resource text uses only {0}, arg1 is silently dropped. If it refers to {2} or
         // higher, FormatException is thrown.
-        var x = new OutboundDeliveryPelneRexException(string.Format(PelneRexExceptions.OutboundDelivery.UnableToLoadCustomEncoding, arg0, arg1)) { ExceptionCode = "Plugins-OutboundDelivery-F5B0708E", ResourceKey = "UnableToLoadCustomEncoding", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(string.Format(PelneRexExceptions.OutboundDelivery.UnableToLoadCustomEncoding, arg0, arg1)) { ExceptionCode = "Plugins-OutboundDelivery-F5B0708E", ResourceKey = "UnableToLoadCustomEncoding", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("UnableToLoadCustomEncoding", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
+            ex.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("UnableToLoadCustomEncoding", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 
     [ExceptionDisplay("Plugins-OutboundDelivery-673D5241", "673D5241", "Plugins", "OutboundDelivery", "UnexpectedAudienceDefintionType", "OutboundDeliveryPelneRexException")]
@@ -462,12 +462,12 @@ public class OutboundDeliveryPelneRexException : PelneRexException
     {
         // ResourceKey, the resource property and the GetString name are three copies of the same
         // string. Renaming one without the others makes the invariant lookup miss the resource.
-        var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.UnexpectedAudienceDefintionType) { ExceptionCode = "Plugins-OutboundDelivery-673D5241", ResourceKey = "UnexpectedAudienceDefintionType", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
+        var ex = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.UnexpectedAudienceDefintionType) { ExceptionCode = "Plugins-OutboundDelivery-673D5241", ResourceKey = "UnexpectedAudienceDefintionType", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("UnexpectedAudienceDefintionType", System.Globalization.CultureInfo.InvariantCulture);
+            ex.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("UnexpectedAudienceDefintionType", System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        return x.AddMetadata<OutboundDeliveryPelneRexException>();
+        return ex.AddMetadata<OutboundDeliveryPelneRexException>();
     }
 }

@@ -49,16 +49,16 @@ namespace PelneRex.Plugins.Exceptions
         {
             // The caller's text is used as is, with no resource lookup, so no invariant message is
             // set for this path.
-            var x = new FTPPelneRexException(message);
+            var ex = new FTPPelneRexException(message);
 
-            return x.AddMetadata();
+            return ex.AddMetadata();
         }
 
         public static FTPPelneRexException WithMessage(string message, Exception exception)
         {
-            var x = new FTPPelneRexException(message, exception);
+            var ex = new FTPPelneRexException(message, exception);
 
-            return x.AddMetadata();
+            return ex.AddMetadata();
         }
 
         /// <summary>

@@ -46,16 +46,16 @@ namespace PelneRex.Plugins.Exceptions
         public static GenericWebAdapterPelneRexException WithMessage(string message)
         {
             // Free text from the caller; it is not localized and carries no invariant message.
-            var x = new GenericWebAdapterPelneRexException(message);
+            var ex = new GenericWebAdapterPelneRexException(message);
 
-            return x.AddMetadata();
+            return ex.AddMetadata();
         }
 
         public static GenericWebAdapterPelneRexException WithMessage(string message, Exception exception)
         {
-            var x = new GenericWebAdapterPelneRexException(message, exception);
+            var ex = new GenericWebAdapterPelneRexException(message, exception);
 
-            return x.AddMetadata();
+            return ex.AddMetadata();
         }
 
         /// <summary>

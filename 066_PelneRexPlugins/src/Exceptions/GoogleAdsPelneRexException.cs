@@ -46,16 +46,16 @@ namespace PelneRex.Plugins.Exceptions
         public static GoogleAdsPelneRexException WithMessage(string message)
         {
             // Message is passed through unchanged, so InvariantMessage is never set here.
-            var x = new GoogleAdsPelneRexException(message);
+            var ex = new GoogleAdsPelneRexException(message);
 
-            return x.AddMetadata();
+            return ex.AddMetadata();
         }
 
         public static GoogleAdsPelneRexException WithMessage(string message, Exception exception)
         {
-            var x = new GoogleAdsPelneRexException(message, exception);
+            var ex = new GoogleAdsPelneRexException(message, exception);
 
-            return x.AddMetadata();
+            return ex.AddMetadata();
         }
 
         /// <summary>
