@@ -20,7 +20,7 @@ namespace PelneRex.Plugins.Validation
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ThisChannelWasNotProperlySavedAndAuthorizedReauthorizeTheChannelAndTryAgain;
             // A new ValidationIssue is built on every call and nothing is cached. Callers can
             // change the returned issue without affecting other issues of the same code.
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-B42FF279",
                 ResourceKey = "ThisChannelWasNotProperlySavedAndAuthorizedReauthorizeTheChannelAndTryAgain",
@@ -37,9 +37,9 @@ namespace PelneRex.Plugins.Validation
                 // used for Message. So the literal must match the resource name exactly. If the
                 // key is absent from an available resource set, GetString returns null, and
                 // InvariantMessage is then null even though this branch ran.
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ThisChannelWasNotProperlySavedAndAuthorizedReauthorizeTheChannelAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ThisChannelWasNotProperlySavedAndAuthorizedReauthorizeTheChannelAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace PelneRex.Plugins.Validation
             // placeholder at all, arg0 is silently dropped. With no format provider given, arg0 is
             // formatted with the current culture.
             string message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ThumbnailImageForVideoIsRequired, arg0);
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-B6974C20",
                 ResourceKey = "ThumbnailImageForVideoIsRequired",
@@ -68,9 +68,9 @@ namespace PelneRex.Plugins.Validation
                 // format string and throws ArgumentNullException. A misspelled or missing key
                 // therefore fails the whole call here, instead of leaving InvariantMessage null as
                 // in the unformatted factories.
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ThumbnailImageForVideoIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ThumbnailImageForVideoIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return issue1;
+            return issue;
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue TipMustBeMoreThan10Characters(object arg0)
         {
             string message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.TipMustBeMoreThan10Characters, arg0);
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-B23E2DFC",
                 ResourceKey = "TipMustBeMoreThan10Characters",
@@ -91,9 +91,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TipMustBeMoreThan10Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TipMustBeMoreThan10Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return issue1;
+            return issue;
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue TipMustBeNoMoreThan200Characters(object arg0)
         {
             string message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.TipMustBeNoMoreThan200Characters, arg0);
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-2C8775D0",
                 ResourceKey = "TipMustBeNoMoreThan200Characters",
@@ -114,16 +114,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TipMustBeNoMoreThan200Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TipMustBeNoMoreThan200Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return issue1;
+            return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-D1F26D12", "D1F26D12", "Plugins", "ValidationIssue", "TitleOfVideoSForUploadDoesNotAllowAngledBrackets")]
         public static ValidationIssue TitleOfVideoSForUploadDoesNotAllowAngledBrackets(object arg0)
         {
             string message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.TitleOfVideoSForUploadDoesNotAllowAngledBrackets, arg0);
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-D1F26D12",
                 ResourceKey = "TitleOfVideoSForUploadDoesNotAllowAngledBrackets",
@@ -132,16 +132,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TitleOfVideoSForUploadDoesNotAllowAngledBrackets", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TitleOfVideoSForUploadDoesNotAllowAngledBrackets", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return issue1;
+            return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-51EA7750", "51EA7750", "Plugins", "ValidationIssue", "TitleOfVideoSForUploadIsRequired")]
         public static ValidationIssue TitleOfVideoSForUploadIsRequired(object arg0)
         {
             string message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.TitleOfVideoSForUploadIsRequired, arg0);
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-51EA7750",
                 ResourceKey = "TitleOfVideoSForUploadIsRequired",
@@ -150,9 +150,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TitleOfVideoSForUploadIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TitleOfVideoSForUploadIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return issue1;
+            return issue;
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue ToleranceShouldBeDecimalNumberGreaterThanZero()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ToleranceShouldBeDecimalNumberGreaterThanZero;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-A0005D4E",
                 ResourceKey = "ToleranceShouldBeDecimalNumberGreaterThanZero",
@@ -172,9 +172,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ToleranceShouldBeDecimalNumberGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ToleranceShouldBeDecimalNumberGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         /// <summary>
@@ -186,7 +186,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue TotalNumberOfAttributesUsedInEmailOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.TotalNumberOfAttributesUsedInEmailOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-AE259E32",
                 ResourceKey = "TotalNumberOfAttributesUsedInEmailOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured",
@@ -195,16 +195,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TotalNumberOfAttributesUsedInEmailOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TotalNumberOfAttributesUsedInEmailOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-7008E225", "7008E225", "Plugins", "ValidationIssue", "TotalNumberOfAttributesUsedInPushNotificationOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured")]
         public static ValidationIssue TotalNumberOfAttributesUsedInPushNotificationOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.TotalNumberOfAttributesUsedInPushNotificationOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-7008E225",
                 ResourceKey = "TotalNumberOfAttributesUsedInPushNotificationOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured",
@@ -213,9 +213,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TotalNumberOfAttributesUsedInPushNotificationOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TotalNumberOfAttributesUsedInPushNotificationOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue TrackingAPIKeyShouldBeNoMoreThan50InLength()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.TrackingAPIKeyShouldBeNoMoreThan50InLength;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-84ECBE3",
                 ResourceKey = "TrackingAPIKeyShouldBeNoMoreThan50InLength",
@@ -236,9 +236,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TrackingAPIKeyShouldBeNoMoreThan50InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TrackingAPIKeyShouldBeNoMoreThan50InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue TriggeredSendDefinitionKeyBatchShouldBeNoMoreThan100InLength()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.TriggeredSendDefinitionKeyBatchShouldBeNoMoreThan100InLength;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-ABD4F0DE",
                 ResourceKey = "TriggeredSendDefinitionKeyBatchShouldBeNoMoreThan100InLength",
@@ -258,16 +258,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TriggeredSendDefinitionKeyBatchShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TriggeredSendDefinitionKeyBatchShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-F735152C", "F735152C", "Plugins", "ValidationIssue", "TriggeredSendDefinitionKeySingleShouldBeNoMoreThan100InLength")]
         public static ValidationIssue TriggeredSendDefinitionKeySingleShouldBeNoMoreThan100InLength()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.TriggeredSendDefinitionKeySingleShouldBeNoMoreThan100InLength;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-F735152C",
                 ResourceKey = "TriggeredSendDefinitionKeySingleShouldBeNoMoreThan100InLength",
@@ -276,16 +276,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TriggeredSendDefinitionKeySingleShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TriggeredSendDefinitionKeySingleShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-36D7FCC6", "36D7FCC6", "Plugins", "ValidationIssue", "TweetURLIsNotWellFormed")]
         public static ValidationIssue TweetURLIsNotWellFormed()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.TweetURLIsNotWellFormed;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-36D7FCC6",
                 ResourceKey = "TweetURLIsNotWellFormed",
@@ -294,16 +294,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TweetURLIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TweetURLIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-B7953D28", "B7953D28", "Plugins", "ValidationIssue", "TwilioNotificationExceedsMaxCharacters")]
         public static ValidationIssue TwilioNotificationExceedsMaxCharacters()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.TwilioNotificationExceedsMaxCharacters;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-B7953D28",
                 ResourceKey = "TwilioNotificationExceedsMaxCharacters",
@@ -312,16 +312,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwilioNotificationExceedsMaxCharacters", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwilioNotificationExceedsMaxCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-A01C95A2", "A01C95A2", "Plugins", "ValidationIssue", "TwitterChannelIsWaitingForAuthorizationPin")]
         public static ValidationIssue TwitterChannelIsWaitingForAuthorizationPin()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.TwitterChannelIsWaitingForAuthorizationPin;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-A01C95A2",
                 ResourceKey = "TwitterChannelIsWaitingForAuthorizationPin",
@@ -330,16 +330,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterChannelIsWaitingForAuthorizationPin", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterChannelIsWaitingForAuthorizationPin", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-6BEBDD78", "6BEBDD78", "Plugins", "ValidationIssue", "TwitterChannelRequiresAuthorizationToAccessTwitterAccount")]
         public static ValidationIssue TwitterChannelRequiresAuthorizationToAccessTwitterAccount()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.TwitterChannelRequiresAuthorizationToAccessTwitterAccount;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-6BEBDD78",
                 ResourceKey = "TwitterChannelRequiresAuthorizationToAccessTwitterAccount",
@@ -348,9 +348,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterChannelRequiresAuthorizationToAccessTwitterAccount", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterChannelRequiresAuthorizationToAccessTwitterAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         /// <summary>
@@ -360,7 +360,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue TwitterPostExceeds140Characters(object arg0)
         {
             string message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.TwitterPostExceeds140Characters, arg0);
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-E27FF57",
                 ResourceKey = "TwitterPostExceeds140Characters",
@@ -369,9 +369,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterPostExceeds140Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterPostExceeds140Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return issue1;
+            return issue;
         }
 
         /// <summary>
@@ -382,7 +382,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue TwitterPostExceeds280Characters(object arg0)
         {
             string message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.TwitterPostExceeds280Characters, arg0);
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-A798C6D2",
                 ResourceKey = "TwitterPostExceeds280Characters",
@@ -391,16 +391,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterPostExceeds280Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterPostExceeds280Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return issue1;
+            return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-F9248069", "F9248069", "Plugins", "ValidationIssue", "UnableToDetermineTheAgeRangeWhenUsingAPreHashedData")]
         public static ValidationIssue UnableToDetermineTheAgeRangeWhenUsingAPreHashedData()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.UnableToDetermineTheAgeRangeWhenUsingAPreHashedData;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-F9248069",
                 ResourceKey = "UnableToDetermineTheAgeRangeWhenUsingAPreHashedData",
@@ -409,9 +409,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnableToDetermineTheAgeRangeWhenUsingAPreHashedData", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnableToDetermineTheAgeRangeWhenUsingAPreHashedData", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         /// <summary>
@@ -422,7 +422,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue UnnamedGoal()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.UnnamedGoal;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-3E5505C1",
                 ResourceKey = "UnnamedGoal",
@@ -431,9 +431,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnnamedGoal", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnnamedGoal", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         /// <summary>
@@ -444,7 +444,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue UnsubscribeFileNameShouldBeNoMoreThan1000InLength()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.UnsubscribeFileNameShouldBeNoMoreThan1000InLength;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-AA95CD49",
                 ResourceKey = "UnsubscribeFileNameShouldBeNoMoreThan1000InLength",
@@ -453,16 +453,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnsubscribeFileNameShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnsubscribeFileNameShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-55E8698F", "55E8698F", "Plugins", "ValidationIssue", "UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength")]
         public static ValidationIssue UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-55E8698F",
                 ResourceKey = "UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength",
@@ -471,9 +471,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
 
         /// <summary>
@@ -484,7 +484,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue Uploading0DataWithEmailAddressMayNotBeProcessed(object arg0)
         {
             string message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Uploading0DataWithEmailAddressMayNotBeProcessed, arg0);
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-B4C31C24",
                 ResourceKey = "Uploading0DataWithEmailAddressMayNotBeProcessed",
@@ -493,9 +493,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("Uploading0DataWithEmailAddressMayNotBeProcessed", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("Uploading0DataWithEmailAddressMayNotBeProcessed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return issue1;
+            return issue;
         }
 
         /// <summary>
@@ -507,7 +507,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue UploadReportEmailShouldBeNoMoreThan100InLength()
         {
             string message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.UploadReportEmailShouldBeNoMoreThan100InLength;
-            ValidationIssue issue1 = new ValidationIssue {
+            ValidationIssue issue = new ValidationIssue {
                 Message = message,
                 ValidationCode = "Plugins-ValidationIssue-B24FE448",
                 ResourceKey = "UploadReportEmailShouldBeNoMoreThan100InLength",
@@ -516,9 +516,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UploadReportEmailShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UploadReportEmailShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return issue1;
+            return issue;
         }
     }
 }
