@@ -16,10 +16,10 @@ namespace PelneRex.Plugins.Validation
             // The typed resource property here and the string key passed to GetString below must
             // name the same entry. If only the property is renamed, the key lookup finds nothing,
             // and ResourceManager.GetString then returns null.
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.AudienceExpirationMustBeLessThan13MonthsFromToday;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.AudienceExpirationMustBeLessThan13MonthsFromToday;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-1A4921BD",
                 ResourceKey = @"AudienceExpirationMustBeLessThan13MonthsFromToday",
                 ResourceFileName = @"ValidationIssue",
@@ -30,11 +30,11 @@ namespace PelneRex.Plugins.Validation
             // gives it, so code reading InvariantMessage must cope with it being unset.
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AudienceExpirationMustBeLessThan13MonthsFromToday", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AudienceExpirationMustBeLessThan13MonthsFromToday", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Each call builds a new instance, so callers may change its properties without
             // affecting any other issue returned from this class.
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -45,10 +45,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-BEEC3B7B", "BEEC3B7B", "Plugins", "ValidationIssue", "AuthenticationIsRequired")]
         public static global::PelneRex.Shared.Validation.ValidationIssue AuthenticationIsRequired()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.AuthenticationIsRequired;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.AuthenticationIsRequired;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-BEEC3B7B",
                 ResourceKey = @"AuthenticationIsRequired",
                 ResourceFileName = @"ValidationIssue",
@@ -56,9 +56,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AuthenticationIsRequired", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AuthenticationIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -68,10 +68,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-6A28E60A", "6A28E60A", "Plugins", "ValidationIssue", "AuthorizationRequired")]
         public static global::PelneRex.Shared.Validation.ValidationIssue AuthorizationRequired()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.AuthorizationRequired;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.AuthorizationRequired;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-6A28E60A",
                 ResourceKey = @"AuthorizationRequired",
                 ResourceFileName = @"ValidationIssue",
@@ -79,9 +79,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AuthorizationRequired", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AuthorizationRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -91,10 +91,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-8671C6FB", "8671C6FB", "Plugins", "ValidationIssue", "AWebPublishSiteIsRequiredForAFacebookBroadcastWithImageAssets")]
         public static global::PelneRex.Shared.Validation.ValidationIssue AWebPublishSiteIsRequiredForAFacebookBroadcastWithImageAssets()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.AWebPublishSiteIsRequiredForAFacebookBroadcastWithImageAssets;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.AWebPublishSiteIsRequiredForAFacebookBroadcastWithImageAssets;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-8671C6FB",
                 ResourceKey = @"AWebPublishSiteIsRequiredForAFacebookBroadcastWithImageAssets",
                 ResourceFileName = @"ValidationIssue",
@@ -102,9 +102,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AWebPublishSiteIsRequiredForAFacebookBroadcastWithImageAssets", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AWebPublishSiteIsRequiredForAFacebookBroadcastWithImageAssets", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -114,10 +114,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-93FFF7FA", "93FFF7FA", "Plugins", "ValidationIssue", "BaseURIShouldBeNoMoreThan1000InLength")]
         public static global::PelneRex.Shared.Validation.ValidationIssue BaseURIShouldBeNoMoreThan1000InLength()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.BaseURIShouldBeNoMoreThan1000InLength;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.BaseURIShouldBeNoMoreThan1000InLength;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-93FFF7FA",
                 ResourceKey = @"BaseURIShouldBeNoMoreThan1000InLength",
                 ResourceFileName = @"ValidationIssue",
@@ -125,9 +125,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BaseURIShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BaseURIShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -137,10 +137,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-3C79345D", "3C79345D", "Plugins", "ValidationIssue", "BaseURLShouldBeNoMoreThan1000InLength")]
         public static global::PelneRex.Shared.Validation.ValidationIssue BaseURLShouldBeNoMoreThan1000InLength()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.BaseURLShouldBeNoMoreThan1000InLength;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.BaseURLShouldBeNoMoreThan1000InLength;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-3C79345D",
                 ResourceKey = @"BaseURLShouldBeNoMoreThan1000InLength",
                 ResourceFileName = @"ValidationIssue",
@@ -148,9 +148,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BaseURLShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BaseURLShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-E9035974", "E9035974", "Plugins", "ValidationIssue", "BidStrategyTargetCostRequiresAppInstallAsTheOptimizationGoalAndImpressionsAsTheBillingEvent")]
@@ -159,10 +159,10 @@ namespace PelneRex.Plugins.Validation
             // Both texts are formatted with the single argument arg0, so every translation of this
             // entry may use only the {0} placeholder. A resource containing {1} or higher throws
             // FormatException, because only one argument is supplied.
-            var other_message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.BidStrategyTargetCostRequiresAppInstallAsTheOptimizationGoalAndImpressionsAsTheBillingEvent, arg0);
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.BidStrategyTargetCostRequiresAppInstallAsTheOptimizationGoalAndImpressionsAsTheBillingEvent, arg0);
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-E9035974",
                 ResourceKey = @"BidStrategyTargetCostRequiresAppInstallAsTheOptimizationGoalAndImpressionsAsTheBillingEvent",
                 ResourceFileName = @"ValidationIssue",
@@ -173,9 +173,9 @@ namespace PelneRex.Plugins.Validation
                 // If the key is missing, GetString returns null and string.Format throws
                 // ArgumentNullException. The methods without arguments would just store null in
                 // that case.
-                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BidStrategyTargetCostRequiresAppInstallAsTheOptimizationGoalAndImpressionsAsTheBillingEvent", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BidStrategyTargetCostRequiresAppInstallAsTheOptimizationGoalAndImpressionsAsTheBillingEvent", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -185,10 +185,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-CD1AF96F", "CD1AF96F", "Plugins", "ValidationIssue", "BlobServiceEndpointShouldNotBeMoreThan1000Characters")]
         public static global::PelneRex.Shared.Validation.ValidationIssue BlobServiceEndpointShouldNotBeMoreThan1000Characters()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.BlobServiceEndpointShouldNotBeMoreThan1000Characters;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.BlobServiceEndpointShouldNotBeMoreThan1000Characters;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-CD1AF96F",
                 ResourceKey = @"BlobServiceEndpointShouldNotBeMoreThan1000Characters",
                 ResourceFileName = @"ValidationIssue",
@@ -196,9 +196,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BlobServiceEndpointShouldNotBeMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BlobServiceEndpointShouldNotBeMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -208,10 +208,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-1A86177A", "1A86177A", "Plugins", "ValidationIssue", "BlogNameShouldBeNoMoreThan100InLength")]
         public static global::PelneRex.Shared.Validation.ValidationIssue BlogNameShouldBeNoMoreThan100InLength()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.BlogNameShouldBeNoMoreThan100InLength;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.BlogNameShouldBeNoMoreThan100InLength;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-1A86177A",
                 ResourceKey = @"BlogNameShouldBeNoMoreThan100InLength",
                 ResourceFileName = @"ValidationIssue",
@@ -219,9 +219,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BlogNameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BlogNameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-2A753596", "2A753596", "Plugins", "ValidationIssue", "BuyValueIsInvalid")]
@@ -229,10 +229,10 @@ namespace PelneRex.Plugins.Validation
         {
             // A null arg0 is formatted as an empty string, so the issue is still built but shows
             // nothing where the value would go.
-            var other_message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.BuyValueIsInvalid, arg0);
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.BuyValueIsInvalid, arg0);
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-2A753596",
                 ResourceKey = @"BuyValueIsInvalid",
                 ResourceFileName = @"ValidationIssue",
@@ -240,9 +240,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BuyValueIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BuyValueIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -252,10 +252,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-892C6B5", "892C6B5", "Plugins", "ValidationIssue", "CallbackServiceUrlFormatIsNotValid")]
         public static global::PelneRex.Shared.Validation.ValidationIssue CallbackServiceUrlFormatIsNotValid()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.CallbackServiceUrlFormatIsNotValid;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.CallbackServiceUrlFormatIsNotValid;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-892C6B5",
                 ResourceKey = @"CallbackServiceUrlFormatIsNotValid",
                 ResourceFileName = @"ValidationIssue",
@@ -263,9 +263,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CallbackServiceUrlFormatIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CallbackServiceUrlFormatIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -275,10 +275,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-D525F1AE", "D525F1AE", "Plugins", "ValidationIssue", "CallbackServiceUrlShouldBeNoMoreThan100InLength")]
         public static global::PelneRex.Shared.Validation.ValidationIssue CallbackServiceUrlShouldBeNoMoreThan100InLength()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.CallbackServiceUrlShouldBeNoMoreThan100InLength;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.CallbackServiceUrlShouldBeNoMoreThan100InLength;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-D525F1AE",
                 ResourceKey = @"CallbackServiceUrlShouldBeNoMoreThan100InLength",
                 ResourceFileName = @"ValidationIssue",
@@ -286,9 +286,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CallbackServiceUrlShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CallbackServiceUrlShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-60B49CBC", "60B49CBC", "Plugins", "ValidationIssue", "CampaignDateRangeIsInvalid")]
@@ -297,10 +297,10 @@ namespace PelneRex.Plugins.Validation
             // string.Format is given no format provider, so arg0 is formatted with the thread's
             // current culture in both texts. A date passed here therefore reads in that culture's
             // format even inside InvariantMessage.
-            var other_message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.CampaignDateRangeIsInvalid, arg0);
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.CampaignDateRangeIsInvalid, arg0);
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-60B49CBC",
                 ResourceKey = @"CampaignDateRangeIsInvalid",
                 ResourceFileName = @"ValidationIssue",
@@ -308,9 +308,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CampaignDateRangeIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CampaignDateRangeIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -320,10 +320,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-A8EC22CD", "A8EC22CD", "Plugins", "ValidationIssue", "CampaignWithNameFound")]
         public static global::PelneRex.Shared.Validation.ValidationIssue CampaignWithNameFound(object arg0)
         {
-            var other_message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.CampaignWithNameFound, arg0);
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.CampaignWithNameFound, arg0);
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-A8EC22CD",
                 ResourceKey = @"CampaignWithNameFound",
                 ResourceFileName = @"ValidationIssue",
@@ -331,9 +331,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CampaignWithNameFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CampaignWithNameFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -343,10 +343,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-B6F3A819", "B6F3A819", "Plugins", "ValidationIssue", "CannotResolveDomain")]
         public static global::PelneRex.Shared.Validation.ValidationIssue CannotResolveDomain()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.CannotResolveDomain;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.CannotResolveDomain;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-B6F3A819",
                 ResourceKey = @"CannotResolveDomain",
                 ResourceFileName = @"ValidationIssue",
@@ -354,9 +354,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CannotResolveDomain", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CannotResolveDomain", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -366,10 +366,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-9FF4790D", "9FF4790D", "Plugins", "ValidationIssue", "CannotSetAutoBidForSelectedOptimizationGoal")]
         public static global::PelneRex.Shared.Validation.ValidationIssue CannotSetAutoBidForSelectedOptimizationGoal(object arg0)
         {
-            var other_message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.CannotSetAutoBidForSelectedOptimizationGoal, arg0);
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.CannotSetAutoBidForSelectedOptimizationGoal, arg0);
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-9FF4790D",
                 ResourceKey = @"CannotSetAutoBidForSelectedOptimizationGoal",
                 ResourceFileName = @"ValidationIssue",
@@ -377,9 +377,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CannotSetAutoBidForSelectedOptimizationGoal", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CannotSetAutoBidForSelectedOptimizationGoal", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -389,10 +389,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-AD27E1CB", "AD27E1CB", "Plugins", "ValidationIssue", "CashflowSummaryGroupIsRequired")]
         public static global::PelneRex.Shared.Validation.ValidationIssue CashflowSummaryGroupIsRequired()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.CashflowSummaryGroupIsRequired;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.CashflowSummaryGroupIsRequired;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-AD27E1CB",
                 ResourceKey = @"CashflowSummaryGroupIsRequired",
                 ResourceFileName = @"ValidationIssue",
@@ -400,9 +400,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CashflowSummaryGroupIsRequired", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CashflowSummaryGroupIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -412,10 +412,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-C3903B99", "C3903B99", "Plugins", "ValidationIssue", "CDATASectionsAreNotAllowedInHTMLContent")]
         public static global::PelneRex.Shared.Validation.ValidationIssue CDATASectionsAreNotAllowedInHTMLContent()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.CDATASectionsAreNotAllowedInHTMLContent;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.CDATASectionsAreNotAllowedInHTMLContent;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-C3903B99",
                 ResourceKey = @"CDATASectionsAreNotAllowedInHTMLContent",
                 ResourceFileName = @"ValidationIssue",
@@ -423,9 +423,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CDATASectionsAreNotAllowedInHTMLContent", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CDATASectionsAreNotAllowedInHTMLContent", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -435,10 +435,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-B1651E72", "B1651E72", "Plugins", "ValidationIssue", "CDNEndpointShouldNotBeMoreThan1000Characters")]
         public static global::PelneRex.Shared.Validation.ValidationIssue CDNEndpointShouldNotBeMoreThan1000Characters()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.CDNEndpointShouldNotBeMoreThan1000Characters;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.CDNEndpointShouldNotBeMoreThan1000Characters;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-B1651E72",
                 ResourceKey = @"CDNEndpointShouldNotBeMoreThan1000Characters",
                 ResourceFileName = @"ValidationIssue",
@@ -446,9 +446,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CDNEndpointShouldNotBeMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CDNEndpointShouldNotBeMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -459,10 +459,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-A8FAB1C2", "A8FAB1C2", "Plugins", "ValidationIssue", "ChannelConfiguredGenerateContentOfferNoContentProvided")]
         public static global::PelneRex.Shared.Validation.ValidationIssue ChannelConfiguredGenerateContentOfferNoContentProvided()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ChannelConfiguredGenerateContentOfferNoContentProvided;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ChannelConfiguredGenerateContentOfferNoContentProvided;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-A8FAB1C2",
                 ResourceKey = @"ChannelConfiguredGenerateContentOfferNoContentProvided",
                 ResourceFileName = @"ValidationIssue",
@@ -470,9 +470,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelConfiguredGenerateContentOfferNoContentProvided", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelConfiguredGenerateContentOfferNoContentProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -482,10 +482,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-1B4FAD51", "1B4FAD51", "Plugins", "ValidationIssue", "ChannelFilterCannotUseAnAuxiliaryDatabaseResolutionLevel")]
         public static global::PelneRex.Shared.Validation.ValidationIssue ChannelFilterCannotUseAnAuxiliaryDatabaseResolutionLevel()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ChannelFilterCannotUseAnAuxiliaryDatabaseResolutionLevel;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ChannelFilterCannotUseAnAuxiliaryDatabaseResolutionLevel;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-1B4FAD51",
                 ResourceKey = @"ChannelFilterCannotUseAnAuxiliaryDatabaseResolutionLevel",
                 ResourceFileName = @"ValidationIssue",
@@ -493,9 +493,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelFilterCannotUseAnAuxiliaryDatabaseResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelFilterCannotUseAnAuxiliaryDatabaseResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -505,10 +505,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-A4EA79C3", "A4EA79C3", "Plugins", "ValidationIssue", "ChannelIsNotConfiguredToExportToSelectedFiletype")]
         public static global::PelneRex.Shared.Validation.ValidationIssue ChannelIsNotConfiguredToExportToSelectedFiletype()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ChannelIsNotConfiguredToExportToSelectedFiletype;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ChannelIsNotConfiguredToExportToSelectedFiletype;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-A4EA79C3",
                 ResourceKey = @"ChannelIsNotConfiguredToExportToSelectedFiletype",
                 ResourceFileName = @"ValidationIssue",
@@ -516,9 +516,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelIsNotConfiguredToExportToSelectedFiletype", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelIsNotConfiguredToExportToSelectedFiletype", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -530,10 +530,10 @@ namespace PelneRex.Plugins.Validation
         {
             // The same arg0 goes into Message and InvariantMessage, so both texts name the same
             // item even when their wording differs.
-            var other_message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ChannelMustBeSelected, arg0);
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ChannelMustBeSelected, arg0);
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-7F66780",
                 ResourceKey = @"ChannelMustBeSelected",
                 ResourceFileName = @"ValidationIssue",
@@ -541,9 +541,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelMustBeSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelMustBeSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -553,10 +553,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-9F53B077", "9F53B077", "Plugins", "ValidationIssue", "ChannelRequiresAuthorizationToAccessRedditAPI")]
         public static global::PelneRex.Shared.Validation.ValidationIssue ChannelRequiresAuthorizationToAccessRedditAPI()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ChannelRequiresAuthorizationToAccessRedditAPI;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ChannelRequiresAuthorizationToAccessRedditAPI;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-9F53B077",
                 ResourceKey = @"ChannelRequiresAuthorizationToAccessRedditAPI",
                 ResourceFileName = @"ValidationIssue",
@@ -564,9 +564,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelRequiresAuthorizationToAccessRedditAPI", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelRequiresAuthorizationToAccessRedditAPI", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
         
         /// <summary>
@@ -576,10 +576,10 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-3354EDEA", "3354EDEA", "Plugins", "ValidationIssue", "ChannelRequiresAuthorizationToAccessSurveyMonkeyAPI")]
         public static global::PelneRex.Shared.Validation.ValidationIssue ChannelRequiresAuthorizationToAccessSurveyMonkeyAPI()
         {
-            var other_message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ChannelRequiresAuthorizationToAccessSurveyMonkeyAPI;
-            var rm = new global::PelneRex.Shared.Validation.ValidationIssue
+            var message = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ChannelRequiresAuthorizationToAccessSurveyMonkeyAPI;
+            var issue = new global::PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = other_message,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-3354EDEA",
                 ResourceKey = @"ChannelRequiresAuthorizationToAccessSurveyMonkeyAPI",
                 ResourceFileName = @"ValidationIssue",
@@ -587,9 +587,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelRequiresAuthorizationToAccessSurveyMonkeyAPI", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelRequiresAuthorizationToAccessSurveyMonkeyAPI", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rm;
+            return issue;
         }
     }
 }
