@@ -19,10 +19,10 @@ namespace PelneRex.Plugins.Validation
         {
             // The localized text is read when the method is called, so it follows whatever culture
             // the resource class holds at that moment, not at startup.
-            var s = Globalization.ValidationIssue.MaximumNumberOfIterationsShouldBeNumberGreaterThanZero;
-            var v = new ValidationIssue
+            var message = Globalization.ValidationIssue.MaximumNumberOfIterationsShouldBeNumberGreaterThanZero;
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-9B912FD2",
                 ResourceKey = "MaximumNumberOfIterationsShouldBeNumberGreaterThanZero",
                 ResourceFileName = "ValidationIssue",
@@ -35,9 +35,9 @@ namespace PelneRex.Plugins.Validation
             {
                 // The key passed here must be exactly the property name read on line 17. Otherwise
                 // the localized and invariant copies describe different issues.
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfIterationsShouldBeNumberGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfIterationsShouldBeNumberGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -48,10 +48,10 @@ namespace PelneRex.Plugins.Validation
         {
             // The 1,000,000 bound exists only in the resource text and key name. The check that
             // uses it is done by the caller.
-            var s = Globalization.ValidationIssue.MaximumNumberOfIterationsShouldBeNumberLessThan1000000;
-            var v = new ValidationIssue
+            var message = Globalization.ValidationIssue.MaximumNumberOfIterationsShouldBeNumberLessThan1000000;
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-D8717F18",
                 ResourceKey = "MaximumNumberOfIterationsShouldBeNumberLessThan1000000",
                 ResourceFileName = "ValidationIssue",
@@ -59,9 +59,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfIterationsShouldBeNumberLessThan1000000", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfIterationsShouldBeNumberLessThan1000000", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -72,10 +72,10 @@ namespace PelneRex.Plugins.Validation
         {
             // The 1 to 10 range appears only in the message. Changing the limit means editing the
             // resource text, and the key too if it should stay descriptive.
-            var s = Globalization.ValidationIssue.MaximumNumberOfPhotoRowsShouldBeBetween1And10;
-            var v = new ValidationIssue
+            var message = Globalization.ValidationIssue.MaximumNumberOfPhotoRowsShouldBeBetween1And10;
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-1D8FC48",
                 ResourceKey = "MaximumNumberOfPhotoRowsShouldBeBetween1And10",
                 ResourceFileName = "ValidationIssue",
@@ -83,9 +83,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfPhotoRowsShouldBeBetween1And10", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfPhotoRowsShouldBeBetween1And10", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -96,10 +96,10 @@ namespace PelneRex.Plugins.Validation
         {
             // The 10000 to 200000 range is text only. Renaming the key also requires changing the
             // resource file and the attribute.
-            var s = Globalization.ValidationIssue.MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000;
-            var v = new ValidationIssue
+            var message = Globalization.ValidationIssue.MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000;
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-5C85FF23",
                 ResourceKey = "MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000",
                 ResourceFileName = "ValidationIssue",
@@ -107,9 +107,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -118,10 +118,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-4401CF0", "4401CF0", "Plugins", "ValidationIssue", "MaximumNumberOfSubscribersShouldBeANumberGreaterThanZero")]
         public static ValidationIssue MaximumNumberOfSubscribersShouldBeANumberGreaterThanZero()
         {
-            var s = Globalization.ValidationIssue.MaximumNumberOfSubscribersShouldBeANumberGreaterThanZero;
-            var v = new ValidationIssue
+            var message = Globalization.ValidationIssue.MaximumNumberOfSubscribersShouldBeANumberGreaterThanZero;
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-4401CF0",
                 ResourceKey = "MaximumNumberOfSubscribersShouldBeANumberGreaterThanZero",
                 ResourceFileName = "ValidationIssue",
@@ -129,9 +129,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfSubscribersShouldBeANumberGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfSubscribersShouldBeANumberGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -142,10 +142,10 @@ namespace PelneRex.Plugins.Validation
         {
             // This message and the one on line 149 share a resource key prefix but cover different
             // ranges. Callers choose between them by context, and each keeps its own code.
-            var s = Globalization.ValidationIssue.MaximumRecipientsPerMessageMustBeBetween100010000Only;
-            var v = new ValidationIssue
+            var message = Globalization.ValidationIssue.MaximumRecipientsPerMessageMustBeBetween100010000Only;
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-2962FB60",
                 ResourceKey = "MaximumRecipientsPerMessageMustBeBetween100010000Only",
                 ResourceFileName = "ValidationIssue",
@@ -153,9 +153,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumRecipientsPerMessageMustBeBetween100010000Only", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumRecipientsPerMessageMustBeBetween100010000Only", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -164,10 +164,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-3E0DEF84", "3E0DEF84", "Plugins", "ValidationIssue", "MaximumRecipientsPerMessageMustBeBetween105000Only")]
         public static ValidationIssue MaximumRecipientsPerMessageMustBeBetween105000Only()
         {
-            var s = Globalization.ValidationIssue.MaximumRecipientsPerMessageMustBeBetween105000Only;
-            var v = new ValidationIssue
+            var message = Globalization.ValidationIssue.MaximumRecipientsPerMessageMustBeBetween105000Only;
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-3E0DEF84",
                 ResourceKey = "MaximumRecipientsPerMessageMustBeBetween105000Only",
                 ResourceFileName = "ValidationIssue",
@@ -175,9 +175,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumRecipientsPerMessageMustBeBetween105000Only", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumRecipientsPerMessageMustBeBetween105000Only", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -187,10 +187,10 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue MaxPriceMustBeBetween1And10000()
         {
             // The 1 to 10000 price range is text only.
-            var s = Globalization.ValidationIssue.MaxPriceMustBeBetween1And10000;
-            var v = new ValidationIssue
+            var message = Globalization.ValidationIssue.MaxPriceMustBeBetween1And10000;
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-3531059E",
                 ResourceKey = "MaxPriceMustBeBetween1And10000",
                 ResourceFileName = "ValidationIssue",
@@ -198,9 +198,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaxPriceMustBeBetween1And10000", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaxPriceMustBeBetween1And10000", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -213,10 +213,10 @@ namespace PelneRex.Plugins.Validation
             // the same limit. With arg0 = 5, Message reads "Max retry attempts must be between 0
             // and 5." in the invariant text. String.Format throws if its template is null, so the
             // resource key must exist in every culture this runs under.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts, arg0);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts, arg0);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-CB38AF3E",
                 ResourceKey = "MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts",
                 ResourceFileName = "ValidationIssue",
@@ -227,9 +227,9 @@ namespace PelneRex.Plugins.Validation
                 // The template comes from ResourceManager.GetString by key name. If the key is
                 // renamed in the resource file but not here, GetString returns null and this
                 // Format call throws ArgumentNullException.
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -239,10 +239,10 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue MaxSendBatchSizePropertyIsRequiredForMarketingTypeEmailOffers()
         {
             // This takes no argument, so the message cannot name the offer it refers to.
-            var s = Globalization.ValidationIssue.MaxSendBatchSizePropertyIsRequiredForMarketingTypeEmailOffers;
-            var v = new ValidationIssue
+            var message = Globalization.ValidationIssue.MaxSendBatchSizePropertyIsRequiredForMarketingTypeEmailOffers;
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-9BF474D5",
                 ResourceKey = "MaxSendBatchSizePropertyIsRequiredForMarketingTypeEmailOffers",
                 ResourceFileName = "ValidationIssue",
@@ -250,9 +250,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaxSendBatchSizePropertyIsRequiredForMarketingTypeEmailOffers", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaxSendBatchSizePropertyIsRequiredForMarketingTypeEmailOffers", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -263,10 +263,10 @@ namespace PelneRex.Plugins.Validation
         {
             // This reports a possible problem rather than a certain one, but it is built the same
             // way as the other issues.
-            var s = Globalization.ValidationIssue.MayNotBeAbleToDetermineTheAgeRangeIfYearOfBirthIsNotInCorrectFormat;
-            var v = new ValidationIssue
+            var message = Globalization.ValidationIssue.MayNotBeAbleToDetermineTheAgeRangeIfYearOfBirthIsNotInCorrectFormat;
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-78F0FA33",
                 ResourceKey = "MayNotBeAbleToDetermineTheAgeRangeIfYearOfBirthIsNotInCorrectFormat",
                 ResourceFileName = "ValidationIssue",
@@ -274,9 +274,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MayNotBeAbleToDetermineTheAgeRangeIfYearOfBirthIsNotInCorrectFormat", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MayNotBeAbleToDetermineTheAgeRangeIfYearOfBirthIsNotInCorrectFormat", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -287,10 +287,10 @@ namespace PelneRex.Plugins.Validation
         {
             // The resource key names 160, but the number shown comes from arg0. Passing 70 shows
             // 70 in both copies, and the key does not change.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MessageContentMustBeNoMoreThan160CharactersInLength, arg0);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MessageContentMustBeNoMoreThan160CharactersInLength, arg0);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-5A0336E7",
                 ResourceKey = "MessageContentMustBeNoMoreThan160CharactersInLength",
                 ResourceFileName = "ValidationIssue",
@@ -300,9 +300,9 @@ namespace PelneRex.Plugins.Validation
             {
                 // This is formatted with the same arg0 as line 259, so the invariant copy states
                 // the same length limit as the localized one.
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageContentMustBeNoMoreThan160CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageContentMustBeNoMoreThan160CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -314,10 +314,10 @@ namespace PelneRex.Plugins.Validation
             // Only one argument is supplied here, so any placeholder in the template beyond {0}
             // has no value to bind to. Check the template before adding text that refers to a
             // second value.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MessageExceedsMaxCharacters, arg0);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MessageExceedsMaxCharacters, arg0);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-F733345C",
                 ResourceKey = "MessageExceedsMaxCharacters",
                 ResourceFileName = "ValidationIssue",
@@ -325,9 +325,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageExceedsMaxCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageExceedsMaxCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -339,10 +339,10 @@ namespace PelneRex.Plugins.Validation
             // arg0 fills {0} and arg1 fills {1}, in that order. For a 2150-character message
             // against a 2000 limit, pass (2150, 2000) to get "Message (2150 characters) exceeds
             // 2000 maximum." Swapping them would print the limit as the length.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MessageExceedsMaxLength, arg0, arg1);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MessageExceedsMaxLength, arg0, arg1);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-A039E38",
                 ResourceKey = "MessageExceedsMaxLength",
                 ResourceFileName = "ValidationIssue",
@@ -351,9 +351,9 @@ namespace PelneRex.Plugins.Validation
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // Keep the argument order identical to line 303 so the two copies agree.
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageExceedsMaxLength", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageExceedsMaxLength", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -364,10 +364,10 @@ namespace PelneRex.Plugins.Validation
         {
             // The key names 2000, but any number in the text comes from the template and arg0, not
             // from the method name.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MessageMustBeNoMoreThan2000Characters, arg0);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MessageMustBeNoMoreThan2000Characters, arg0);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-D80F780E",
                 ResourceKey = "MessageMustBeNoMoreThan2000Characters",
                 ResourceFileName = "ValidationIssue",
@@ -375,9 +375,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageMustBeNoMoreThan2000Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageMustBeNoMoreThan2000Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -389,10 +389,10 @@ namespace PelneRex.Plugins.Validation
             // arg0 is the meta tag name shown between quotes, for example "title" gives "Meta tag
             // 'title' used more than once." Report each duplicated tag once, because every call
             // produces a separate issue.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MetaTagUsedMoreThanOnce, arg0);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MetaTagUsedMoreThanOnce, arg0);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-80A4B42D",
                 ResourceKey = "MetaTagUsedMoreThanOnce",
                 ResourceFileName = "ValidationIssue",
@@ -400,9 +400,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetaTagUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetaTagUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -412,10 +412,10 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue MetaTagValueMustBeAlphanumericCharacters(object? arg0)
         {
             // arg0 is the tag name, not the rejected value. Only the name appears in the message.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MetaTagValueMustBeAlphanumericCharacters, arg0);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MetaTagValueMustBeAlphanumericCharacters, arg0);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-291C68D5",
                 ResourceKey = "MetaTagValueMustBeAlphanumericCharacters",
                 ResourceFileName = "ValidationIssue",
@@ -423,9 +423,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetaTagValueMustBeAlphanumericCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetaTagValueMustBeAlphanumericCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -436,10 +436,10 @@ namespace PelneRex.Plugins.Validation
         {
             // arg0 identifies the metric whose analytics name is too long. The 100-character limit
             // is fixed in the template text, not passed in.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MetricGoogleAnalyticsNameShouldBeNoMoreThan100CharactersInLength, arg0);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MetricGoogleAnalyticsNameShouldBeNoMoreThan100CharactersInLength, arg0);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-B937A7D1",
                 ResourceKey = "MetricGoogleAnalyticsNameShouldBeNoMoreThan100CharactersInLength",
                 ResourceFileName = "ValidationIssue",
@@ -447,9 +447,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricGoogleAnalyticsNameShouldBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricGoogleAnalyticsNameShouldBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -459,10 +459,10 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue MetricGoogleAnalyticsNameShouldStartWithGa(object? arg0)
         {
             // arg0 identifies the metric. The required "ga:" prefix is fixed in the template text.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MetricGoogleAnalyticsNameShouldStartWithGa, arg0);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MetricGoogleAnalyticsNameShouldStartWithGa, arg0);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-C4EB8019",
                 ResourceKey = "MetricGoogleAnalyticsNameShouldStartWithGa",
                 ResourceFileName = "ValidationIssue",
@@ -470,9 +470,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricGoogleAnalyticsNameShouldStartWithGa", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricGoogleAnalyticsNameShouldStartWithGa", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -483,10 +483,10 @@ namespace PelneRex.Plugins.Validation
         {
             // arg0 is the metric being reported. The name of the rejected analytics metric is part
             // of the fixed template text.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MetricGoogleMetricGaVisitorsIsNotValidForUseInContext, arg0);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MetricGoogleMetricGaVisitorsIsNotValidForUseInContext, arg0);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-AFDD6DC5",
                 ResourceKey = "MetricGoogleMetricGaVisitorsIsNotValidForUseInContext",
                 ResourceFileName = "ValidationIssue",
@@ -494,9 +494,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricGoogleMetricGaVisitorsIsNotValidForUseInContext", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricGoogleMetricGaVisitorsIsNotValidForUseInContext", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -507,10 +507,10 @@ namespace PelneRex.Plugins.Validation
         {
             // This concerns the metric's own name, as opposed to its analytics name on line 391.
             // Both have a 100-character limit in their templates.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MetricMetricNameShouldBeNoMoreThan100CharactersInLength, arg0);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MetricMetricNameShouldBeNoMoreThan100CharactersInLength, arg0);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-1A909BDE",
                 ResourceKey = "MetricMetricNameShouldBeNoMoreThan100CharactersInLength",
                 ResourceFileName = "ValidationIssue",
@@ -518,9 +518,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricMetricNameShouldBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricMetricNameShouldBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -531,10 +531,10 @@ namespace PelneRex.Plugins.Validation
         {
             // arg0 is the repeated metric name. Each call yields one issue, so a name used three
             // times produces as many issues as the caller reports.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MetricNameIsUsedMoreThanOnce, arg0);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MetricNameIsUsedMoreThanOnce, arg0);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-7F2165F7",
                 ResourceKey = "MetricNameIsUsedMoreThanOnce",
                 ResourceFileName = "ValidationIssue",
@@ -542,9 +542,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricNameIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricNameIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -555,10 +555,10 @@ namespace PelneRex.Plugins.Validation
         {
             // arg0 identifies the metric, which may be a position or key rather than a name, since
             // the name itself is what is missing.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MetricPleaseProvideDescriptiveNameForTheMetric, arg0);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MetricPleaseProvideDescriptiveNameForTheMetric, arg0);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-DEA8B528",
                 ResourceKey = "MetricPleaseProvideDescriptiveNameForTheMetric",
                 ResourceFileName = "ValidationIssue",
@@ -566,9 +566,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricPleaseProvideDescriptiveNameForTheMetric", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricPleaseProvideDescriptiveNameForTheMetric", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -579,10 +579,10 @@ namespace PelneRex.Plugins.Validation
         {
             // arg0 identifies the metric that lacks an analytics name. The example "ga:visits" is
             // fixed in the template.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MetricPleaseProvideGoogleAnalyticsNameForMetricEGGaVisits, arg0);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MetricPleaseProvideGoogleAnalyticsNameForMetricEGGaVisits, arg0);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-AE13087C",
                 ResourceKey = "MetricPleaseProvideGoogleAnalyticsNameForMetricEGGaVisits",
                 ResourceFileName = "ValidationIssue",
@@ -590,9 +590,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricPleaseProvideGoogleAnalyticsNameForMetricEGGaVisits", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricPleaseProvideGoogleAnalyticsNameForMetricEGGaVisits", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return v;
+            return issue;
         }
 
     }

@@ -19,7 +19,7 @@ namespace PelneRex.Plugins.Validation
             // The code, key, file and group are fixed literals. They identify the message
             // independently of its translated text, so consumers should match on ValidationCode,
             // not on Message.
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-CDA9D8F6",
@@ -35,11 +35,11 @@ namespace PelneRex.Plugins.Validation
                 // The lookup is by literal key name, so this string must match the resource entry
                 // and the property read above exactly. If the key is renamed only on the resource
                 // side, GetString returns null here, while the typed property read still compiles.
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyExceedsMaximumCharacters", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyExceedsMaximumCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             // A new instance is returned on every call, so callers may change it without affecting
             // other issues.
-            return rs;
+            return issue;
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue AccessKeyShouldNotBeMoreThan4096Characters()
         {
             var resourceMessage = Globalization.ValidationIssue.AccessKeyShouldNotBeMoreThan4096Characters;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-87BB11EB",
@@ -62,9 +62,9 @@ namespace PelneRex.Plugins.Validation
             {
                 // Without arguments, the resource value is returned unformatted. A missing key
                 // leaves InvariantMessage null instead of throwing.
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyShouldNotBeMoreThan4096Characters", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyShouldNotBeMoreThan4096Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue AccessKeyShouldNotExceed100CharactersInLength()
         {
             var resourceMessage = Globalization.ValidationIssue.AccessKeyShouldNotExceed100CharactersInLength;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-530D25D5",
@@ -85,9 +85,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyShouldNotExceed100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyShouldNotExceed100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace PelneRex.Plugins.Validation
             // string.Format throws FormatException if the resource text has a placeholder above
             // {0}, because only one argument is supplied. A null arg0 renders as an empty string.
             var resourceMessage = string.Format(Globalization.ValidationIssue.AccountAccessKeyCanBeNoMoreThanCharactersInLength, arg0);
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-30EBF6D3",
@@ -113,16 +113,16 @@ namespace PelneRex.Plugins.Validation
                 // If GetString returns null for this key, string.Format throws
                 // ArgumentNullException. The factory then fails instead of returning an issue, but
                 // only when the culture is not invariant.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AccountAccessKeyCanBeNoMoreThanCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AccountAccessKeyCanBeNoMoreThanCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return rs;
+            return issue;
         }
 
         [Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-ED67BDB1", "ED67BDB1", "Plugins", "ValidationIssue", "AccountAPIKeyShouldBeNoMoreThan100InLength")]
         public static ValidationIssue AccountAPIKeyShouldBeNoMoreThan100InLength()
         {
             var resourceMessage = Globalization.ValidationIssue.AccountAPIKeyShouldBeNoMoreThan100InLength;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-ED67BDB1",
@@ -134,9 +134,9 @@ namespace PelneRex.Plugins.Validation
             {
                 // Same as the other parameterless factories: a missing key gives a null
                 // InvariantMessage, and no exception is thrown.
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountAPIKeyShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountAPIKeyShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue AccountHasBeenDeactivated()
         {
             var resourceMessage = Globalization.ValidationIssue.AccountHasBeenDeactivated;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-EB2657C3",
@@ -157,9 +157,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountHasBeenDeactivated", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountHasBeenDeactivated", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue AccountNameShouldBeNoMoreThan100InLength()
         {
             var resourceMessage = Globalization.ValidationIssue.AccountNameShouldBeNoMoreThan100InLength;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-48D0F9C5",
@@ -180,16 +180,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountNameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountNameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         [Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-4CBDBDF6", "4CBDBDF6", "Plugins", "ValidationIssue", "AccountUsernameShouldBeNoMoreThan100InLength")]
         public static ValidationIssue AccountUsernameShouldBeNoMoreThan100InLength()
         {
             var resourceMessage = Globalization.ValidationIssue.AccountUsernameShouldBeNoMoreThan100InLength;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-4CBDBDF6",
@@ -199,9 +199,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountUsernameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountUsernameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue ActionTypeIsMissing()
         {
             var resourceMessage = Globalization.ValidationIssue.ActionTypeIsMissing;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-E3616484",
@@ -222,9 +222,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ActionTypeIsMissing", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ActionTypeIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         [Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-FE7F25FE", "FE7F25FE", "Plugins", "ValidationIssue", "AddressForTheAttachLinkExceeds1000Character")]
@@ -233,7 +233,7 @@ namespace PelneRex.Plugins.Validation
             // The same arg0 is formatted into both copies. Whatever text the resource puts around
             // {0}, the value itself is not translated.
             var resourceMessage = string.Format(Globalization.ValidationIssue.AddressForTheAttachLinkExceeds1000Character, arg0);
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-FE7F25FE",
@@ -245,9 +245,9 @@ namespace PelneRex.Plugins.Validation
             {
                 // This is formatted with the default culture rules of string.Format, as is the
                 // Message above. A numeric arg0 is rendered the same way in both copies.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AddressForTheAttachLinkExceeds1000Character", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AddressForTheAttachLinkExceeds1000Character", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return rs;
+            return issue;
         }
 
         [Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-8B09D525", "8B09D525", "Plugins", "ValidationIssue", "AddressForTheAttachLinkIsNotWellFormed")]
@@ -256,7 +256,7 @@ namespace PelneRex.Plugins.Validation
             // arg0 is formatted into the localized text. The resource needs exactly the
             // placeholders that one argument can satisfy, otherwise FormatException is thrown.
             var resourceMessage = string.Format(Globalization.ValidationIssue.AddressForTheAttachLinkIsNotWellFormed, arg0);
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-8B09D525",
@@ -269,9 +269,9 @@ namespace PelneRex.Plugins.Validation
                 // A missing key yields a null format string, and string.Format then throws
                 // ArgumentNullException. Keep this literal in step with the property name used
                 // above.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AddressForTheAttachLinkIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AddressForTheAttachLinkIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return rs;
+            return issue;
         }
 
         [Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-EA06281F", "EA06281F", "Plugins", "ValidationIssue", "AgeRangeIsInvalid")]
@@ -280,7 +280,7 @@ namespace PelneRex.Plugins.Validation
             // arg0 is inserted at {0}. Any range the argument describes must already be rendered
             // into that single object by the caller.
             var resourceMessage = string.Format(Globalization.ValidationIssue.AgeRangeIsInvalid, arg0);
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-EA06281F",
@@ -292,9 +292,9 @@ namespace PelneRex.Plugins.Validation
             {
                 // The invariant copy reuses arg0 unchanged, so both messages refer to the same
                 // value.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AgeRangeIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AgeRangeIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return rs;
+            return issue;
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue AMaximumOf120FieldsIsAllowed()
         {
             var resourceMessage = Globalization.ValidationIssue.AMaximumOf120FieldsIsAllowed;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-24D92D58",
@@ -315,9 +315,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AMaximumOf120FieldsIsAllowed", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AMaximumOf120FieldsIsAllowed", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         [Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-5F828A9C", "5F828A9C", "Plugins", "ValidationIssue", "AMinimumOfTwoCarouselCardsIsRequired")]
@@ -327,7 +327,7 @@ namespace PelneRex.Plugins.Validation
             // into the text, so the number the user sees comes from the resource and the argument,
             // not from this code.
             var resourceMessage = string.Format(Globalization.ValidationIssue.AMinimumOfTwoCarouselCardsIsRequired, arg0);
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-5F828A9C",
@@ -339,9 +339,9 @@ namespace PelneRex.Plugins.Validation
             {
                 // A null lookup result here throws ArgumentNullException from string.Format, but
                 // only on the non-invariant path.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AMinimumOfTwoCarouselCardsIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AMinimumOfTwoCarouselCardsIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return rs;
+            return issue;
         }
 
         /// <summary>
@@ -352,7 +352,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue AnOptInMessageIsRequiredForTheDoubleOptInType()
         {
             var resourceMessage = Globalization.ValidationIssue.AnOptInMessageIsRequiredForTheDoubleOptInType;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-54E7347C",
@@ -362,9 +362,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AnOptInMessageIsRequiredForTheDoubleOptInType", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AnOptInMessageIsRequiredForTheDoubleOptInType", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         /// <summary>
@@ -375,7 +375,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue APIAccessKeyMustBeNoMoreThan100CharactersInLength()
         {
             var resourceMessage = Globalization.ValidationIssue.APIAccessKeyMustBeNoMoreThan100CharactersInLength;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-53134A56",
@@ -385,16 +385,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccessKeyMustBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccessKeyMustBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         [Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-76838B59", "76838B59", "Plugins", "ValidationIssue", "APIAccountNameMustBeNoMoreThan100CharactersInLength")]
         public static ValidationIssue APIAccountNameMustBeNoMoreThan100CharactersInLength()
         {
             var resourceMessage = Globalization.ValidationIssue.APIAccountNameMustBeNoMoreThan100CharactersInLength;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-76838B59",
@@ -404,16 +404,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountNameMustBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountNameMustBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         [Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-91FA7615", "91FA7615", "Plugins", "ValidationIssue", "APIAccountPasswordShouldBeNoMoreThan100InLength")]
         public static ValidationIssue APIAccountPasswordShouldBeNoMoreThan100InLength()
         {
             var resourceMessage = Globalization.ValidationIssue.APIAccountPasswordShouldBeNoMoreThan100InLength;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-91FA7615",
@@ -423,16 +423,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountPasswordShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountPasswordShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         [Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-5285181E", "5285181E", "Plugins", "ValidationIssue", "APIAccountUsernameShouldBeNoMoreThan100InLength")]
         public static ValidationIssue APIAccountUsernameShouldBeNoMoreThan100InLength()
         {
             var resourceMessage = Globalization.ValidationIssue.APIAccountUsernameShouldBeNoMoreThan100InLength;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-5285181E",
@@ -442,9 +442,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountUsernameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountUsernameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         /// <summary>
@@ -458,7 +458,7 @@ namespace PelneRex.Plugins.Validation
             // bounds shown to the user, and a placeholder {2} in the resource would throw
             // FormatException.
             var resourceMessage = string.Format(Globalization.ValidationIssue.APICallMaxRetryMustBeBetweenXAndY, arg0, arg1);
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-F7BF442E",
@@ -470,9 +470,9 @@ namespace PelneRex.Plugins.Validation
             {
                 // Both arguments are passed in the same order as for Message, so the two copies
                 // stay consistent.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("APICallMaxRetryMustBeBetweenXAndY", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("APICallMaxRetryMustBeBetweenXAndY", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
-            return rs;
+            return issue;
         }
 
         [Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-1A57B1EF", "1A57B1EF", "Plugins", "ValidationIssue", "APIMaximumReTryMustBeGreaterThanOrEqualTo")]
@@ -481,7 +481,7 @@ namespace PelneRex.Plugins.Validation
             // arg0 is the threshold shown to the user. The comparison itself happens in the
             // caller.
             var resourceMessage = string.Format(Globalization.ValidationIssue.APIMaximumReTryMustBeGreaterThanOrEqualTo, arg0);
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-1A57B1EF",
@@ -493,9 +493,9 @@ namespace PelneRex.Plugins.Validation
             {
                 // This uses the same single argument as Message. A null GetString result makes
                 // string.Format throw.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("APIMaximumReTryMustBeGreaterThanOrEqualTo", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("APIMaximumReTryMustBeGreaterThanOrEqualTo", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return rs;
+            return issue;
         }
 
         /// <summary>
@@ -506,7 +506,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue APIResultPageSizeMustBeBetween100500()
         {
             var resourceMessage = Globalization.ValidationIssue.APIResultPageSizeMustBeBetween100500;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-F6DF3BBD",
@@ -516,9 +516,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIResultPageSizeMustBeBetween100500", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIResultPageSizeMustBeBetween100500", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue ApiServiceUrlShouldMoreThan1000Length()
         {
             var resourceMessage = Globalization.ValidationIssue.ApiServiceUrlShouldMoreThan1000Length;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-8F83E35E",
@@ -539,16 +539,16 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ApiServiceUrlShouldMoreThan1000Length", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ApiServiceUrlShouldMoreThan1000Length", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         [Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-96862F18", "96862F18", "Plugins", "ValidationIssue", "APITokenShouldBeNoMoreThan100InLength")]
         public static ValidationIssue APITokenShouldBeNoMoreThan100InLength()
         {
             var resourceMessage = Globalization.ValidationIssue.APITokenShouldBeNoMoreThan100InLength;
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-96862F18",
@@ -558,9 +558,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APITokenShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APITokenShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return rs;
+            return issue;
         }
 
         [Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-327CDA0D", "327CDA0D", "Plugins", "ValidationIssue", "APIUploadLimitMustBeGreaterThanOrEqualTo")]
@@ -569,7 +569,7 @@ namespace PelneRex.Plugins.Validation
             // arg0 fills {0}. Extra placeholders in the resource text throw FormatException at
             // this call.
             var resourceMessage = string.Format(Globalization.ValidationIssue.APIUploadLimitMustBeGreaterThanOrEqualTo, arg0);
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-327CDA0D",
@@ -581,9 +581,9 @@ namespace PelneRex.Plugins.Validation
             {
                 // The invariant copy is formatted only when the culture check fails. Otherwise the
                 // format work and the key lookup are skipped.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("APIUploadLimitMustBeGreaterThanOrEqualTo", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("APIUploadLimitMustBeGreaterThanOrEqualTo", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return rs;
+            return issue;
         }
 
     }
