@@ -502,10 +502,10 @@ namespace PelneRex.Plugins.Validation
         {
             // The 10000 to 200000 range is text only. Renaming the key also requires changing the
             // resource file and the attribute.
-            var s = Globalization.ValidationIssue.MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000;
-            var v = new ValidationIssue
+            var message = Globalization.ValidationIssue.MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000;
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-5C85FF23",
                 ResourceKey = "MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000",
                 ResourceFileName = "ValidationIssue",
@@ -513,9 +513,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -525,10 +525,10 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue MaxPriceMustBeBetween1And10000()
         {
             // The 1 to 10000 price range is text only.
-            var s = Globalization.ValidationIssue.MaxPriceMustBeBetween1And10000;
-            var v = new ValidationIssue
+            var message = Globalization.ValidationIssue.MaxPriceMustBeBetween1And10000;
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-3531059E",
                 ResourceKey = "MaxPriceMustBeBetween1And10000",
                 ResourceFileName = "ValidationIssue",
@@ -536,9 +536,9 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaxPriceMustBeBetween1And10000", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaxPriceMustBeBetween1And10000", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return v;
+            return issue;
         }
 
         /// <summary>
@@ -551,10 +551,10 @@ namespace PelneRex.Plugins.Validation
             // the same limit. With arg0 = 5, Message reads "Max retry attempts must be between 0
             // and 5." in the invariant text. String.Format throws if its template is null, so the
             // resource key must exist in every culture this runs under.
-            var s = global::System.String.Format(Globalization.ValidationIssue.MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts, arg0);
-            var v = new ValidationIssue
+            var message = global::System.String.Format(Globalization.ValidationIssue.MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts, arg0);
+            var issue = new ValidationIssue
             {
-                Message = s,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-CB38AF3E",
                 ResourceKey = "MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts",
                 ResourceFileName = "ValidationIssue",
@@ -565,9 +565,9 @@ namespace PelneRex.Plugins.Validation
                 // The template comes from ResourceManager.GetString by key name. If the key is
                 // renamed in the resource file but not here, GetString returns null and this
                 // Format call throws ArgumentNullException.
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                issue.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return v;
+            return issue;
         }
 
     [ValidationIssueDisplay("Plugins-ValidationIssue-F6C3FDEE", "F6C3FDEE", "Plugins", "ValidationIssue", "MetricsAndKeyEventsHaveATotalLimitOfArgs")]
@@ -652,7 +652,7 @@ namespace PelneRex.Plugins.Validation
             // The code, key, file and group are fixed literals. They identify the message
             // independently of its translated text, so consumers should match on ValidationCode,
             // not on Message.
-            var rs = new ValidationIssue
+            var issue = new ValidationIssue
             {
                 Message = resourceMessage,
                 ValidationCode = "Plugins-ValidationIssue-CDA9D8F6",
@@ -668,11 +668,11 @@ namespace PelneRex.Plugins.Validation
                 // The lookup is by literal key name, so this string must match the resource entry
                 // and the property read above exactly. If the key is renamed only on the resource
                 // side, GetString returns null here, while the typed property read still compiles.
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyExceedsMaximumCharacters", System.Globalization.CultureInfo.InvariantCulture);
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyExceedsMaximumCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             // A new instance is returned on every call, so callers may change it without affecting
             // other issues.
-            return rs;
+            return issue;
         }
 
     /// <summary>
