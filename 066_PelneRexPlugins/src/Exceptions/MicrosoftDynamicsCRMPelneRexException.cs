@@ -82,10 +82,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-FD830B69", "FD830B69", "Plugins", "MicrosoftDynamicsCRM", "AccessIsDenied", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException AccessIsDenied()
         {
-            // Despite its name, "key" holds the localized message text, not the resource key. The
-            // resource key is the string assigned to ResourceKey below.
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.AccessIsDenied;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.AccessIsDenied;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-FD830B69";
             // This string must equal the resource property name used on the line above and the
             // name passed to GetString. ResourceManager.GetString returns null for a name it does
@@ -108,8 +106,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-FE3E7EFD", "FE3E7EFD", "Plugins", "MicrosoftDynamicsCRM", "ActionFailed", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException ActionFailed()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.ActionFailed;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.ActionFailed;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-FE3E7EFD";
             exception.ResourceKey = "ActionFailed";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -124,8 +122,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-8230FE52", "8230FE52", "Plugins", "MicrosoftDynamicsCRM", "AnErrorAsOccurredDuringDataSynchronizations", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException AnErrorAsOccurredDuringDataSynchronizations(Exception exception)
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.AnErrorAsOccurredDuringDataSynchronizations;
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.AnErrorAsOccurredDuringDataSynchronizations;
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-8230FE52";
             exception0.ResourceKey = "AnErrorAsOccurredDuringDataSynchronizations";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -140,8 +138,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-308164D3", "308164D3", "Plugins", "MicrosoftDynamicsCRM", "AreNoExportedBatchAvailable", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException AreNoExportedBatchAvailable()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.AreNoExportedBatchAvailable;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.AreNoExportedBatchAvailable;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-308164D3";
             exception.ResourceKey = "AreNoExportedBatchAvailable";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -156,8 +154,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-10055A62", "10055A62", "Plugins", "MicrosoftDynamicsCRM", "AuthenticationWasNotSuccessful", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException AuthenticationWasNotSuccessful()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.AuthenticationWasNotSuccessful;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.AuthenticationWasNotSuccessful;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-10055A62";
             exception.ResourceKey = "AuthenticationWasNotSuccessful";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -177,8 +175,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-FF49318", "FF49318", "Plugins", "MicrosoftDynamicsCRM", "CampaignStatusNameWasNotProvided", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException CampaignStatusNameWasNotProvided()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.CampaignStatusNameWasNotProvided;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.CampaignStatusNameWasNotProvided;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-FF49318";
             exception.ResourceKey = "CampaignStatusNameWasNotProvided";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -193,8 +191,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-11287DE", "11287DE", "Plugins", "MicrosoftDynamicsCRM", "CampaignWasNotFound", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException CampaignWasNotFound()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.CampaignWasNotFound;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.CampaignWasNotFound;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-11287DE";
             exception.ResourceKey = "CampaignWasNotFound";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -209,8 +207,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-6F366364", "6F366364", "Plugins", "MicrosoftDynamicsCRM", "ChannelIsNullOrInvalid", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException ChannelIsNullOrInvalid()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.ChannelIsNullOrInvalid;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.ChannelIsNullOrInvalid;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-6F366364";
             exception.ResourceKey = "ChannelIsNullOrInvalid";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -225,8 +223,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-6A4EA6E0", "6A4EA6E0", "Plugins", "MicrosoftDynamicsCRM", "ColumnNameNotFound", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException ColumnNameNotFound()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.ColumnNameNotFound;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.ColumnNameNotFound;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-6A4EA6E0";
             exception.ResourceKey = "ColumnNameNotFound";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -249,8 +247,8 @@ namespace PelneRex.Plugins.Exceptions
             // FormatException. A null arg0 is formatted as an empty string. Example: a template
             // "Column {0} not found" with arg0 "email" gives "Column email not found". arg0 is
             // rendered with the current thread culture, not the resource culture.
-            var key = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ColumnNotFound, arg0);
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ColumnNotFound, arg0);
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-A1A12F49";
             exception.ResourceKey = "ColumnNotFound";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -268,8 +266,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-D6C9A5B9", "D6C9A5B9", "Plugins", "MicrosoftDynamicsCRM", "DataFieldTypeNotSupported", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException DataFieldTypeNotSupported(object arg0)
         {
-            var key = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.DataFieldTypeNotSupported, arg0);
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.DataFieldTypeNotSupported, arg0);
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-D6C9A5B9";
             exception.ResourceKey = "DataFieldTypeNotSupported";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -284,8 +282,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-4A81F0BB", "4A81F0BB", "Plugins", "MicrosoftDynamicsCRM", "EntityNameWasNotProvided", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException EntityNameWasNotProvided()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.EntityNameWasNotProvided;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.EntityNameWasNotProvided;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-4A81F0BB";
             exception.ResourceKey = "EntityNameWasNotProvided";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -300,8 +298,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-369A8E6B", "369A8E6B", "Plugins", "MicrosoftDynamicsCRM", "ExportedBatchResultWasNotProvided", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException ExportedBatchResultWasNotProvided()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.ExportedBatchResultWasNotProvided;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.ExportedBatchResultWasNotProvided;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-369A8E6B";
             exception.ResourceKey = "ExportedBatchResultWasNotProvided";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -318,8 +316,8 @@ namespace PelneRex.Plugins.Exceptions
         {
             // arg0 is expected to name the custom field that could not be created. The cause goes
             // to the constructor as the inner exception.
-            var key = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.FailedToCreateCustomDataField, arg0);
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.FailedToCreateCustomDataField, arg0);
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-AB55AAED";
             exception0.ResourceKey = "FailedToCreateCustomDataField";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -334,8 +332,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-3ED08281", "3ED08281", "Plugins", "MicrosoftDynamicsCRM", "FailedToCreateDataFieldMappings", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException FailedToCreateDataFieldMappings(Exception exception)
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToCreateDataFieldMappings;
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToCreateDataFieldMappings;
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-3ED08281";
             exception0.ResourceKey = "FailedToCreateDataFieldMappings";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -350,8 +348,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-400BF2D3", "400BF2D3", "Plugins", "MicrosoftDynamicsCRM", "FailedToCreateImportFile", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException FailedToCreateImportFile(Exception exception)
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToCreateImportFile;
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToCreateImportFile;
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-400BF2D3";
             exception0.ResourceKey = "FailedToCreateImportFile";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -366,8 +364,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-14464309", "14464309", "Plugins", "MicrosoftDynamicsCRM", "FailedToCreateImportMap", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException FailedToCreateImportMap(Exception exception)
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToCreateImportMap;
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToCreateImportMap;
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-14464309";
             exception0.ResourceKey = "FailedToCreateImportMap";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -382,8 +380,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-CEEA93D1", "CEEA93D1", "Plugins", "MicrosoftDynamicsCRM", "FailedToExportCampaignMembers", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException FailedToExportCampaignMembers(Exception exception)
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToExportCampaignMembers;
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToExportCampaignMembers;
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-CEEA93D1";
             exception0.ResourceKey = "FailedToExportCampaignMembers";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -398,8 +396,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-A099AE16", "A099AE16", "Plugins", "MicrosoftDynamicsCRM", "FailedToInitializeCSVExportBaseDirectory", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException FailedToInitializeCSVExportBaseDirectory(Exception exception)
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToInitializeCSVExportBaseDirectory;
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToInitializeCSVExportBaseDirectory;
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-A099AE16";
             exception0.ResourceKey = "FailedToInitializeCSVExportBaseDirectory";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -414,8 +412,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-D65570F4", "D65570F4", "Plugins", "MicrosoftDynamicsCRM", "FailedToRetrieveCampaign", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException FailedToRetrieveCampaign(Exception exception)
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToRetrieveCampaign;
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToRetrieveCampaign;
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-D65570F4";
             exception0.ResourceKey = "FailedToRetrieveCampaign";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -430,8 +428,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-D67D3223", "D67D3223", "Plugins", "MicrosoftDynamicsCRM", "FailedToRetrieveCampaigns", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException FailedToRetrieveCampaigns(Exception exception)
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToRetrieveCampaigns;
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToRetrieveCampaigns;
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-D67D3223";
             exception0.ResourceKey = "FailedToRetrieveCampaigns";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -446,8 +444,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-437022E2", "437022E2", "Plugins", "MicrosoftDynamicsCRM", "FailedToRetrieveCampaignStatus", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException FailedToRetrieveCampaignStatus(Exception exception)
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToRetrieveCampaignStatus;
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToRetrieveCampaignStatus;
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-437022E2";
             exception0.ResourceKey = "FailedToRetrieveCampaignStatus";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -462,8 +460,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-6F3ED723", "6F3ED723", "Plugins", "MicrosoftDynamicsCRM", "FailedToRetrieveDataFieldMappings", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException FailedToRetrieveDataFieldMappings(Exception exception)
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToRetrieveDataFieldMappings;
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToRetrieveDataFieldMappings;
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-6F3ED723";
             exception0.ResourceKey = "FailedToRetrieveDataFieldMappings";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -482,8 +480,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-B63B2EB6", "B63B2EB6", "Plugins", "MicrosoftDynamicsCRM", "FailedToRetrieveLeadStates", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException FailedToRetrieveLeadStates(Exception exception)
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToRetrieveLeadStates;
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToRetrieveLeadStates;
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-B63B2EB6";
             exception0.ResourceKey = "FailedToRetrieveLeadStates";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -502,8 +500,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-B63B2EA6", "B63B2EA6", "Plugins", "MicrosoftDynamicsCRM", "FailedToRetrieveLeadStatus", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException FailedToRetrieveLeadStatus(Exception exception)
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToRetrieveLeadStatus;
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToRetrieveLeadStatus;
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-B63B2EA6";
             exception0.ResourceKey = "FailedToRetrieveLeadStatus";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -518,8 +516,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-24938F1", "24938F1", "Plugins", "MicrosoftDynamicsCRM", "FailedToUploadCampaign", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException FailedToUploadCampaign()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToUploadCampaign;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.FailedToUploadCampaign;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-24938F1";
             exception.ResourceKey = "FailedToUploadCampaign";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -534,8 +532,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-A462E1A0", "A462E1A0", "Plugins", "MicrosoftDynamicsCRM", "FieldNameWasNotProvided", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException FieldNameWasNotProvided()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.FieldNameWasNotProvided;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.FieldNameWasNotProvided;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-A462E1A0";
             exception.ResourceKey = "FieldNameWasNotProvided";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -550,8 +548,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-C04A265A", "C04A265A", "Plugins", "MicrosoftDynamicsCRM", "ImportFileWasSuccessfullyCreatedButColumnNameNotFoundInImportFile", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException ImportFileWasSuccessfullyCreatedButColumnNameNotFoundInImportFile(object arg0)
         {
-            var key = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ImportFileWasSuccessfullyCreatedButColumnNameNotFoundInImportFile, arg0);
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ImportFileWasSuccessfullyCreatedButColumnNameNotFoundInImportFile, arg0);
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-C04A265A";
             exception.ResourceKey = "ImportFileWasSuccessfullyCreatedButColumnNameNotFoundInImportFile";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -566,8 +564,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-33692C99", "33692C99", "Plugins", "MicrosoftDynamicsCRM", "LeadsourceNameWasNotProvided", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException LeadsourceNameWasNotProvided()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.LeadsourceNameWasNotProvided;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.LeadsourceNameWasNotProvided;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-33692C99";
             exception.ResourceKey = "LeadsourceNameWasNotProvided";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -582,8 +580,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-7C6DB610", "7C6DB610", "Plugins", "MicrosoftDynamicsCRM", "LeadStatusNameWasNotProvided", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException LeadStatusNameWasNotProvided()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.LeadStatusNameWasNotProvided;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.LeadStatusNameWasNotProvided;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-7C6DB610";
             exception.ResourceKey = "LeadStatusNameWasNotProvided";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -598,8 +596,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-56D80BB5", "56D80BB5", "Plugins", "MicrosoftDynamicsCRM", "LogicalFieldNameWasNotProvided", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException LogicalFieldNameWasNotProvided()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.LogicalFieldNameWasNotProvided;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.LogicalFieldNameWasNotProvided;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-56D80BB5";
             exception.ResourceKey = "LogicalFieldNameWasNotProvided";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -614,8 +612,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-1F6C0861", "1F6C0861", "Plugins", "MicrosoftDynamicsCRM", "MaximumAttemptsForJobIdHasBeenReached", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException MaximumAttemptsForJobIdHasBeenReached(object arg0)
         {
-            var key = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.MaximumAttemptsForJobIdHasBeenReached, arg0);
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.MaximumAttemptsForJobIdHasBeenReached, arg0);
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-1F6C0861";
             exception.ResourceKey = "MaximumAttemptsForJobIdHasBeenReached";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -630,8 +628,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-23A9CB4", "23A9CB4", "Plugins", "MicrosoftDynamicsCRM", "MissingCSVFile", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException MissingCSVFile()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.MissingCSVFile;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.MissingCSVFile;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-23A9CB4";
             exception.ResourceKey = "MissingCSVFile";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -646,8 +644,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-BF866D67", "BF866D67", "Plugins", "MicrosoftDynamicsCRM", "MissingExportedCSVHeaders", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException MissingExportedCSVHeaders()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.MissingExportedCSVHeaders;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.MissingExportedCSVHeaders;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-BF866D67";
             exception.ResourceKey = "MissingExportedCSVHeaders";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -662,8 +660,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-8FC40B09", "8FC40B09", "Plugins", "MicrosoftDynamicsCRM", "NeitherSourceNorDataWarehouseInstanceIsMissing", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException NeitherSourceNorDataWarehouseInstanceIsMissing()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.NeitherSourceNorDataWarehouseInstanceIsMissing;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.NeitherSourceNorDataWarehouseInstanceIsMissing;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-8FC40B09";
             exception.ResourceKey = "NeitherSourceNorDataWarehouseInstanceIsMissing";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -678,8 +676,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-7FD3CD40", "7FD3CD40", "Plugins", "MicrosoftDynamicsCRM", "NewPicklistItemWasNotSuccessfullyCreatedFailedToGenerateCSVExportFile", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException NewPicklistItemWasNotSuccessfullyCreatedFailedToGenerateCSVExportFile(Exception exception)
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.NewPicklistItemWasNotSuccessfullyCreatedFailedToGenerateCSVExportFile;
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.NewPicklistItemWasNotSuccessfullyCreatedFailedToGenerateCSVExportFile;
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-7FD3CD40";
             exception0.ResourceKey = "NewPicklistItemWasNotSuccessfullyCreatedFailedToGenerateCSVExportFile";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -694,8 +692,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-88CBA3C", "88CBA3C", "Plugins", "MicrosoftDynamicsCRM", "NoCampaignStatusHasBeenConfiguredForSelectedChannel", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException NoCampaignStatusHasBeenConfiguredForSelectedChannel()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.NoCampaignStatusHasBeenConfiguredForSelectedChannel;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.NoCampaignStatusHasBeenConfiguredForSelectedChannel;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-88CBA3C";
             exception.ResourceKey = "NoCampaignStatusHasBeenConfiguredForSelectedChannel";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -710,8 +708,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-9933C2AF", "9933C2AF", "Plugins", "MicrosoftDynamicsCRM", "NoFieldDisplayNameHasBeenProvided", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException NoFieldDisplayNameHasBeenProvided()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.NoFieldDisplayNameHasBeenProvided;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.NoFieldDisplayNameHasBeenProvided;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-9933C2AF";
             exception.ResourceKey = "NoFieldDisplayNameHasBeenProvided";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -726,8 +724,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-B1F46815", "B1F46815", "Plugins", "MicrosoftDynamicsCRM", "NoFieldNameHasBeenProvided", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException NoFieldNameHasBeenProvided()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.NoFieldNameHasBeenProvided;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.NoFieldNameHasBeenProvided;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-B1F46815";
             exception.ResourceKey = "NoFieldNameHasBeenProvided";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -742,8 +740,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-DA7A3462", "DA7A3462", "Plugins", "MicrosoftDynamicsCRM", "NoHeadersFoundInCSVFile", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException NoHeadersFoundInCSVFile()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.NoHeadersFoundInCSVFile;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.NoHeadersFoundInCSVFile;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-DA7A3462";
             exception.ResourceKey = "NoHeadersFoundInCSVFile";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -758,8 +756,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-1E71C09A", "1E71C09A", "Plugins", "MicrosoftDynamicsCRM", "NoOutputHasBeenGeneratedFurtherExecutionsCannotBePerformed", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException NoOutputHasBeenGeneratedFurtherExecutionsCannotBePerformed()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.NoOutputHasBeenGeneratedFurtherExecutionsCannotBePerformed;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.NoOutputHasBeenGeneratedFurtherExecutionsCannotBePerformed;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-1E71C09A";
             exception.ResourceKey = "NoOutputHasBeenGeneratedFurtherExecutionsCannotBePerformed";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -774,8 +772,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-4E633D77", "4E633D77", "Plugins", "MicrosoftDynamicsCRM", "PicklistNameWasNotProvided", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException PicklistNameWasNotProvided()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.PicklistNameWasNotProvided;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.PicklistNameWasNotProvided;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-4E633D77";
             exception.ResourceKey = "PicklistNameWasNotProvided";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -790,8 +788,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-49A15A26", "49A15A26", "Plugins", "MicrosoftDynamicsCRM", "ProcessFailed", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException ProcessFailed()
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.ProcessFailed;
-            var exception = new MicrosoftDynamicsCRMPelneRexException(key);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.ProcessFailed;
+            var exception = new MicrosoftDynamicsCRMPelneRexException(message);
             exception.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-49A15A26";
             exception.ResourceKey = "ProcessFailed";
             exception.ResourceFileName = "MicrosoftDynamicsCRM";
@@ -806,8 +804,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-MicrosoftDynamicsCRM-88678301", "88678301", "Plugins", "MicrosoftDynamicsCRM", "SomeHeadersInCSVAgainstSourceAreMissing", "MicrosoftDynamicsCRMPelneRexException")]
         public static MicrosoftDynamicsCRMPelneRexException SomeHeadersInCSVAgainstSourceAreMissing(Exception exception)
         {
-            var key = PelneRexExceptions.MicrosoftDynamicsCRM.SomeHeadersInCSVAgainstSourceAreMissing;
-            var exception0 = new MicrosoftDynamicsCRMPelneRexException(key, exception);
+            var message = PelneRexExceptions.MicrosoftDynamicsCRM.SomeHeadersInCSVAgainstSourceAreMissing;
+            var exception0 = new MicrosoftDynamicsCRMPelneRexException(message, exception);
             exception0.ExceptionCode = "Plugins-MicrosoftDynamicsCRM-88678301";
             exception0.ResourceKey = "SomeHeadersInCSVAgainstSourceAreMissing";
             exception0.ResourceFileName = "MicrosoftDynamicsCRM";
