@@ -14,13 +14,13 @@ public static global::PelneRex.Shared.Validation.ValidationIssue FacebookPageURL
 {
 // The resource property is read once here and stored as the message. Later changes to the resource
 // culture do not alter an issue that has already been built.
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookPageURLIsNotWellFormed;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookPageURLIsNotWellFormed;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
 // Message holds the text in whatever culture the resource class is set to. ValidationCode and
 // ResourceKey are literals, so they stay the same in every language and are the values to match
 // on.
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-91E84840",
 ResourceKey = "FacebookPageURLIsNotWellFormed",
 ResourceFileName = "ValidationIssue",
@@ -45,10 +45,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-223E343A", "223E343A", "Plugins", "ValidationIssue", "FacebookPostActionLinkMustBeNoMoreThan1000Characters")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FacebookPostActionLinkMustBeNoMoreThan1000Characters()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookPostActionLinkMustBeNoMoreThan1000Characters;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookPostActionLinkMustBeNoMoreThan1000Characters;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-223E343A",
 ResourceKey = "FacebookPostActionLinkMustBeNoMoreThan1000Characters",
 ResourceFileName = "ValidationIssue",
@@ -63,10 +63,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-469A7FD", "469A7FD", "Plugins", "ValidationIssue", "FacebookPostActionNameMustBeNoMoreThan100Characters")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FacebookPostActionNameMustBeNoMoreThan100Characters()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookPostActionNameMustBeNoMoreThan100Characters;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookPostActionNameMustBeNoMoreThan100Characters;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-469A7FD",
 ResourceKey = "FacebookPostActionNameMustBeNoMoreThan100Characters",
 ResourceFileName = "ValidationIssue",
@@ -81,10 +81,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-D846A70B", "D846A70B", "Plugins", "ValidationIssue", "FacebookRequiresOnlyOneAndValidAppID")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FacebookRequiresOnlyOneAndValidAppID()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookRequiresOnlyOneAndValidAppID;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookRequiresOnlyOneAndValidAppID;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-D846A70B",
 ResourceKey = "FacebookRequiresOnlyOneAndValidAppID",
 ResourceFileName = "ValidationIssue",
@@ -99,10 +99,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-C83D05B1", "C83D05B1", "Plugins", "ValidationIssue", "FacebookRequiresOnlyOneAndValidPageID")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FacebookRequiresOnlyOneAndValidPageID()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookRequiresOnlyOneAndValidPageID;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookRequiresOnlyOneAndValidPageID;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-C83D05B1",
 ResourceKey = "FacebookRequiresOnlyOneAndValidPageID",
 ResourceFileName = "ValidationIssue",
@@ -124,10 +124,10 @@ public static global::PelneRex.Shared.Validation.ValidationIssue FailedCreateCam
 // With string.Format, a null arg0 is rendered as an empty string. If the resource text refers to
 // any placeholder above {0}, this call throws FormatException, because only one argument is
 // supplied.
-var pattern = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FailedCreateCampaign, arg0);
+var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FailedCreateCampaign, arg0);
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-60596A31",
 ResourceKey = "FailedCreateCampaign",
 ResourceFileName = "ValidationIssue",
@@ -147,10 +147,10 @@ public static global::PelneRex.Shared.Validation.ValidationIssue FailedCreateLea
 {
 // The argument is formatted the same way as in the other single-argument factories. A null value
 // gives an empty slot, and a placeholder other than {0} throws.
-var pattern = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FailedCreateLeadsource, arg0);
+var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FailedCreateLeadsource, arg0);
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-FAD26944",
 ResourceKey = "FailedCreateLeadsource",
 ResourceFileName = "ValidationIssue",
@@ -168,10 +168,10 @@ return issue;
 public static global::PelneRex.Shared.Validation.ValidationIssue FailedCreateLeadStatus(object arg0)
 {
 // The formatted message takes exactly one value, which goes into the {0} slot.
-var pattern = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FailedCreateLeadStatus, arg0);
+var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FailedCreateLeadStatus, arg0);
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-1F8F59F",
 ResourceKey = "FailedCreateLeadStatus",
 ResourceFileName = "ValidationIssue",
@@ -191,10 +191,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-82E18917", "82E18917", "Plugins", "ValidationIssue", "FailedToAddNewChildStateToWebEventsAdapter")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FailedToAddNewChildStateToWebEventsAdapter()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FailedToAddNewChildStateToWebEventsAdapter;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FailedToAddNewChildStateToWebEventsAdapter;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-82E18917",
 ResourceKey = "FailedToAddNewChildStateToWebEventsAdapter",
 ResourceFileName = "ValidationIssue",
@@ -210,10 +210,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-70709EAD", "70709EAD", "Plugins", "ValidationIssue", "FailedToAddNewStateToWebEventsAdapter")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FailedToAddNewStateToWebEventsAdapter()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FailedToAddNewStateToWebEventsAdapter;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FailedToAddNewStateToWebEventsAdapter;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-70709EAD",
 ResourceKey = "FailedToAddNewStateToWebEventsAdapter",
 ResourceFileName = "ValidationIssue",
@@ -228,10 +228,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-67B6B47E", "67B6B47E", "Plugins", "ValidationIssue", "FailedToCreateLink")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FailedToCreateLink()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FailedToCreateLink;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FailedToCreateLink;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-67B6B47E",
 ResourceKey = "FailedToCreateLink",
 ResourceFileName = "ValidationIssue",
@@ -246,10 +246,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-82706ED6", "82706ED6", "Plugins", "ValidationIssue", "FailedToRemoveSelectedStateFromWebEventsAdapter")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FailedToRemoveSelectedStateFromWebEventsAdapter()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FailedToRemoveSelectedStateFromWebEventsAdapter;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FailedToRemoveSelectedStateFromWebEventsAdapter;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-82706ED6",
 ResourceKey = "FailedToRemoveSelectedStateFromWebEventsAdapter",
 ResourceFileName = "ValidationIssue",
@@ -264,10 +264,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-A147175F", "A147175F", "Plugins", "ValidationIssue", "FieldIsNull")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FieldIsNull()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FieldIsNull;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FieldIsNull;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-A147175F",
 ResourceKey = "FieldIsNull",
 ResourceFileName = "ValidationIssue",
@@ -284,10 +284,10 @@ public static global::PelneRex.Shared.Validation.ValidationIssue FieldIsRequired
 {
 // The argument fills the {0} slot of the mapping message. Callers pass the value they want shown
 // in the text.
-var pattern = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FieldIsRequiredForMapping, arg0);
+var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FieldIsRequiredForMapping, arg0);
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-CC2EF92C",
 ResourceKey = "FieldIsRequiredForMapping",
 ResourceFileName = "ValidationIssue",
@@ -303,10 +303,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-6FD910A7", "6FD910A7", "Plugins", "ValidationIssue", "FieldNameAndAttributeIsMissingForACustomDataField")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FieldNameAndAttributeIsMissingForACustomDataField()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FieldNameAndAttributeIsMissingForACustomDataField;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FieldNameAndAttributeIsMissingForACustomDataField;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-6FD910A7",
 ResourceKey = "FieldNameAndAttributeIsMissingForACustomDataField",
 ResourceFileName = "ValidationIssue",
@@ -323,10 +323,10 @@ public static global::PelneRex.Shared.Validation.ValidationIssue FieldNameIsBein
 {
 // The argument fills the {0} slot. It is formatted once for the current culture's text and once
 // for the text looked up by key.
-var pattern = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FieldNameIsBeingUsedMoreThanOnceInTheRequiredFields, arg0);
+var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FieldNameIsBeingUsedMoreThanOnceInTheRequiredFields, arg0);
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-69501A98",
 ResourceKey = "FieldNameIsBeingUsedMoreThanOnceInTheRequiredFields",
 ResourceFileName = "ValidationIssue",
@@ -343,10 +343,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-5AC92A63", "5AC92A63", "Plugins", "ValidationIssue", "FieldNameIsMissing")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FieldNameIsMissing()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FieldNameIsMissing;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FieldNameIsMissing;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-5AC92A63",
 ResourceKey = "FieldNameIsMissing",
 ResourceFileName = "ValidationIssue",
@@ -362,10 +362,10 @@ return issue;
 public static global::PelneRex.Shared.Validation.ValidationIssue FieldWithNameAlreadyExistsWithFormat(object arg0)
 {
 // The argument fills the {0} slot of the duplicate-name message.
-var pattern = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FieldWithNameAlreadyExistsWithFormat, arg0);
+var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FieldWithNameAlreadyExistsWithFormat, arg0);
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-41CA9198",
 ResourceKey = "FieldWithNameAlreadyExistsWithFormat",
 ResourceFileName = "ValidationIssue",
@@ -385,10 +385,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-F4B40D82", "F4B40D82", "Plugins", "ValidationIssue", "FileImportMaximumDurationMustBeBetweenFiveAnd180MinutesOnly")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FileImportMaximumDurationMustBeBetweenFiveAnd180MinutesOnly()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FileImportMaximumDurationMustBeBetweenFiveAnd180MinutesOnly;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FileImportMaximumDurationMustBeBetweenFiveAnd180MinutesOnly;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-F4B40D82",
 ResourceKey = "FileImportMaximumDurationMustBeBetweenFiveAnd180MinutesOnly",
 ResourceFileName = "ValidationIssue",
@@ -406,10 +406,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-B9BEE85E", "B9BEE85E", "Plugins", "ValidationIssue", "FilenameMustContainOnlyAlphanumericCharactersUnderscoresOrHyphens")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FilenameMustContainOnlyAlphanumericCharactersUnderscoresOrHyphens()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FilenameMustContainOnlyAlphanumericCharactersUnderscoresOrHyphens;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FilenameMustContainOnlyAlphanumericCharactersUnderscoresOrHyphens;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-B9BEE85E",
 ResourceKey = "FilenameMustContainOnlyAlphanumericCharactersUnderscoresOrHyphens",
 ResourceFileName = "ValidationIssue",
@@ -427,10 +427,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-E0C5BB6A", "E0C5BB6A", "Plugins", "ValidationIssue", "FirstStringToBeConcatenated")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FirstStringToBeConcatenated()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FirstStringToBeConcatenated;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FirstStringToBeConcatenated;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-E0C5BB6A",
 ResourceKey = "FirstStringToBeConcatenated",
 ResourceFileName = "ValidationIssue",
@@ -449,10 +449,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-487D5D52", "487D5D52", "Plugins", "ValidationIssue", "FTPConfigurationIsMissing")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FTPConfigurationIsMissing()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FTPConfigurationIsMissing;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FTPConfigurationIsMissing;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-487D5D52",
 ResourceKey = "FTPConfigurationIsMissing",
 ResourceFileName = "ValidationIssue",
@@ -467,10 +467,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-9E6FB9C0", "9E6FB9C0", "Plugins", "ValidationIssue", "FunctionAttributeCannotBeSameAsColumnAttribute")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FunctionAttributeCannotBeSameAsColumnAttribute()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FunctionAttributeCannotBeSameAsColumnAttribute;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FunctionAttributeCannotBeSameAsColumnAttribute;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-9E6FB9C0",
 ResourceKey = "FunctionAttributeCannotBeSameAsColumnAttribute",
 ResourceFileName = "ValidationIssue",
@@ -485,10 +485,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-F9A695D0", "F9A695D0", "Plugins", "ValidationIssue", "FunctionAttributeCannotBeTheSameAsTheAttribute")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FunctionAttributeCannotBeTheSameAsTheAttribute()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FunctionAttributeCannotBeTheSameAsTheAttribute;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FunctionAttributeCannotBeTheSameAsTheAttribute;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-F9A695D0",
 ResourceKey = "FunctionAttributeCannotBeTheSameAsTheAttribute",
 ResourceFileName = "ValidationIssue",
@@ -507,10 +507,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-8E405483", "8E405483", "Plugins", "ValidationIssue", "FunctionAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition")]
 public static global::PelneRex.Shared.Validation.ValidationIssue FunctionAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition()
 {
-var pattern = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FunctionAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition;
+var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FunctionAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition;
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-8E405483",
 ResourceKey = "FunctionAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition",
 ResourceFileName = "ValidationIssue",
@@ -528,10 +528,10 @@ return issue;
 [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-DC74C02E", "DC74C02E", "Plugins", "ValidationIssue", "GetValueIsInvalid")]
 public static global::PelneRex.Shared.Validation.ValidationIssue GetValueIsInvalid(object arg0)
 {
-var pattern = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.GetValueIsInvalid, arg0);
+var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.GetValueIsInvalid, arg0);
 var issue = new global::PelneRex.Shared.Validation.ValidationIssue
 {
-Message = pattern,
+Message = message,
 ValidationCode = "Plugins-ValidationIssue-DC74C02E",
 ResourceKey = "GetValueIsInvalid",
 ResourceFileName = "ValidationIssue",

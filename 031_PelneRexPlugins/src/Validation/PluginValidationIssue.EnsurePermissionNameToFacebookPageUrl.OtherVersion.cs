@@ -20,13 +20,13 @@ public static partial class PluginValidationIssue
         // The strongly typed resource property resolves against the class's Culture setting.
         // Message therefore holds the user's language, while ResourceKey, ResourceFileName and
         // ResourceGroupName let the text be looked up again later.
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.EnsureEachPermissionNameIsPopulated;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.EnsureEachPermissionNameIsPopulated;
         // ResourceKey must stay identical to the resource property name read above and to the key
         // passed to GetString below. A rename in only one place leaves the stored key pointing at
         // a different or missing entry.
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-BFB1FD29",
             ResourceKey = "EnsureEachPermissionNameIsPopulated",
             ResourceFileName = "ValidationIssue",
@@ -54,10 +54,10 @@ public static partial class PluginValidationIssue
     {
         // The text is used as is with no formatting, so braces in this resource entry are emitted
         // literally.
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.EnsureThereIsContentInAtLeastOneOfSlots;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.EnsureThereIsContentInAtLeastOneOfSlots;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-49595AC8",
             ResourceKey = "EnsureThereIsContentInAtLeastOneOfSlots",
             ResourceFileName = "ValidationIssue",
@@ -79,10 +79,10 @@ public static partial class PluginValidationIssue
     {
         // This entry is read without arguments, so any bounds in the text come from the resource
         // file and not from the caller.
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.EventImportBatchSizeMustBeBetween500020000;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.EventImportBatchSizeMustBeBetween500020000;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-5E38BAD",
             ResourceKey = "EventImportBatchSizeMustBeBetween500020000",
             ResourceFileName = "ValidationIssue",
@@ -102,10 +102,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-74DDB29A", "74DDB29A", "Plugins", "ValidationIssue", "ExceedContainerName")]
     public static ValidationIssue ExceedContainerName()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExceedContainerName;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExceedContainerName;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-74DDB29A",
             ResourceKey = "ExceedContainerName",
             ResourceFileName = "ValidationIssue",
@@ -125,10 +125,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-FC42BBF6", "FC42BBF6", "Plugins", "ValidationIssue", "ExceedEventHubName")]
     public static ValidationIssue ExceedEventHubName()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExceedEventHubName;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExceedEventHubName;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-FC42BBF6",
             ResourceKey = "ExceedEventHubName",
             ResourceFileName = "ValidationIssue",
@@ -148,10 +148,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-E8415F63", "E8415F63", "Plugins", "ValidationIssue", "ExecutionMightNotBehavingProperlyIfMessageContainsAttributesOrTextAssetsThatExceed2000Characters")]
     public static ValidationIssue ExecutionMightNotBehavingProperlyIfMessageContainsAttributesOrTextAssetsThatExceed2000Characters()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExecutionMightNotBehavingProperlyIfMessageContainsAttributesOrTextAssetsThatExceed2000Characters;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExecutionMightNotBehavingProperlyIfMessageContainsAttributesOrTextAssetsThatExceed2000Characters;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-E8415F63",
             ResourceKey = "ExecutionMightNotBehavingProperlyIfMessageContainsAttributesOrTextAssetsThatExceed2000Characters",
             ResourceFileName = "ValidationIssue",
@@ -173,10 +173,10 @@ public static partial class PluginValidationIssue
     {
         // string.Format renders a null arg0 as an empty string. It throws FormatException if the
         // resource text refers to an index above {0}.
-        var code = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExpirationDateMustNotBeMoreThanOneYear, arg0);
+        var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExpirationDateMustNotBeMoreThanOneYear, arg0);
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-645F0E53",
             ResourceKey = "ExpirationDateMustNotBeMoreThanOneYear",
             ResourceFileName = "ValidationIssue",
@@ -200,10 +200,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-507CA525", "507CA525", "Plugins", "ValidationIssue", "ExpiredAuthorizationPleaseAuthorizeTheAccount")]
     public static ValidationIssue ExpiredAuthorizationPleaseAuthorizeTheAccount()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExpiredAuthorizationPleaseAuthorizeTheAccount;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExpiredAuthorizationPleaseAuthorizeTheAccount;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-507CA525",
             ResourceKey = "ExpiredAuthorizationPleaseAuthorizeTheAccount",
             ResourceFileName = "ValidationIssue",
@@ -222,10 +222,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-70DC382C", "70DC382C", "Plugins", "ValidationIssue", "ExpiresAtCannotBeLessThanEffectiveAtDateAndTimeValue")]
     public static ValidationIssue ExpiresAtCannotBeLessThanEffectiveAtDateAndTimeValue()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExpiresAtCannotBeLessThanEffectiveAtDateAndTimeValue;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExpiresAtCannotBeLessThanEffectiveAtDateAndTimeValue;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-70DC382C",
             ResourceKey = "ExpiresAtCannotBeLessThanEffectiveAtDateAndTimeValue",
             ResourceFileName = "ValidationIssue",
@@ -247,10 +247,10 @@ public static partial class PluginValidationIssue
     {
         // Arguments fill placeholders by index: arg0 goes to {0} and arg1 to {1}. A placeholder
         // {2} or higher would throw FormatException.
-        var code = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExportTemplateAssociatedWithTheChannel0HasAValidationWarning, arg0, arg1);
+        var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExportTemplateAssociatedWithTheChannel0HasAValidationWarning, arg0, arg1);
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-8422951E",
             ResourceKey = "ExportTemplateAssociatedWithTheChannel0HasAValidationWarning",
             ResourceFileName = "ValidationIssue",
@@ -271,10 +271,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-12164644", "12164644", "Plugins", "ValidationIssue", "ExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel")]
     public static ValidationIssue ExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-12164644",
             ResourceKey = "ExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel",
             ResourceFileName = "ValidationIssue",
@@ -294,10 +294,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-17DB674A", "17DB674A", "Plugins", "ValidationIssue", "ExportTemplateCanOnlyUseCommaTabPipeOrTildeDelimiters")]
     public static ValidationIssue ExportTemplateCanOnlyUseCommaTabPipeOrTildeDelimiters()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExportTemplateCanOnlyUseCommaTabPipeOrTildeDelimiters;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExportTemplateCanOnlyUseCommaTabPipeOrTildeDelimiters;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-17DB674A",
             ResourceKey = "ExportTemplateCanOnlyUseCommaTabPipeOrTildeDelimiters",
             ResourceFileName = "ValidationIssue",
@@ -316,10 +316,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-EB494744", "EB494744", "Plugins", "ValidationIssue", "ExportTemplateMustContainHeaderRow")]
     public static ValidationIssue ExportTemplateMustContainHeaderRow()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExportTemplateMustContainHeaderRow;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExportTemplateMustContainHeaderRow;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-EB494744",
             ResourceKey = "ExportTemplateMustContainHeaderRow",
             ResourceFileName = "ValidationIssue",
@@ -340,10 +340,10 @@ public static partial class PluginValidationIssue
     public static ValidationIssue ExportTemplateSHeaderRowValuesMustContainTheValue0(object? arg0)
     {
         // arg0 fills {0}. A null arg0 renders as an empty string.
-        var code = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExportTemplateSHeaderRowValuesMustContainTheValue0, arg0);
+        var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ExportTemplateSHeaderRowValuesMustContainTheValue0, arg0);
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-64A3A853",
             ResourceKey = "ExportTemplateSHeaderRowValuesMustContainTheValue0",
             ResourceFileName = "ValidationIssue",
@@ -364,10 +364,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-4AD1BE6D", "4AD1BE6D", "Plugins", "ValidationIssue", "FacebookActionForChannelAndOfferDoesntMatch")]
     public static ValidationIssue FacebookActionForChannelAndOfferDoesntMatch()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookActionForChannelAndOfferDoesntMatch;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookActionForChannelAndOfferDoesntMatch;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-4AD1BE6D",
             ResourceKey = "FacebookActionForChannelAndOfferDoesntMatch",
             ResourceFileName = "ValidationIssue",
@@ -389,10 +389,10 @@ public static partial class PluginValidationIssue
     {
         // string.Format renders a null arg0 as an empty string. It throws FormatException if the
         // resource text refers to an index above {0}.
-        var code = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookActionLinkIsNotWellFormed, arg0);
+        var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookActionLinkIsNotWellFormed, arg0);
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-FB854592",
             ResourceKey = "FacebookActionLinkIsNotWellFormed",
             ResourceFileName = "ValidationIssue",
@@ -415,10 +415,10 @@ public static partial class PluginValidationIssue
     public static ValidationIssue FacebookActionLinkMustBeNoMoreThan1000Characters(object? arg0)
     {
         // arg0 fills {0}. A null arg0 renders as an empty string.
-        var code = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookActionLinkMustBeNoMoreThan1000Characters, arg0);
+        var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookActionLinkMustBeNoMoreThan1000Characters, arg0);
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-AACDE240",
             ResourceKey = "FacebookActionLinkMustBeNoMoreThan1000Characters",
             ResourceFileName = "ValidationIssue",
@@ -439,10 +439,10 @@ public static partial class PluginValidationIssue
     public static ValidationIssue FacebookActionNameMustBeNoMoreThan100Characters(object? arg0)
     {
         // arg0 fills {0}. A null arg0 renders as an empty string.
-        var code = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookActionNameMustBeNoMoreThan100Characters, arg0);
+        var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookActionNameMustBeNoMoreThan100Characters, arg0);
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-FF910D75",
             ResourceKey = "FacebookActionNameMustBeNoMoreThan100Characters",
             ResourceFileName = "ValidationIssue",
@@ -463,10 +463,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-1C9F3A04", "1C9F3A04", "Plugins", "ValidationIssue", "FacebookApiVersion20NoLongerSupportsUseExisting")]
     public static ValidationIssue FacebookApiVersion20NoLongerSupportsUseExisting()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookApiVersion20NoLongerSupportsUseExisting;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookApiVersion20NoLongerSupportsUseExisting;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-1C9F3A04",
             ResourceKey = "FacebookApiVersion20NoLongerSupportsUseExisting",
             ResourceFileName = "ValidationIssue",
@@ -486,10 +486,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-E2A35015", "E2A35015", "Plugins", "ValidationIssue", "FacebookBroadcastOfferChannelDoesnTMatchWithTheOfferActivityChannel")]
     public static ValidationIssue FacebookBroadcastOfferChannelDoesnTMatchWithTheOfferActivityChannel()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookBroadcastOfferChannelDoesnTMatchWithTheOfferActivityChannel;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookBroadcastOfferChannelDoesnTMatchWithTheOfferActivityChannel;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-E2A35015",
             ResourceKey = "FacebookBroadcastOfferChannelDoesnTMatchWithTheOfferActivityChannel",
             ResourceFileName = "ValidationIssue",
@@ -509,10 +509,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-8C1BCF5", "8C1BCF5", "Plugins", "ValidationIssue", "FacebookChannelRequiresAuthorizationToAccessAFacebookAccount")]
     public static ValidationIssue FacebookChannelRequiresAuthorizationToAccessAFacebookAccount()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookChannelRequiresAuthorizationToAccessAFacebookAccount;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookChannelRequiresAuthorizationToAccessAFacebookAccount;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-8C1BCF5",
             ResourceKey = "FacebookChannelRequiresAuthorizationToAccessAFacebookAccount",
             ResourceFileName = "ValidationIssue",
@@ -532,10 +532,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-CF01DF6", "CF01DF6", "Plugins", "ValidationIssue", "FacebookLikeButtonWhichIsNotSupportedWithTheSelectedChannel")]
     public static ValidationIssue FacebookLikeButtonWhichIsNotSupportedWithTheSelectedChannel()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookLikeButtonWhichIsNotSupportedWithTheSelectedChannel;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookLikeButtonWhichIsNotSupportedWithTheSelectedChannel;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-CF01DF6",
             ResourceKey = "FacebookLikeButtonWhichIsNotSupportedWithTheSelectedChannel",
             ResourceFileName = "ValidationIssue",
@@ -555,10 +555,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-A4784ED", "A4784ED", "Plugins", "ValidationIssue", "FacebookMarketingChannelRequiresAuthorizationToAccessAFacebookAccount")]
     public static ValidationIssue FacebookMarketingChannelRequiresAuthorizationToAccessAFacebookAccount()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookMarketingChannelRequiresAuthorizationToAccessAFacebookAccount;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookMarketingChannelRequiresAuthorizationToAccessAFacebookAccount;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-A4784ED",
             ResourceKey = "FacebookMarketingChannelRequiresAuthorizationToAccessAFacebookAccount",
             ResourceFileName = "ValidationIssue",
@@ -577,10 +577,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-2F1F4AC1", "2F1F4AC1", "Plugins", "ValidationIssue", "FacebookPagesForChannelAndOfferDontMatch")]
     public static ValidationIssue FacebookPagesForChannelAndOfferDontMatch()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookPagesForChannelAndOfferDontMatch;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookPagesForChannelAndOfferDontMatch;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-2F1F4AC1",
             ResourceKey = "FacebookPagesForChannelAndOfferDontMatch",
             ResourceFileName = "ValidationIssue",
@@ -599,10 +599,10 @@ public static partial class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-97FDB7D6", "97FDB7D6", "Plugins", "ValidationIssue", "FacebookPageUrlIsMissing")]
     public static ValidationIssue FacebookPageUrlIsMissing()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookPageUrlIsMissing;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookPageUrlIsMissing;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-97FDB7D6",
             ResourceKey = "FacebookPageUrlIsMissing",
             ResourceFileName = "ValidationIssue",

@@ -23,10 +23,10 @@ namespace PelneRex.Plugins.Validation
             // The Message comes from the typed resource property. The same text is read again
             // below by name through ResourceManager.GetString, so the property name and the
             // ResourceKey string must stay spelled the same.
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedEmailRecipientAttributeCannotBeSetAsARequiredFieldAttribute;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedEmailRecipientAttributeCannotBeSetAsARequiredFieldAttribute;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-4A012218",
                 ResourceKey = "SelectedEmailRecipientAttributeCannotBeSetAsARequiredFieldAttribute",
                 ResourceFileName = "ValidationIssue",
@@ -45,10 +45,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-CC87D056", "CC87D056", "Plugins", "ValidationIssue", "SelectedFacebookAudienceChannelDoesnTSupportTheSelectedFacebookAction")]
         public static ValidationIssue SelectedFacebookAudienceChannelDoesnTSupportTheSelectedFacebookAction()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedFacebookAudienceChannelDoesnTSupportTheSelectedFacebookAction;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedFacebookAudienceChannelDoesnTSupportTheSelectedFacebookAction;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-CC87D056",
                 ResourceKey = "SelectedFacebookAudienceChannelDoesnTSupportTheSelectedFacebookAction",
                 ResourceFileName = "ValidationIssue",
@@ -70,10 +70,10 @@ namespace PelneRex.Plugins.Validation
         {
             // Formatting happens here at creation time, so Message holds the final text and not
             // the template.
-            var resourceCacheKey = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedFacebookChannelDoesnTSupportTheSelectedFacebookAction, arg0);
+            var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedFacebookChannelDoesnTSupportTheSelectedFacebookAction, arg0);
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-7237C5B8",
                 ResourceKey = "SelectedFacebookChannelDoesnTSupportTheSelectedFacebookAction",
                 ResourceFileName = "ValidationIssue",
@@ -87,10 +87,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-DE80DC8C", "DE80DC8C", "Plugins", "ValidationIssue", "SelectedIdentityAttributeIsNotSupportedInDatabaseQueries")]
         public static ValidationIssue SelectedIdentityAttributeIsNotSupportedInDatabaseQueries()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedIdentityAttributeIsNotSupportedInDatabaseQueries;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedIdentityAttributeIsNotSupportedInDatabaseQueries;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-DE80DC8C",
                 ResourceKey = "SelectedIdentityAttributeIsNotSupportedInDatabaseQueries",
                 ResourceFileName = "ValidationIssue",
@@ -111,10 +111,10 @@ namespace PelneRex.Plugins.Validation
         {
             // arg0 fills the placeholder in this resource text. See the method for 7237C5B8 for
             // how null and extra placeholders behave.
-            var resourceCacheKey = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedObjectiveOnlyAllowsLowestCostWithoutCapAsTheBidStrategy, arg0);
+            var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedObjectiveOnlyAllowsLowestCostWithoutCapAsTheBidStrategy, arg0);
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-398AC36",
                 ResourceKey = "SelectedObjectiveOnlyAllowsLowestCostWithoutCapAsTheBidStrategy",
                 ResourceFileName = "ValidationIssue",
@@ -128,10 +128,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-1AB0C668", "1AB0C668", "Plugins", "ValidationIssue", "SelectedTagAttributeIsNotSupportedInDatabaseQueries")]
         public static ValidationIssue SelectedTagAttributeIsNotSupportedInDatabaseQueries()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedTagAttributeIsNotSupportedInDatabaseQueries;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedTagAttributeIsNotSupportedInDatabaseQueries;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-1AB0C668",
                 ResourceKey = "SelectedTagAttributeIsNotSupportedInDatabaseQueries",
                 ResourceFileName = "ValidationIssue",
@@ -150,10 +150,10 @@ namespace PelneRex.Plugins.Validation
         {
             // Formatted once at creation time, so Message holds the final text with arg0 already
             // inserted.
-            var resourceCacheKey = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedTypeOfAdDoesNotPermitRightColumnOnlyPlacement, arg0);
+            var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedTypeOfAdDoesNotPermitRightColumnOnlyPlacement, arg0);
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-9096E3C5",
                 ResourceKey = "SelectedTypeOfAdDoesNotPermitRightColumnOnlyPlacement",
                 ResourceFileName = "ValidationIssue",
@@ -167,10 +167,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-4A8882E0", "4A8882E0", "Plugins", "ValidationIssue", "SenderIdMustBeAlphanumericOrHyphenCharacters")]
         public static ValidationIssue SenderIdMustBeAlphanumericOrHyphenCharacters()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SenderIdMustBeAlphanumericOrHyphenCharacters;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SenderIdMustBeAlphanumericOrHyphenCharacters;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-4A8882E0",
                 ResourceKey = "SenderIdMustBeAlphanumericOrHyphenCharacters",
                 ResourceFileName = "ValidationIssue",
@@ -188,10 +188,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-859E0D3D", "859E0D3D", "Plugins", "ValidationIssue", "SenderIdShouldNotBeMoreThan20CharactersLong")]
         public static ValidationIssue SenderIdShouldNotBeMoreThan20CharactersLong()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SenderIdShouldNotBeMoreThan20CharactersLong;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SenderIdShouldNotBeMoreThan20CharactersLong;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-859E0D3D",
                 ResourceKey = "SenderIdShouldNotBeMoreThan20CharactersLong",
                 ResourceFileName = "ValidationIssue",
@@ -205,10 +205,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-707AC654", "707AC654", "Plugins", "ValidationIssue", "SendingMessageAsJSONPayloadIsCurrentlyNotSupported")]
         public static ValidationIssue SendingMessageAsJSONPayloadIsCurrentlyNotSupported()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SendingMessageAsJSONPayloadIsCurrentlyNotSupported;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SendingMessageAsJSONPayloadIsCurrentlyNotSupported;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-707AC654",
                 ResourceKey = "SendingMessageAsJSONPayloadIsCurrentlyNotSupported",
                 ResourceFileName = "ValidationIssue",
@@ -222,10 +222,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-2B107F29", "2B107F29", "Plugins", "ValidationIssue", "SendingMessageAsJSONPayloadRequiresTheContentToBeAValidJSONFormat")]
         public static ValidationIssue SendingMessageAsJSONPayloadRequiresTheContentToBeAValidJSONFormat()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SendingMessageAsJSONPayloadRequiresTheContentToBeAValidJSONFormat;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SendingMessageAsJSONPayloadRequiresTheContentToBeAValidJSONFormat;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-2B107F29",
                 ResourceKey = "SendingMessageAsJSONPayloadRequiresTheContentToBeAValidJSONFormat",
                 ResourceFileName = "ValidationIssue",
@@ -239,10 +239,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-D7D6077D", "D7D6077D", "Plugins", "ValidationIssue", "SendingMessageAsJSONPayloadRequiresTheNotificationKeyAsPartOfTheJSONPayload")]
         public static ValidationIssue SendingMessageAsJSONPayloadRequiresTheNotificationKeyAsPartOfTheJSONPayload()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SendingMessageAsJSONPayloadRequiresTheNotificationKeyAsPartOfTheJSONPayload;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SendingMessageAsJSONPayloadRequiresTheNotificationKeyAsPartOfTheJSONPayload;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-D7D6077D",
                 ResourceKey = "SendingMessageAsJSONPayloadRequiresTheNotificationKeyAsPartOfTheJSONPayload",
                 ResourceFileName = "ValidationIssue",
@@ -256,10 +256,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-F633F97E", "F633F97E", "Plugins", "ValidationIssue", "SendingTransactionalEmailIsNotSupported")]
         public static ValidationIssue SendingTransactionalEmailIsNotSupported()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SendingTransactionalEmailIsNotSupported;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SendingTransactionalEmailIsNotSupported;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-F633F97E",
                 ResourceKey = "SendingTransactionalEmailIsNotSupported",
                 ResourceFileName = "ValidationIssue",
@@ -277,10 +277,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-71F2B6E1", "71F2B6E1", "Plugins", "ValidationIssue", "SendOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds")]
         public static ValidationIssue SendOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SendOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SendOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-71F2B6E1",
                 ResourceKey = "SendOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds",
                 ResourceFileName = "ValidationIssue",
@@ -298,10 +298,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-9B1263B8", "9B1263B8", "Plugins", "ValidationIssue", "SendThresholdMustBeBetween1And10")]
         public static ValidationIssue SendThresholdMustBeBetween1And10()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SendThresholdMustBeBetween1And10;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SendThresholdMustBeBetween1And10;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-9B1263B8",
                 ResourceKey = "SendThresholdMustBeBetween1And10",
                 ResourceFileName = "ValidationIssue",
@@ -320,10 +320,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-4EB74F40", "4EB74F40", "Plugins", "ValidationIssue", "SerialSendLimitMustBeANumberGreaterThanOrEqualToZero")]
         public static ValidationIssue SerialSendLimitMustBeANumberGreaterThanOrEqualToZero()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SerialSendLimitMustBeANumberGreaterThanOrEqualToZero;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SerialSendLimitMustBeANumberGreaterThanOrEqualToZero;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-4EB74F40",
                 ResourceKey = "SerialSendLimitMustBeANumberGreaterThanOrEqualToZero",
                 ResourceFileName = "ValidationIssue",
@@ -337,10 +337,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-BC1E3F80", "BC1E3F80", "Plugins", "ValidationIssue", "SerialSendLimitMustBeANumberLessThanOrEqualTo1000")]
         public static ValidationIssue SerialSendLimitMustBeANumberLessThanOrEqualTo1000()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SerialSendLimitMustBeANumberLessThanOrEqualTo1000;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SerialSendLimitMustBeANumberLessThanOrEqualTo1000;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-BC1E3F80",
                 ResourceKey = "SerialSendLimitMustBeANumberLessThanOrEqualTo1000",
                 ResourceFileName = "ValidationIssue",
@@ -359,10 +359,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-5001FF98", "5001FF98", "Plugins", "ValidationIssue", "ServerUrlShouldBeNoMoreThan100Characters")]
         public static ValidationIssue ServerUrlShouldBeNoMoreThan100Characters()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ServerUrlShouldBeNoMoreThan100Characters;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ServerUrlShouldBeNoMoreThan100Characters;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-5001FF98",
                 ResourceKey = "ServerUrlShouldBeNoMoreThan100Characters",
                 ResourceFileName = "ValidationIssue",
@@ -380,10 +380,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-F9F2E09F", "F9F2E09F", "Plugins", "ValidationIssue", "ServerURLShouldBeNoMoreThan4096InLength")]
         public static ValidationIssue ServerURLShouldBeNoMoreThan4096InLength()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ServerURLShouldBeNoMoreThan4096InLength;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ServerURLShouldBeNoMoreThan4096InLength;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-F9F2E09F",
                 ResourceKey = "ServerURLShouldBeNoMoreThan4096InLength",
                 ResourceFileName = "ValidationIssue",
@@ -397,10 +397,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-B86AF88D", "B86AF88D", "Plugins", "ValidationIssue", "ServerURLShouldBeNoMoreThan500InLength")]
         public static ValidationIssue ServerURLShouldBeNoMoreThan500InLength()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ServerURLShouldBeNoMoreThan500InLength;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ServerURLShouldBeNoMoreThan500InLength;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-B86AF88D",
                 ResourceKey = "ServerURLShouldBeNoMoreThan500InLength",
                 ResourceFileName = "ValidationIssue",
@@ -418,10 +418,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-330AB35A", "330AB35A", "Plugins", "ValidationIssue", "ServerUrlShouldNotBeMoreThan4096Characters")]
         public static ValidationIssue ServerUrlShouldNotBeMoreThan4096Characters()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ServerUrlShouldNotBeMoreThan4096Characters;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ServerUrlShouldNotBeMoreThan4096Characters;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-330AB35A",
                 ResourceKey = "ServerUrlShouldNotBeMoreThan4096Characters",
                 ResourceFileName = "ValidationIssue",
@@ -435,10 +435,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-C2FFA439", "C2FFA439", "Plugins", "ValidationIssue", "ServiceNameShouldBeNoMoreThan50InLength")]
         public static ValidationIssue ServiceNameShouldBeNoMoreThan50InLength()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ServiceNameShouldBeNoMoreThan50InLength;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ServiceNameShouldBeNoMoreThan50InLength;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-C2FFA439",
                 ResourceKey = "ServiceNameShouldBeNoMoreThan50InLength",
                 ResourceFileName = "ValidationIssue",
@@ -456,10 +456,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-64ABE80E", "64ABE80E", "Plugins", "ValidationIssue", "ServicePasswordIsAMandatoryField")]
         public static ValidationIssue ServicePasswordIsAMandatoryField()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ServicePasswordIsAMandatoryField;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ServicePasswordIsAMandatoryField;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-64ABE80E",
                 ResourceKey = "ServicePasswordIsAMandatoryField",
                 ResourceFileName = "ValidationIssue",
@@ -473,10 +473,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-EF5D01A1", "EF5D01A1", "Plugins", "ValidationIssue", "ServicePasswordShouldBeNoMoreThan100InLength")]
         public static ValidationIssue ServicePasswordShouldBeNoMoreThan100InLength()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ServicePasswordShouldBeNoMoreThan100InLength;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ServicePasswordShouldBeNoMoreThan100InLength;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-EF5D01A1",
                 ResourceKey = "ServicePasswordShouldBeNoMoreThan100InLength",
                 ResourceFileName = "ValidationIssue",

@@ -23,7 +23,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-A01C95A2", "A01C95A2", "Plugins", "ValidationIssue", "TwitterChannelIsWaitingForAuthorizationPin")]
     public static ValidationIssue TwitterChannelIsWaitingForAuthorizationPin() {
         var message = ValidationIssueResources.TwitterChannelIsWaitingForAuthorizationPin;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-A01C95A2",
@@ -40,15 +40,15 @@ public static class PluginValidationIssue
             // GetString with the invariant culture resolves against the invariant resources, not
             // against ValidationIssueResources.Culture, so the two lookups differ when that
             // culture is not the invariant one.
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TwitterChannelIsWaitingForAuthorizationPin", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TwitterChannelIsWaitingForAuthorizationPin", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     [ValidationIssueDisplay("Plugins-ValidationIssue-6BEBDD78", "6BEBDD78", "Plugins", "ValidationIssue", "TwitterChannelRequiresAuthorizationToAccessTwitterAccount")]
     public static ValidationIssue TwitterChannelRequiresAuthorizationToAccessTwitterAccount() {
         var message = ValidationIssueResources.TwitterChannelRequiresAuthorizationToAccessTwitterAccount;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-6BEBDD78",
@@ -58,9 +58,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TwitterChannelRequiresAuthorizationToAccessTwitterAccount", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TwitterChannelRequiresAuthorizationToAccessTwitterAccount", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -73,7 +73,7 @@ public static class PluginValidationIssue
         // string. A format string that holds a placeholder index above 0 throws FormatException,
         // because only one argument is supplied.
         var message = string.Format(ValidationIssueResources.TwitterPostExceeds140Characters, arg0);
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-E27FF57",
@@ -87,9 +87,9 @@ public static class PluginValidationIssue
             // the same value. If the key is missing, GetString returns null and string.Format
             // throws ArgumentNullException. This differs from the methods without arguments, which
             // only store a null.
-            value.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TwitterPostExceeds140Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
+            issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TwitterPostExceeds140Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -99,7 +99,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-A798C6D2", "A798C6D2", "Plugins", "ValidationIssue", "TwitterPostExceeds280Characters")]
     public static ValidationIssue TwitterPostExceeds280Characters(object arg0) {
         var message = string.Format(ValidationIssueResources.TwitterPostExceeds280Characters, arg0);
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-A798C6D2",
@@ -109,9 +109,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TwitterPostExceeds280Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
+            issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TwitterPostExceeds280Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -120,7 +120,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-F9248069", "F9248069", "Plugins", "ValidationIssue", "UnableToDetermineTheAgeRangeWhenUsingAPreHashedData")]
     public static ValidationIssue UnableToDetermineTheAgeRangeWhenUsingAPreHashedData() {
         var message = ValidationIssueResources.UnableToDetermineTheAgeRangeWhenUsingAPreHashedData;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-F9248069",
@@ -130,9 +130,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnableToDetermineTheAgeRangeWhenUsingAPreHashedData", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnableToDetermineTheAgeRangeWhenUsingAPreHashedData", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -141,7 +141,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-3E5505C1", "3E5505C1", "Plugins", "ValidationIssue", "UnnamedGoal")]
     public static ValidationIssue UnnamedGoal() {
         var message = ValidationIssueResources.UnnamedGoal;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-3E5505C1",
@@ -151,9 +151,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnnamedGoal", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnnamedGoal", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -163,7 +163,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-AA95CD49", "AA95CD49", "Plugins", "ValidationIssue", "UnsubscribeFileNameShouldBeNoMoreThan1000InLength")]
     public static ValidationIssue UnsubscribeFileNameShouldBeNoMoreThan1000InLength() {
         var message = ValidationIssueResources.UnsubscribeFileNameShouldBeNoMoreThan1000InLength;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-AA95CD49",
@@ -173,9 +173,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnsubscribeFileNameShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnsubscribeFileNameShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -185,7 +185,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-55E8698F", "55E8698F", "Plugins", "ValidationIssue", "UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength")]
     public static ValidationIssue UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength() {
         var message = ValidationIssueResources.UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-55E8698F",
@@ -195,9 +195,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -209,7 +209,7 @@ public static class PluginValidationIssue
         // arg0 fills the only placeholder. Passing an object whose ToString returns a long value
         // puts that whole value into the message unchanged.
         var message = string.Format(ValidationIssueResources.Uploading0DataWithEmailAddressMayNotBeProcessed, arg0);
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-B4C31C24",
@@ -219,9 +219,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("Uploading0DataWithEmailAddressMayNotBeProcessed", System.Globalization.CultureInfo.InvariantCulture), arg0);
+            issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("Uploading0DataWithEmailAddressMayNotBeProcessed", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -230,7 +230,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-B24FE448", "B24FE448", "Plugins", "ValidationIssue", "UploadReportEmailShouldBeNoMoreThan100InLength")]
     public static ValidationIssue UploadReportEmailShouldBeNoMoreThan100InLength() {
         var message = ValidationIssueResources.UploadReportEmailShouldBeNoMoreThan100InLength;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-B24FE448",
@@ -240,9 +240,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UploadReportEmailShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UploadReportEmailShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -254,7 +254,7 @@ public static class PluginValidationIssue
         // Formatting uses the current culture of the thread for arg0. A numeric bound such as 1000
         // may therefore render with locale-specific grouping.
         var message = string.Format(ValidationIssueResources.UploadUsersMaximumReTryMustBeGreaterThanOrEqualTo, arg0);
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-CE328470",
@@ -266,9 +266,9 @@ public static class PluginValidationIssue
         {
             // Same formatting as for Message, applied to the text that ResourceManager returns for
             // this key.
-            value.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("UploadUsersMaximumReTryMustBeGreaterThanOrEqualTo", System.Globalization.CultureInfo.InvariantCulture), arg0);
+            issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("UploadUsersMaximumReTryMustBeGreaterThanOrEqualTo", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -277,7 +277,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-292D1751", "292D1751", "Plugins", "ValidationIssue", "UrbanAirshipNoPushNotificationHasBeenProvided")]
     public static ValidationIssue UrbanAirshipNoPushNotificationHasBeenProvided() {
         var message = ValidationIssueResources.UrbanAirshipNoPushNotificationHasBeenProvided;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-292D1751",
@@ -287,9 +287,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipNoPushNotificationHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipNoPushNotificationHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -298,7 +298,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-BACACF5A", "BACACF5A", "Plugins", "ValidationIssue", "UrbanAirshipNoTargetedDeviceHasBeenProvided")]
     public static ValidationIssue UrbanAirshipNoTargetedDeviceHasBeenProvided() {
         var message = ValidationIssueResources.UrbanAirshipNoTargetedDeviceHasBeenProvided;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-BACACF5A",
@@ -308,9 +308,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipNoTargetedDeviceHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipNoTargetedDeviceHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -319,7 +319,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-6C3A4E92", "6C3A4E92", "Plugins", "ValidationIssue", "UrbanAirshipNotificationExceedsMaxCharacters")]
     public static ValidationIssue UrbanAirshipNotificationExceedsMaxCharacters() {
         var message = ValidationIssueResources.UrbanAirshipNotificationExceedsMaxCharacters;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-6C3A4E92",
@@ -329,9 +329,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipNotificationExceedsMaxCharacters", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipNotificationExceedsMaxCharacters", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -341,7 +341,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-76BE94E5", "76BE94E5", "Plugins", "ValidationIssue", "UrbanAirshipPlaceholderMissing")]
     public static ValidationIssue UrbanAirshipPlaceholderMissing() {
         var message = ValidationIssueResources.UrbanAirshipPlaceholderMissing;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-76BE94E5",
@@ -351,9 +351,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPlaceholderMissing", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPlaceholderMissing", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -362,7 +362,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-F76A4E3D", "F76A4E3D", "Plugins", "ValidationIssue", "UrbanAirshipPleaseProvideAppKey")]
     public static ValidationIssue UrbanAirshipPleaseProvideAppKey() {
         var message = ValidationIssueResources.UrbanAirshipPleaseProvideAppKey;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-F76A4E3D",
@@ -372,9 +372,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPleaseProvideAppKey", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPleaseProvideAppKey", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -384,7 +384,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-BD8533A4", "BD8533A4", "Plugins", "ValidationIssue", "UrbanAirshipPleaseProvideAppMasterSecret")]
     public static ValidationIssue UrbanAirshipPleaseProvideAppMasterSecret() {
         var message = ValidationIssueResources.UrbanAirshipPleaseProvideAppMasterSecret;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-BD8533A4",
@@ -394,9 +394,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPleaseProvideAppMasterSecret", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPleaseProvideAppMasterSecret", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -405,7 +405,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-626668CB", "626668CB", "Plugins", "ValidationIssue", "UrbanAirshipPleaseProvideValidBaseURL")]
     public static ValidationIssue UrbanAirshipPleaseProvideValidBaseURL() {
         var message = ValidationIssueResources.UrbanAirshipPleaseProvideValidBaseURL;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-626668CB",
@@ -415,9 +415,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPleaseProvideValidBaseURL", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPleaseProvideValidBaseURL", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -427,7 +427,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-7EF29E34", "7EF29E34", "Plugins", "ValidationIssue", "UrbanAirshipWindowsDeviceNotSupportedUsingChannelID")]
     public static ValidationIssue UrbanAirshipWindowsDeviceNotSupportedUsingChannelID() {
         var message = ValidationIssueResources.UrbanAirshipWindowsDeviceNotSupportedUsingChannelID;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-7EF29E34",
@@ -437,9 +437,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipWindowsDeviceNotSupportedUsingChannelID", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipWindowsDeviceNotSupportedUsingChannelID", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -448,7 +448,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-91687860", "91687860", "Plugins", "ValidationIssue", "UrbanAirshipWindowsDeviceNotSupportedUsingNamedUser")]
     public static ValidationIssue UrbanAirshipWindowsDeviceNotSupportedUsingNamedUser() {
         var message = ValidationIssueResources.UrbanAirshipWindowsDeviceNotSupportedUsingNamedUser;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-91687860",
@@ -458,9 +458,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipWindowsDeviceNotSupportedUsingNamedUser", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipWindowsDeviceNotSupportedUsingNamedUser", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -470,7 +470,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-CA74D550", "CA74D550", "Plugins", "ValidationIssue", "URLINotWellFormed")]
     public static ValidationIssue URLINotWellFormed() {
         var message = ValidationIssueResources.URLINotWellFormed;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-CA74D550",
@@ -480,9 +480,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLINotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLINotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -491,7 +491,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-EBABB676", "EBABB676", "Plugins", "ValidationIssue", "UrlOfPostToEmbedIsMissing")]
     public static ValidationIssue UrlOfPostToEmbedIsMissing() {
         var message = ValidationIssueResources.UrlOfPostToEmbedIsMissing;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-EBABB676",
@@ -501,9 +501,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrlOfPostToEmbedIsMissing", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrlOfPostToEmbedIsMissing", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -513,7 +513,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-E4BEB951", "E4BEB951", "Plugins", "ValidationIssue", "URLParameterAttributeCannotBelongToAnAuxiliaryDatabase")]
     public static ValidationIssue URLParameterAttributeCannotBelongToAnAuxiliaryDatabase() {
         var message = ValidationIssueResources.URLParameterAttributeCannotBelongToAnAuxiliaryDatabase;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-E4BEB951",
@@ -523,9 +523,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLParameterAttributeCannotBelongToAnAuxiliaryDatabase", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLParameterAttributeCannotBelongToAnAuxiliaryDatabase", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -535,7 +535,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-5E3EBC88", "5E3EBC88", "Plugins", "ValidationIssue", "URLParameterAttributeIsUsedMoreThanOnce")]
     public static ValidationIssue URLParameterAttributeIsUsedMoreThanOnce() {
         var message = ValidationIssueResources.URLParameterAttributeIsUsedMoreThanOnce;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-5E3EBC88",
@@ -545,9 +545,9 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLParameterAttributeIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLParameterAttributeIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 
     /// <summary>
@@ -557,7 +557,7 @@ public static class PluginValidationIssue
     [ValidationIssueDisplay("Plugins-ValidationIssue-D2B6DB1C", "D2B6DB1C", "Plugins", "ValidationIssue", "URLParameterIsConfiguredWithAnInvalidAttributeType")]
     public static ValidationIssue URLParameterIsConfiguredWithAnInvalidAttributeType() {
         var message = ValidationIssueResources.URLParameterIsConfiguredWithAnInvalidAttributeType;
-        var value = new ValidationIssue
+        var issue = new ValidationIssue
         {
             Message = message,
             ValidationCode = "Plugins-ValidationIssue-D2B6DB1C",
@@ -567,8 +567,8 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLParameterIsConfiguredWithAnInvalidAttributeType", System.Globalization.CultureInfo.InvariantCulture);
+            issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLParameterIsConfiguredWithAnInvalidAttributeType", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return value;
+        return issue;
     }
 }

@@ -279,10 +279,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-4A8882E0", "4A8882E0", "Plugins", "ValidationIssue", "SenderIdMustBeAlphanumericOrHyphenCharacters")]
         public static ValidationIssue SenderIdMustBeAlphanumericOrHyphenCharacters()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SenderIdMustBeAlphanumericOrHyphenCharacters;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SenderIdMustBeAlphanumericOrHyphenCharacters;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-4A8882E0",
                 ResourceKey = "SenderIdMustBeAlphanumericOrHyphenCharacters",
                 ResourceFileName = "ValidationIssue",
@@ -300,10 +300,10 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-859E0D3D", "859E0D3D", "Plugins", "ValidationIssue", "SenderIdShouldNotBeMoreThan20CharactersLong")]
         public static ValidationIssue SenderIdShouldNotBeMoreThan20CharactersLong()
         {
-            var resourceCacheKey = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SenderIdShouldNotBeMoreThan20CharactersLong;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SenderIdShouldNotBeMoreThan20CharactersLong;
             return new ValidationIssue
             {
-                Message = resourceCacheKey,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-859E0D3D",
                 ResourceKey = "SenderIdShouldNotBeMoreThan20CharactersLong",
                 ResourceFileName = "ValidationIssue",
@@ -412,10 +412,10 @@ namespace PelneRex.Plugins.Validation
     [ValidationIssueDisplay("Plugins-ValidationIssue-1C9F3A04", "1C9F3A04", "Plugins", "ValidationIssue", "FacebookApiVersion20NoLongerSupportsUseExisting")]
     public static ValidationIssue FacebookApiVersion20NoLongerSupportsUseExisting()
     {
-        var code = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookApiVersion20NoLongerSupportsUseExisting;
+        var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.FacebookApiVersion20NoLongerSupportsUseExisting;
         var issue = new ValidationIssue()
         {
-            Message = code,
+            Message = message,
             ValidationCode = "Plugins-ValidationIssue-1C9F3A04",
             ResourceKey = "FacebookApiVersion20NoLongerSupportsUseExisting",
             ResourceFileName = "ValidationIssue",

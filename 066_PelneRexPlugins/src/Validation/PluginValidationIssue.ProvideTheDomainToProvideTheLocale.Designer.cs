@@ -9,10 +9,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-ED32DFA4", "ED32DFA4", "Plugins", "ValidationIssue", "PleaseProvideTheDomain")]
         public static ValidationIssue PleaseProvideTheDomain() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheDomain;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheDomain;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-ED32DFA4",
                 ResourceKey = "PleaseProvideTheDomain",
                 ResourceFileName = "ValidationIssue",
@@ -27,10 +27,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-AF45E40C", "AF45E40C", "Plugins", "ValidationIssue", "PleaseProvideTheEmailAddress")]
         public static ValidationIssue PleaseProvideTheEmailAddress() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailAddress;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailAddress;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-AF45E40C",
                 ResourceKey = "PleaseProvideTheEmailAddress",
                 ResourceFileName = "ValidationIssue",
@@ -45,10 +45,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-DDEF3520", "DDEF3520", "Plugins", "ValidationIssue", "PleaseProvideTheEmailAddressAttribute")]
         public static ValidationIssue PleaseProvideTheEmailAddressAttribute() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailAddressAttribute;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailAddressAttribute;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-DDEF3520",
                 ResourceKey = "PleaseProvideTheEmailAddressAttribute",
                 ResourceFileName = "ValidationIssue",
@@ -63,10 +63,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-2F9B89A0", "2F9B89A0", "Plugins", "ValidationIssue", "PleaseProvideTheEmailEventsSharedFolder")]
         public static ValidationIssue PleaseProvideTheEmailEventsSharedFolder() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailEventsSharedFolder;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailEventsSharedFolder;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-2F9B89A0",
                 ResourceKey = "PleaseProvideTheEmailEventsSharedFolder",
                 ResourceFileName = "ValidationIssue",
@@ -81,10 +81,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-98594848", "98594848", "Plugins", "ValidationIssue", "PleaseProvideTheEmailNameFormat")]
         public static ValidationIssue PleaseProvideTheEmailNameFormat(object arg0) {
-            var messageOut = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailNameFormat, arg0);
+            var message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailNameFormat, arg0);
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-98594848",
                 ResourceKey = "PleaseProvideTheEmailNameFormat",
                 ResourceFileName = "ValidationIssue",
@@ -99,10 +99,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-F0AEFCC7", "F0AEFCC7", "Plugins", "ValidationIssue", "PleaseProvideTheEmailUnsubscribe")]
         public static ValidationIssue PleaseProvideTheEmailUnsubscribe() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailUnsubscribe;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEmailUnsubscribe;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-F0AEFCC7",
                 ResourceKey = "PleaseProvideTheEmailUnsubscribe",
                 ResourceFileName = "ValidationIssue",
@@ -117,10 +117,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-144B7C5D", "144B7C5D", "Plugins", "ValidationIssue", "PleaseProvideTheEndTag")]
         public static ValidationIssue PleaseProvideTheEndTag() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEndTag;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEndTag;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-144B7C5D",
                 ResourceKey = "PleaseProvideTheEndTag",
                 ResourceFileName = "ValidationIssue",
@@ -135,10 +135,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-75DAAE14", "75DAAE14", "Plugins", "ValidationIssue", "PleaseProvideTheEUPIIExportTemplate")]
         public static ValidationIssue PleaseProvideTheEUPIIExportTemplate() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEUPIIExportTemplate;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEUPIIExportTemplate;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-75DAAE14",
                 ResourceKey = "PleaseProvideTheEUPIIExportTemplate",
                 ResourceFileName = "ValidationIssue",
@@ -153,10 +153,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-AC67E02F", "AC67E02F", "Plugins", "ValidationIssue", "PleaseProvideTheEventNameAttribute")]
         public static ValidationIssue PleaseProvideTheEventNameAttribute() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEventNameAttribute;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEventNameAttribute;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-AC67E02F",
                 ResourceKey = "PleaseProvideTheEventNameAttribute",
                 ResourceFileName = "ValidationIssue",
@@ -171,10 +171,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-4A958685", "4A958685", "Plugins", "ValidationIssue", "PleaseProvideTheEventTimeAttribute")]
         public static ValidationIssue PleaseProvideTheEventTimeAttribute() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEventTimeAttribute;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheEventTimeAttribute;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-4A958685",
                 ResourceKey = "PleaseProvideTheEventTimeAttribute",
                 ResourceFileName = "ValidationIssue",
@@ -189,10 +189,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-4ACFE8F7", "4ACFE8F7", "Plugins", "ValidationIssue", "PleaseProvideTheExternalFolder")]
         public static ValidationIssue PleaseProvideTheExternalFolder() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheExternalFolder;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheExternalFolder;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-4ACFE8F7",
                 ResourceKey = "PleaseProvideTheExternalFolder",
                 ResourceFileName = "ValidationIssue",
@@ -207,10 +207,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-36E8AB3E", "36E8AB3E", "Plugins", "ValidationIssue", "PleaseProvideTheFacebookAppID")]
         public static ValidationIssue PleaseProvideTheFacebookAppID() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFacebookAppID;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFacebookAppID;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-36E8AB3E",
                 ResourceKey = "PleaseProvideTheFacebookAppID",
                 ResourceFileName = "ValidationIssue",
@@ -225,10 +225,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-FFB1613A", "FFB1613A", "Plugins", "ValidationIssue", "PleaseProvideTheFacebookPageID")]
         public static ValidationIssue PleaseProvideTheFacebookPageID() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFacebookPageID;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFacebookPageID;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-FFB1613A",
                 ResourceKey = "PleaseProvideTheFacebookPageID",
                 ResourceFileName = "ValidationIssue",
@@ -243,10 +243,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-67C1FFA5", "67C1FFA5", "Plugins", "ValidationIssue", "PleaseProvideTheFieldNameForCustomData")]
         public static ValidationIssue PleaseProvideTheFieldNameForCustomData() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFieldNameForCustomData;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFieldNameForCustomData;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-67C1FFA5",
                 ResourceKey = "PleaseProvideTheFieldNameForCustomData",
                 ResourceFileName = "ValidationIssue",
@@ -261,10 +261,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-5F7EBA55", "5F7EBA55", "Plugins", "ValidationIssue", "PleaseProvideTheFirstName")]
         public static ValidationIssue PleaseProvideTheFirstName() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFirstName;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFirstName;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-5F7EBA55",
                 ResourceKey = "PleaseProvideTheFirstName",
                 ResourceFileName = "ValidationIssue",
@@ -279,10 +279,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-ABB91419", "ABB91419", "Plugins", "ValidationIssue", "PleaseProvideTheFirstNameAttribute")]
         public static ValidationIssue PleaseProvideTheFirstNameAttribute() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFirstNameAttribute;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFirstNameAttribute;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-ABB91419",
                 ResourceKey = "PleaseProvideTheFirstNameAttribute",
                 ResourceFileName = "ValidationIssue",
@@ -297,10 +297,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-FF518A25", "FF518A25", "Plugins", "ValidationIssue", "PleaseProvideTheFTPServerAddress")]
         public static ValidationIssue PleaseProvideTheFTPServerAddress() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFTPServerAddress;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheFTPServerAddress;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-FF518A25",
                 ResourceKey = "PleaseProvideTheFTPServerAddress",
                 ResourceFileName = "ValidationIssue",
@@ -315,10 +315,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-EADFCDD8", "EADFCDD8", "Plugins", "ValidationIssue", "PleaseProvideTheGoogleAnalyticsAccountProfileID")]
         public static ValidationIssue PleaseProvideTheGoogleAnalyticsAccountProfileID() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheGoogleAnalyticsAccountProfileID;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheGoogleAnalyticsAccountProfileID;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-EADFCDD8",
                 ResourceKey = "PleaseProvideTheGoogleAnalyticsAccountProfileID",
                 ResourceFileName = "ValidationIssue",
@@ -333,10 +333,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-2935A129", "2935A129", "Plugins", "ValidationIssue", "PleaseProvideTheGoogleAnalyticsWebPropertyID")]
         public static ValidationIssue PleaseProvideTheGoogleAnalyticsWebPropertyID() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheGoogleAnalyticsWebPropertyID;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheGoogleAnalyticsWebPropertyID;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-2935A129",
                 ResourceKey = "PleaseProvideTheGoogleAnalyticsWebPropertyID",
                 ResourceFileName = "ValidationIssue",
@@ -351,10 +351,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-99F54EBE", "99F54EBE", "Plugins", "ValidationIssue", "PleaseProvideTheGroupID")]
         public static ValidationIssue PleaseProvideTheGroupID() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheGroupID;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheGroupID;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-99F54EBE",
                 ResourceKey = "PleaseProvideTheGroupID",
                 ResourceFileName = "ValidationIssue",
@@ -369,10 +369,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-E64E3203", "E64E3203", "Plugins", "ValidationIssue", "PleaseProvideTheHostURL")]
         public static ValidationIssue PleaseProvideTheHostURL() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheHostURL;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheHostURL;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-E64E3203",
                 ResourceKey = "PleaseProvideTheHostURL",
                 ResourceFileName = "ValidationIssue",
@@ -387,10 +387,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-90A34E4D", "90A34E4D", "Plugins", "ValidationIssue", "PleaseProvideTheKeyword")]
         public static ValidationIssue PleaseProvideTheKeyword() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheKeyword;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheKeyword;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-90A34E4D",
                 ResourceKey = "PleaseProvideTheKeyword",
                 ResourceFileName = "ValidationIssue",
@@ -405,10 +405,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-16149585", "16149585", "Plugins", "ValidationIssue", "PleaseProvideTheLastName")]
         public static ValidationIssue PleaseProvideTheLastName() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLastName;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLastName;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-16149585",
                 ResourceKey = "PleaseProvideTheLastName",
                 ResourceFileName = "ValidationIssue",
@@ -423,10 +423,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-C089FE39", "C089FE39", "Plugins", "ValidationIssue", "PleaseProvideTheLastNameAttribute")]
         public static ValidationIssue PleaseProvideTheLastNameAttribute() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLastNameAttribute;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLastNameAttribute;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-C089FE39",
                 ResourceKey = "PleaseProvideTheLastNameAttribute",
                 ResourceFileName = "ValidationIssue",
@@ -441,10 +441,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-F60C2FA9", "F60C2FA9", "Plugins", "ValidationIssue", "PleaseProvideTheLimitedDataUseField")]
         public static ValidationIssue PleaseProvideTheLimitedDataUseField() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLimitedDataUseField;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLimitedDataUseField;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-F60C2FA9",
                 ResourceKey = "PleaseProvideTheLimitedDataUseField",
                 ResourceFileName = "ValidationIssue",
@@ -459,10 +459,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-4583D779", "4583D779", "Plugins", "ValidationIssue", "PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided")]
         public static ValidationIssue PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-4583D779",
                 ResourceKey = "PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided",
                 ResourceFileName = "ValidationIssue",
@@ -477,10 +477,10 @@ namespace PelneRex.Plugins.Validation {
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-1A7805EE", "1A7805EE", "Plugins", "ValidationIssue", "PleaseProvideTheLocale")]
         public static ValidationIssue PleaseProvideTheLocale() {
-            var messageOut = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLocale;
+            var message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheLocale;
             var issue = new PelneRex.Shared.Validation.ValidationIssue
             {
-                Message = messageOut,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-1A7805EE",
                 ResourceKey = "PleaseProvideTheLocale",
                 ResourceFileName = "ValidationIssue",
