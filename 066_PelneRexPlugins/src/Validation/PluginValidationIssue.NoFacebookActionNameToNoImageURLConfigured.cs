@@ -24,7 +24,7 @@ namespace PelneRex.Plugins.Validation
             // string.Format then throws ArgumentNullException. A null arg0 formats as an empty
             // string. Only one argument is passed, so a resource text that uses any placeholder
             // above {0} throws FormatException on either lookup.
-            var msg = string.Format(ValidationIssueResources.NoFacebookActionNameHasBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-A1B0ABA9", ResourceKey = "NoFacebookActionNameHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFacebookActionNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoFacebookActionNameHasBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-A1B0ABA9", ResourceKey = "NoFacebookActionNameHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFacebookActionNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         /// <summary>
@@ -35,13 +35,13 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-593582E9", "593582E9", "Plugins", "ValidationIssue", "NoFacebookChannelHasBeenSelected")]
         public static ValidationIssue NoFacebookChannelHasBeenSelected(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoFacebookChannelHasBeenSelected, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-593582E9", ResourceKey = "NoFacebookChannelHasBeenSelected", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFacebookChannelHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoFacebookChannelHasBeenSelected, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-593582E9", ResourceKey = "NoFacebookChannelHasBeenSelected", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFacebookChannelHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-7FC631AD", "7FC631AD", "Plugins", "ValidationIssue", "NoFacebookMarketingChannelHasBeenSelected")]
         public static ValidationIssue NoFacebookMarketingChannelHasBeenSelected(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoFacebookMarketingChannelHasBeenSelected, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-7FC631AD", ResourceKey = "NoFacebookMarketingChannelHasBeenSelected", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFacebookMarketingChannelHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoFacebookMarketingChannelHasBeenSelected, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-7FC631AD", ResourceKey = "NoFacebookMarketingChannelHasBeenSelected", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFacebookMarketingChannelHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         /// <summary>
@@ -51,13 +51,13 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-8522040D", "8522040D", "Plugins", "ValidationIssue", "NoFacebookMessengerBodyBeenProvided")]
         public static ValidationIssue NoFacebookMessengerBodyBeenProvided(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoFacebookMessengerBodyBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-8522040D", ResourceKey = "NoFacebookMessengerBodyBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFacebookMessengerBodyBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoFacebookMessengerBodyBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-8522040D", ResourceKey = "NoFacebookMessengerBodyBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFacebookMessengerBodyBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-1F1C2A6C", "1F1C2A6C", "Plugins", "ValidationIssue", "NoFacebookMessengerNotificationBodyHasBeenProvided")]
         public static ValidationIssue NoFacebookMessengerNotificationBodyHasBeenProvided(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoFacebookMessengerNotificationBodyHasBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-1F1C2A6C", ResourceKey = "NoFacebookMessengerNotificationBodyHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFacebookMessengerNotificationBodyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoFacebookMessengerNotificationBodyHasBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-1F1C2A6C", ResourceKey = "NoFacebookMessengerNotificationBodyHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFacebookMessengerNotificationBodyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-E0D8E3A8", "E0D8E3A8", "Plugins", "ValidationIssue", "NoFacebookPageHasBeenConfigured")]
@@ -70,13 +70,13 @@ namespace PelneRex.Plugins.Validation
             // Like the one-argument factories, this fills InvariantMessage only for a
             // non-invariant Culture. No Format call follows the lookup, so a key that GetString
             // cannot find leaves InvariantMessage null rather than throwing.
-            var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-E0D8E3A8", ResourceKey = "NoFacebookPageHasBeenConfigured", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = ValidationIssueResources.ResourceManager.GetString("NoFacebookPageHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture); i.InvariantMessage = invariantMsg; }return i;
+            var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-E0D8E3A8", ResourceKey = "NoFacebookPageHasBeenConfigured", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = ValidationIssueResources.ResourceManager.GetString("NoFacebookPageHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-2D3B6567", "2D3B6567", "Plugins", "ValidationIssue", "NoFacebookPageHasBeenProvided")]
         public static ValidationIssue NoFacebookPageHasBeenProvided(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoFacebookPageHasBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-2D3B6567", ResourceKey = "NoFacebookPageHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFacebookPageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoFacebookPageHasBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-2D3B6567", ResourceKey = "NoFacebookPageHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFacebookPageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-5C003689", "5C003689", "Plugins", "ValidationIssue", "NoFacebookPageHasBeenSelected")]
         public static ValidationIssue NoFacebookPageHasBeenSelected(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoFacebookPageHasBeenSelected, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-5C003689", ResourceKey = "NoFacebookPageHasBeenSelected", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFacebookPageHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoFacebookPageHasBeenSelected, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-5C003689", ResourceKey = "NoFacebookPageHasBeenSelected", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFacebookPageHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         /// <summary>
@@ -99,14 +99,14 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue NoFacebookPageHasBeenSelectedWithoutParameter()
         {
             var msg = ValidationIssueResources.NoFacebookPageHasBeenSelectedWithoutParameter;
-            var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-B895E056", ResourceKey = "NoFacebookPageHasBeenSelectedWithoutParameter", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = ValidationIssueResources.ResourceManager.GetString("NoFacebookPageHasBeenSelectedWithoutParameter", System.Globalization.CultureInfo.InvariantCulture); i.InvariantMessage = invariantMsg; }return i;
+            var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-B895E056", ResourceKey = "NoFacebookPageHasBeenSelectedWithoutParameter", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = ValidationIssueResources.ResourceManager.GetString("NoFacebookPageHasBeenSelectedWithoutParameter", System.Globalization.CultureInfo.InvariantCulture); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-4F456235", "4F456235", "Plugins", "ValidationIssue", "NoFacebookPostActionHasBeenConfigured")]
         public static ValidationIssue NoFacebookPostActionHasBeenConfigured()
         {
             var msg = ValidationIssueResources.NoFacebookPostActionHasBeenConfigured;
-            var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-4F456235", ResourceKey = "NoFacebookPostActionHasBeenConfigured", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = ValidationIssueResources.ResourceManager.GetString("NoFacebookPostActionHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture); i.InvariantMessage = invariantMsg; }return i;
+            var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-4F456235", ResourceKey = "NoFacebookPostActionHasBeenConfigured", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = ValidationIssueResources.ResourceManager.GetString("NoFacebookPostActionHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         /// <summary>
@@ -117,14 +117,14 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue NoFacebookPostActionLinkBeenProvided()
         {
             var msg = ValidationIssueResources.NoFacebookPostActionLinkBeenProvided;
-            var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-E7FE0724", ResourceKey = "NoFacebookPostActionLinkBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = ValidationIssueResources.ResourceManager.GetString("NoFacebookPostActionLinkBeenProvided", System.Globalization.CultureInfo.InvariantCulture); i.InvariantMessage = invariantMsg; }return i;
+            var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-E7FE0724", ResourceKey = "NoFacebookPostActionLinkBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = ValidationIssueResources.ResourceManager.GetString("NoFacebookPostActionLinkBeenProvided", System.Globalization.CultureInfo.InvariantCulture); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-F646E803", "F646E803", "Plugins", "ValidationIssue", "NoFacebookPostActionNameBeenProvided")]
         public static ValidationIssue NoFacebookPostActionNameBeenProvided()
         {
             var msg = ValidationIssueResources.NoFacebookPostActionNameBeenProvided;
-            var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-F646E803", ResourceKey = "NoFacebookPostActionNameBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = ValidationIssueResources.ResourceManager.GetString("NoFacebookPostActionNameBeenProvided", System.Globalization.CultureInfo.InvariantCulture); i.InvariantMessage = invariantMsg; }return i;
+            var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-F646E803", ResourceKey = "NoFacebookPostActionNameBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = ValidationIssueResources.ResourceManager.GetString("NoFacebookPostActionNameBeenProvided", System.Globalization.CultureInfo.InvariantCulture); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         /// <summary>
@@ -134,25 +134,25 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-8D199CC0", "8D199CC0", "Plugins", "ValidationIssue", "NoFeedAliasHasBeenProvided")]
         public static ValidationIssue NoFeedAliasHasBeenProvided(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoFeedAliasHasBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-8D199CC0", ResourceKey = "NoFeedAliasHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFeedAliasHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoFeedAliasHasBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-8D199CC0", ResourceKey = "NoFeedAliasHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFeedAliasHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-6080E1E9", "6080E1E9", "Plugins", "ValidationIssue", "NoFilenameHasBeenProvided")]
         public static ValidationIssue NoFilenameHasBeenProvided(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoFilenameHasBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-6080E1E9", ResourceKey = "NoFilenameHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFilenameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoFilenameHasBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-6080E1E9", ResourceKey = "NoFilenameHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFilenameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-3F3198A2", "3F3198A2", "Plugins", "ValidationIssue", "NoFrequencyDayHasBeenProvided")]
         public static ValidationIssue NoFrequencyDayHasBeenProvided(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoFrequencyDayHasBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-3F3198A2", ResourceKey = "NoFrequencyDayHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFrequencyDayHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoFrequencyDayHasBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-3F3198A2", ResourceKey = "NoFrequencyDayHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFrequencyDayHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-F96E0FDB", "F96E0FDB", "Plugins", "ValidationIssue", "NoFrequencyImpressionHasBeenProvided")]
         public static ValidationIssue NoFrequencyImpressionHasBeenProvided(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoFrequencyImpressionHasBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-F96E0FDB", ResourceKey = "NoFrequencyImpressionHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFrequencyImpressionHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoFrequencyImpressionHasBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-F96E0FDB", ResourceKey = "NoFrequencyImpressionHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoFrequencyImpressionHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         /// <summary>
@@ -163,25 +163,25 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue NoHostIDProvided()
         {
             var msg = ValidationIssueResources.NoHostIDProvided;
-            var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-155B96BF", ResourceKey = "NoHostIDProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = ValidationIssueResources.ResourceManager.GetString("NoHostIDProvided", System.Globalization.CultureInfo.InvariantCulture); i.InvariantMessage = invariantMsg; }return i;
+            var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-155B96BF", ResourceKey = "NoHostIDProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = ValidationIssueResources.ResourceManager.GetString("NoHostIDProvided", System.Globalization.CultureInfo.InvariantCulture); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-E97F0EE8", "E97F0EE8", "Plugins", "ValidationIssue", "NoIdentitiesOrTagsHasBeenProvided")]
         public static ValidationIssue NoIdentitiesOrTagsHasBeenProvided(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoIdentitiesOrTagsHasBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-E97F0EE8", ResourceKey = "NoIdentitiesOrTagsHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoIdentitiesOrTagsHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoIdentitiesOrTagsHasBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-E97F0EE8", ResourceKey = "NoIdentitiesOrTagsHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoIdentitiesOrTagsHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-5C3C2C83", "5C3C2C83", "Plugins", "ValidationIssue", "NoImageAssetHasBeenProvided")]
         public static ValidationIssue NoImageAssetHasBeenProvided(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoImageAssetHasBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-5C3C2C83", ResourceKey = "NoImageAssetHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoImageAssetHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoImageAssetHasBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-5C3C2C83", ResourceKey = "NoImageAssetHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoImageAssetHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-44229176", "44229176", "Plugins", "ValidationIssue", "NoImageHasBeenAdded")]
         public static ValidationIssue NoImageHasBeenAdded(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoImageHasBeenAdded, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-44229176", ResourceKey = "NoImageHasBeenAdded", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoImageHasBeenAdded", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoImageHasBeenAdded, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-44229176", ResourceKey = "NoImageHasBeenAdded", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoImageHasBeenAdded", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         /// <summary>
@@ -191,13 +191,13 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-CEB43190", "CEB43190", "Plugins", "ValidationIssue", "NoImageLinkForTheRSSItemHasBeenProvided")]
         public static ValidationIssue NoImageLinkForTheRSSItemHasBeenProvided(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoImageLinkForTheRSSItemHasBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-CEB43190", ResourceKey = "NoImageLinkForTheRSSItemHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoImageLinkForTheRSSItemHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoImageLinkForTheRSSItemHasBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-CEB43190", ResourceKey = "NoImageLinkForTheRSSItemHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoImageLinkForTheRSSItemHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-54A3A2FF", "54A3A2FF", "Plugins", "ValidationIssue", "NoImageLinkHasBeenProvided")]
         public static ValidationIssue NoImageLinkHasBeenProvided(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoImageLinkHasBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-54A3A2FF", ResourceKey = "NoImageLinkHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoImageLinkHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoImageLinkHasBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-54A3A2FF", ResourceKey = "NoImageLinkHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoImageLinkHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         /// <summary>
@@ -208,19 +208,19 @@ namespace PelneRex.Plugins.Validation
         [ValidationIssueDisplay("Plugins-ValidationIssue-AF3A013D", "AF3A013D", "Plugins", "ValidationIssue", "NoImageTitleForTheRSSItemSHasBeenProvided")]
         public static ValidationIssue NoImageTitleForTheRSSItemSHasBeenProvided(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoImageTitleForTheRSSItemSHasBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-AF3A013D", ResourceKey = "NoImageTitleForTheRSSItemSHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoImageTitleForTheRSSItemSHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoImageTitleForTheRSSItemSHasBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-AF3A013D", ResourceKey = "NoImageTitleForTheRSSItemSHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoImageTitleForTheRSSItemSHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-CBAFE767", "CBAFE767", "Plugins", "ValidationIssue", "NoImageTitleHasBeenProvided")]
         public static ValidationIssue NoImageTitleHasBeenProvided(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoImageTitleHasBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-CBAFE767", ResourceKey = "NoImageTitleHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoImageTitleHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoImageTitleHasBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-CBAFE767", ResourceKey = "NoImageTitleHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoImageTitleHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-B45E25E1", "B45E25E1", "Plugins", "ValidationIssue", "NoImageURLForTheRSSItemHasBeenProvided")]
         public static ValidationIssue NoImageURLForTheRSSItemHasBeenProvided(object arg0)
         {
-            var msg = string.Format(ValidationIssueResources.NoImageURLForTheRSSItemHasBeenProvided, arg0);var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-B45E25E1", ResourceKey = "NoImageURLForTheRSSItemHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoImageURLForTheRSSItemHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); i.InvariantMessage = invariantMsg; }return i;
+            var msg = string.Format(ValidationIssueResources.NoImageURLForTheRSSItemHasBeenProvided, arg0);var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-B45E25E1", ResourceKey = "NoImageURLForTheRSSItemHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = string.Format(ValidationIssueResources.ResourceManager.GetString("NoImageURLForTheRSSItemHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0); issue.InvariantMessage = invariantMsg; }return issue;
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue NoImageURLHasBeenConfigured()
         {
             var msg = ValidationIssueResources.NoImageURLHasBeenConfigured;
-            var i = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-5159F8D3", ResourceKey = "NoImageURLHasBeenConfigured", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = ValidationIssueResources.ResourceManager.GetString("NoImageURLHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture); i.InvariantMessage = invariantMsg; }return i;
+            var issue = new ValidationIssue() { Message = msg, ValidationCode = "Plugins-ValidationIssue-5159F8D3", ResourceKey = "NoImageURLHasBeenConfigured", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };if (!ValidationIssueResources.Culture.IsInvariantUICulture()) {var invariantMsg = ValidationIssueResources.ResourceManager.GetString("NoImageURLHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture); issue.InvariantMessage = invariantMsg; }return issue;
         }
     }
 }

@@ -16,7 +16,7 @@ namespace PelneRex.Plugins.Validation
             // The typed property resolves the text through the resource class's Culture setting.
             // The method takes no input, so every call under the same culture yields the same
             // Message.
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.RequestTimeoutMustBeANumberLessThanOrEqualTo1000;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.RequestTimeoutMustBeANumberLessThanOrEqualTo1000;
 
             // ResourceFileName and ResourceGroupName name the resource set this issue came from.
             // Together with ResourceKey, they let a consumer look the text up again in another
@@ -25,7 +25,7 @@ namespace PelneRex.Plugins.Validation
             { 
                 // Message holds the text in the active language. ValidationCode is a fixed
                 // literal, so callers can match on the code whatever language Message is in.
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-54429421",
                 ResourceKey = "RequestTimeoutMustBeANumberLessThanOrEqualTo1000",
                 ResourceFileName = "ValidationIssue",
@@ -55,11 +55,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-AF6553C4", "AF6553C4", "Plugins", "ValidationIssue", "RespondentTableNameContainsIllegalCharacters")]
         public static global::PelneRex.Shared.Validation.ValidationIssue RespondentTableNameContainsIllegalCharacters()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.RespondentTableNameContainsIllegalCharacters;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.RespondentTableNameContainsIllegalCharacters;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-AF6553C4",
                 ResourceKey = "RespondentTableNameContainsIllegalCharacters",
                 ResourceFileName = "ValidationIssue",
@@ -81,11 +81,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-7E5B95E4", "7E5B95E4", "Plugins", "ValidationIssue", "RespondentTableNameMustNotBeADatabaseReservedKeywords")]
         public static global::PelneRex.Shared.Validation.ValidationIssue RespondentTableNameMustNotBeADatabaseReservedKeywords()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.RespondentTableNameMustNotBeADatabaseReservedKeywords;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.RespondentTableNameMustNotBeADatabaseReservedKeywords;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-7E5B95E4",
                 ResourceKey = "RespondentTableNameMustNotBeADatabaseReservedKeywords",
                 ResourceFileName = "ValidationIssue",
@@ -107,11 +107,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-67CAC5F2", "67CAC5F2", "Plugins", "ValidationIssue", "RespondentTableNameMustNotBeginWithNumbers")]
         public static global::PelneRex.Shared.Validation.ValidationIssue RespondentTableNameMustNotBeginWithNumbers()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.RespondentTableNameMustNotBeginWithNumbers;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.RespondentTableNameMustNotBeginWithNumbers;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-67CAC5F2",
                 ResourceKey = "RespondentTableNameMustNotBeginWithNumbers",
                 ResourceFileName = "ValidationIssue",
@@ -133,11 +133,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-BA6058BE", "BA6058BE", "Plugins", "ValidationIssue", "ResponsysEmailContentSupportsOnlyUpTo30FieldsForPersonalization")]
         public static global::PelneRex.Shared.Validation.ValidationIssue ResponsysEmailContentSupportsOnlyUpTo30FieldsForPersonalization()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResponsysEmailContentSupportsOnlyUpTo30FieldsForPersonalization;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResponsysEmailContentSupportsOnlyUpTo30FieldsForPersonalization;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-BA6058BE",
                 ResourceKey = "ResponsysEmailContentSupportsOnlyUpTo30FieldsForPersonalization",
                 ResourceFileName = "ValidationIssue",
@@ -159,11 +159,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-7A1646F5", "7A1646F5", "Plugins", "ValidationIssue", "RetryOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds")]
         public static global::PelneRex.Shared.Validation.ValidationIssue RetryOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.RetryOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.RetryOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-7A1646F5",
                 ResourceKey = "RetryOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds",
                 ResourceFileName = "ValidationIssue",
@@ -185,11 +185,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-DFC2839E", "DFC2839E", "Plugins", "ValidationIssue", "RowAttributeMustBelongToSameDatabase")]
         public static global::PelneRex.Shared.Validation.ValidationIssue RowAttributeMustBelongToSameDatabase()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.RowAttributeMustBelongToSameDatabase;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.RowAttributeMustBelongToSameDatabase;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-DFC2839E",
                 ResourceKey = "RowAttributeMustBelongToSameDatabase",
                 ResourceFileName = "ValidationIssue",
@@ -211,11 +211,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-43691CF4", "43691CF4", "Plugins", "ValidationIssue", "RSSChannelRequiresAuthorizationToAccessFeedPress")]
         public static global::PelneRex.Shared.Validation.ValidationIssue RSSChannelRequiresAuthorizationToAccessFeedPress()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.RSSChannelRequiresAuthorizationToAccessFeedPress;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.RSSChannelRequiresAuthorizationToAccessFeedPress;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-43691CF4",
                 ResourceKey = "RSSChannelRequiresAuthorizationToAccessFeedPress",
                 ResourceFileName = "ValidationIssue",
@@ -237,11 +237,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-7EFBC8B9", "7EFBC8B9", "Plugins", "ValidationIssue", "SalesforceDataFieldMappingWasNotSet")]
         public static global::PelneRex.Shared.Validation.ValidationIssue SalesforceDataFieldMappingWasNotSet()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SalesforceDataFieldMappingWasNotSet;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SalesforceDataFieldMappingWasNotSet;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-7EFBC8B9",
                 ResourceKey = "SalesforceDataFieldMappingWasNotSet",
                 ResourceFileName = "ValidationIssue",
@@ -263,11 +263,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-CC3222D9", "CC3222D9", "Plugins", "ValidationIssue", "ScreenNameAttributeIsDBColumn")]
         public static global::PelneRex.Shared.Validation.ValidationIssue ScreenNameAttributeIsDBColumn()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ScreenNameAttributeIsDBColumn;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ScreenNameAttributeIsDBColumn;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-CC3222D9",
                 ResourceKey = "ScreenNameAttributeIsDBColumn",
                 ResourceFileName = "ValidationIssue",
@@ -289,11 +289,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-4CEF8F17", "4CEF8F17", "Plugins", "ValidationIssue", "ScreenNameAttributeIsNotAuxiliaryDatabase")]
         public static global::PelneRex.Shared.Validation.ValidationIssue ScreenNameAttributeIsNotAuxiliaryDatabase()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ScreenNameAttributeIsNotAuxiliaryDatabase;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ScreenNameAttributeIsNotAuxiliaryDatabase;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-4CEF8F17",
                 ResourceKey = "ScreenNameAttributeIsNotAuxiliaryDatabase",
                 ResourceFileName = "ValidationIssue",
@@ -314,11 +314,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-F2558F82", "F2558F82", "Plugins", "ValidationIssue", "ScreenNameStringOnly")]
         public static global::PelneRex.Shared.Validation.ValidationIssue ScreenNameStringOnly()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ScreenNameStringOnly;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ScreenNameStringOnly;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-F2558F82",
                 ResourceKey = "ScreenNameStringOnly",
                 ResourceFileName = "ValidationIssue",
@@ -340,11 +340,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-E13A2A0", "E13A2A0", "Plugins", "ValidationIssue", "SecondStringToBeConcatenated")]
         public static global::PelneRex.Shared.Validation.ValidationIssue SecondStringToBeConcatenated()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SecondStringToBeConcatenated;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SecondStringToBeConcatenated;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-E13A2A0",
                 ResourceKey = "SecondStringToBeConcatenated",
                 ResourceFileName = "ValidationIssue",
@@ -370,11 +370,11 @@ namespace PelneRex.Plugins.Validation
             // it may reference only {0}. A {1} or an unbalanced brace in any translation throws
             // FormatException here, before the issue is built. A null arg0 formats as an empty
             // string.
-            string re = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SecretKeyCanBeNoMoreThanCharactersInLength,arg0);
+            string message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SecretKeyCanBeNoMoreThanCharactersInLength,arg0);
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-62EEEF6E",
                 ResourceKey = "SecretKeyCanBeNoMoreThanCharactersInLength",
                 ResourceFileName = "ValidationIssue",
@@ -400,11 +400,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-8FADB9FF", "8FADB9FF", "Plugins", "ValidationIssue", "SecretKeyShouldNotExceed100CharactersInLength")]
         public static global::PelneRex.Shared.Validation.ValidationIssue SecretKeyShouldNotExceed100CharactersInLength()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SecretKeyShouldNotExceed100CharactersInLength;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SecretKeyShouldNotExceed100CharactersInLength;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-8FADB9FF",
                 ResourceKey = "SecretKeyShouldNotExceed100CharactersInLength",
                 ResourceFileName = "ValidationIssue",
@@ -428,11 +428,11 @@ namespace PelneRex.Plugins.Validation
         {
             // Same single-placeholder rule as the other formatted issues: the text may use only
             // {0}.
-            string re = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectAMobilePlatform,arg0);
+            string message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectAMobilePlatform,arg0);
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-464A2A54",
                 ResourceKey = "SelectAMobilePlatform",
                 ResourceFileName = "ValidationIssue",
@@ -454,11 +454,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-81BA83DF", "81BA83DF", "Plugins", "ValidationIssue", "SelectedAdAccountMustBeAddedToABusinessFirst")]
         public static global::PelneRex.Shared.Validation.ValidationIssue SelectedAdAccountMustBeAddedToABusinessFirst()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedAdAccountMustBeAddedToABusinessFirst;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedAdAccountMustBeAddedToABusinessFirst;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-81BA83DF",
                 ResourceKey = "SelectedAdAccountMustBeAddedToABusinessFirst",
                 ResourceFileName = "ValidationIssue",
@@ -480,11 +480,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-369D1484", "369D1484", "Plugins", "ValidationIssue", "SelectedChannelDoesNotSupportRealtimeDynamicContent")]
         public static global::PelneRex.Shared.Validation.ValidationIssue SelectedChannelDoesNotSupportRealtimeDynamicContent()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedChannelDoesNotSupportRealtimeDynamicContent;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedChannelDoesNotSupportRealtimeDynamicContent;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-369D1484",
                 ResourceKey = "SelectedChannelDoesNotSupportRealtimeDynamicContent",
                 ResourceFileName = "ValidationIssue",
@@ -507,11 +507,11 @@ namespace PelneRex.Plugins.Validation
         public static global::PelneRex.Shared.Validation.ValidationIssue SelectedChannelFacebookActionDoesnTMatchWithTheOffer(object arg0)
         {
             // If the template has no {0}, arg0 is silently dropped rather than raising an error.
-            string re = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedChannelFacebookActionDoesnTMatchWithTheOffer,arg0);
+            string message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedChannelFacebookActionDoesnTMatchWithTheOffer,arg0);
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-22B9C3AB",
                 ResourceKey = "SelectedChannelFacebookActionDoesnTMatchWithTheOffer",
                 ResourceFileName = "ValidationIssue",
@@ -533,11 +533,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-53697B86", "53697B86", "Plugins", "ValidationIssue", "SelectedEmailRecipientAttributeCannotBeSetAsAContactPropertyAttribute")]
         public static global::PelneRex.Shared.Validation.ValidationIssue SelectedEmailRecipientAttributeCannotBeSetAsAContactPropertyAttribute()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedEmailRecipientAttributeCannotBeSetAsAContactPropertyAttribute;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedEmailRecipientAttributeCannotBeSetAsAContactPropertyAttribute;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-53697B86",
                 ResourceKey = "SelectedEmailRecipientAttributeCannotBeSetAsAContactPropertyAttribute",
                 ResourceFileName = "ValidationIssue",
@@ -559,11 +559,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-4A012218", "4A012218", "Plugins", "ValidationIssue", "SelectedEmailRecipientAttributeCannotBeSetAsARequiredFieldAttribute")]
         public static global::PelneRex.Shared.Validation.ValidationIssue SelectedEmailRecipientAttributeCannotBeSetAsARequiredFieldAttribute()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedEmailRecipientAttributeCannotBeSetAsARequiredFieldAttribute;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedEmailRecipientAttributeCannotBeSetAsARequiredFieldAttribute;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-4A012218",
                 ResourceKey = "SelectedEmailRecipientAttributeCannotBeSetAsARequiredFieldAttribute",
                 ResourceFileName = "ValidationIssue",
@@ -585,11 +585,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-CC87D056", "CC87D056", "Plugins", "ValidationIssue", "SelectedFacebookAudienceChannelDoesnTSupportTheSelectedFacebookAction")]
         public static global::PelneRex.Shared.Validation.ValidationIssue SelectedFacebookAudienceChannelDoesnTSupportTheSelectedFacebookAction()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedFacebookAudienceChannelDoesnTSupportTheSelectedFacebookAction;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedFacebookAudienceChannelDoesnTSupportTheSelectedFacebookAction;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-CC87D056",
                 ResourceKey = "SelectedFacebookAudienceChannelDoesnTSupportTheSelectedFacebookAction",
                 ResourceFileName = "ValidationIssue",
@@ -613,11 +613,11 @@ namespace PelneRex.Plugins.Validation
         {
             // arg0 is boxed into object. Value types passed here are formatted through their own
             // ToString under the current culture.
-            string re = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedFacebookChannelDoesnTSupportTheSelectedFacebookAction,arg0);
+            string message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedFacebookChannelDoesnTSupportTheSelectedFacebookAction,arg0);
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-7237C5B8",
                 ResourceKey = "SelectedFacebookChannelDoesnTSupportTheSelectedFacebookAction",
                 ResourceFileName = "ValidationIssue",
@@ -638,11 +638,11 @@ namespace PelneRex.Plugins.Validation
         [global::PelneRex.Shared.Validation.ValidationIssueDisplayAttribute("Plugins-ValidationIssue-DE80DC8C", "DE80DC8C", "Plugins", "ValidationIssue", "SelectedIdentityAttributeIsNotSupportedInDatabaseQueries")]
         public static global::PelneRex.Shared.Validation.ValidationIssue SelectedIdentityAttributeIsNotSupportedInDatabaseQueries()
         {
-            string re = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedIdentityAttributeIsNotSupportedInDatabaseQueries;
+            string message = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedIdentityAttributeIsNotSupportedInDatabaseQueries;
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-DE80DC8C",
                 ResourceKey = "SelectedIdentityAttributeIsNotSupportedInDatabaseQueries",
                 ResourceFileName = "ValidationIssue",
@@ -666,11 +666,11 @@ namespace PelneRex.Plugins.Validation
         {
             // Same single-placeholder rule as above: braces other than {0} in the template throw
             // FormatException.
-            string re = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedObjectiveOnlyAllowsLowestCostWithoutCapAsTheBidStrategy,arg0);
+            string message = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.SelectedObjectiveOnlyAllowsLowestCostWithoutCapAsTheBidStrategy,arg0);
 
             global::PelneRex.Shared.Validation.ValidationIssue result = new global::PelneRex.Shared.Validation.ValidationIssue()
             { 
-                Message = re,
+                Message = message,
                 ValidationCode = "Plugins-ValidationIssue-398AC36",
                 ResourceKey = "SelectedObjectiveOnlyAllowsLowestCostWithoutCapAsTheBidStrategy",
                 ResourceFileName = "ValidationIssue",
