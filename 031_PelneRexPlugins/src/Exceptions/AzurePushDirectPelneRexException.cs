@@ -65,7 +65,7 @@ namespace PelneRex.Plugins.Exceptions
                 /// </summary>
                 [ExceptionDisplay("Plugins-AzurePushDirect-5FC47D2A", "5FC47D2A", "Plugins", "AzurePushDirect", "AzurePushDirectIdIMissingSendingWillBeTerminated", "AzurePushDirectPelneRexException")]
         public static AzurePushDirectPelneRexException AzurePushDirectIdIMissingSendingWillBeTerminated()         {
-            var r = new AzurePushDirectPelneRexException(PelneRexExceptions.AzurePushDirect.AzurePushDirectIdIMissingSendingWillBeTerminated) {
+            var ex = new AzurePushDirectPelneRexException(PelneRexExceptions.AzurePushDirect.AzurePushDirectIdIMissingSendingWillBeTerminated) {
                 ExceptionCode = "Plugins-AzurePushDirect-5FC47D2A",
                 ResourceKey = "AzurePushDirectIdIMissingSendingWillBeTerminated",
                 ResourceFileName = "AzurePushDirect",
@@ -74,85 +74,85 @@ namespace PelneRex.Plugins.Exceptions
             // main message is the invariant text, so InvariantMessage stays unset rather than
             // holding a copy.
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("AzurePushDirectIdIMissingSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("AzurePushDirectIdIMissingSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last so that it sees the final code and key set in the
             // initializer.
-            return r.AddMetadata();
+            return ex.AddMetadata();
         }
         
                 [ExceptionDisplay("Plugins-AzurePushDirect-8D2432DE", "8D2432DE", "Plugins", "AzurePushDirect", "FailedCrossPlatformNotifications", "AzurePushDirectPelneRexException")]
         public static AzurePushDirectPelneRexException FailedCrossPlatformNotifications()         {
-            var r = new AzurePushDirectPelneRexException(PelneRexExceptions.AzurePushDirect.FailedCrossPlatformNotifications) {
+            var ex = new AzurePushDirectPelneRexException(PelneRexExceptions.AzurePushDirect.FailedCrossPlatformNotifications) {
                 ExceptionCode = "Plugins-AzurePushDirect-8D2432DE",
                 ResourceKey = "FailedCrossPlatformNotifications",
                 ResourceFileName = "AzurePushDirect",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedCrossPlatformNotifications", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedCrossPlatformNotifications", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return r.AddMetadata();
+            return ex.AddMetadata();
         }
         
                 [ExceptionDisplay("Plugins-AzurePushDirect-15433A1C", "15433A1C", "Plugins", "AzurePushDirect", "FailedSendingPushNotification", "AzurePushDirectPelneRexException")]
         public static AzurePushDirectPelneRexException FailedSendingPushNotification(Exception exception)         {
             // The caught exception becomes the inner exception, while the localized resource text
             // becomes the outer message.
-            var r = new AzurePushDirectPelneRexException(PelneRexExceptions.AzurePushDirect.FailedSendingPushNotification, exception) {
+            var ex = new AzurePushDirectPelneRexException(PelneRexExceptions.AzurePushDirect.FailedSendingPushNotification, exception) {
                 ExceptionCode = "Plugins-AzurePushDirect-15433A1C",
                 ResourceKey = "FailedSendingPushNotification",
                 ResourceFileName = "AzurePushDirect",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedSendingPushNotification", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedSendingPushNotification", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return r.AddMetadata();
+            return ex.AddMetadata();
         }
         
                 [ExceptionDisplay("Plugins-AzurePushDirect-A059F16B", "A059F16B", "Plugins", "AzurePushDirect", "FailedToBuildPrimaryOfferContent", "AzurePushDirectPelneRexException")]
         public static AzurePushDirectPelneRexException FailedToBuildPrimaryOfferContent(Exception exception)         {
-            var r = new AzurePushDirectPelneRexException(PelneRexExceptions.AzurePushDirect.FailedToBuildPrimaryOfferContent, exception) {
+            var ex = new AzurePushDirectPelneRexException(PelneRexExceptions.AzurePushDirect.FailedToBuildPrimaryOfferContent, exception) {
                 ExceptionCode = "Plugins-AzurePushDirect-A059F16B",
                 ResourceKey = "FailedToBuildPrimaryOfferContent",
                 ResourceFileName = "AzurePushDirect",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedToBuildPrimaryOfferContent", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedToBuildPrimaryOfferContent", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return r.AddMetadata();
+            return ex.AddMetadata();
         }
         
                 [ExceptionDisplay("Plugins-AzurePushDirect-AFB0E636", "AFB0E636", "Plugins", "AzurePushDirect", "FailedToCreateOfferTemplate", "AzurePushDirectPelneRexException")]
         public static AzurePushDirectPelneRexException FailedToCreateOfferTemplate(Exception exception)         {
-            var r = new AzurePushDirectPelneRexException(PelneRexExceptions.AzurePushDirect.FailedToCreateOfferTemplate, exception) {
+            var ex = new AzurePushDirectPelneRexException(PelneRexExceptions.AzurePushDirect.FailedToCreateOfferTemplate, exception) {
                 ExceptionCode = "Plugins-AzurePushDirect-AFB0E636",
                 ResourceKey = "FailedToCreateOfferTemplate",
                 ResourceFileName = "AzurePushDirect",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedToCreateOfferTemplate", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedToCreateOfferTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return r.AddMetadata();
+            return ex.AddMetadata();
         }
         
                 [ExceptionDisplay("Plugins-AzurePushDirect-8AB2D769", "8AB2D769", "Plugins", "AzurePushDirect", "NoMailMergeHasBeenGeneratedSendingWillBeTerminated", "AzurePushDirectPelneRexException")]
         public static AzurePushDirectPelneRexException NoMailMergeHasBeenGeneratedSendingWillBeTerminated()         {
-            var r = new AzurePushDirectPelneRexException(PelneRexExceptions.AzurePushDirect.NoMailMergeHasBeenGeneratedSendingWillBeTerminated) {
+            var ex = new AzurePushDirectPelneRexException(PelneRexExceptions.AzurePushDirect.NoMailMergeHasBeenGeneratedSendingWillBeTerminated) {
                 ExceptionCode = "Plugins-AzurePushDirect-8AB2D769",
                 ResourceKey = "NoMailMergeHasBeenGeneratedSendingWillBeTerminated",
                 ResourceFileName = "AzurePushDirect",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return r.AddMetadata();
+            return ex.AddMetadata();
         }
         
                 [ExceptionDisplay("Plugins-AzurePushDirect-EF660089", "EF660089", "Plugins", "AzurePushDirect", "SendingCouldNotBeExecutedOutgoingListPathDoesNotExistsSendingWillBeTerminated", "AzurePushDirectPelneRexException")]
         public static AzurePushDirectPelneRexException SendingCouldNotBeExecutedOutgoingListPathDoesNotExistsSendingWillBeTerminated(object? arg0)         {
             // The single argument goes into placeholder {0} of the localized template. A null
             // argument is formatted as an empty string, not rejected.
-            var r = new AzurePushDirectPelneRexException(string.Format(PelneRexExceptions.AzurePushDirect.SendingCouldNotBeExecutedOutgoingListPathDoesNotExistsSendingWillBeTerminated, arg0)) {
+            var ex = new AzurePushDirectPelneRexException(string.Format(PelneRexExceptions.AzurePushDirect.SendingCouldNotBeExecutedOutgoingListPathDoesNotExistsSendingWillBeTerminated, arg0)) {
                 ExceptionCode = "Plugins-AzurePushDirect-EF660089",
                 ResourceKey = "SendingCouldNotBeExecutedOutgoingListPathDoesNotExistsSendingWillBeTerminated",
                 ResourceFileName = "AzurePushDirect",
@@ -160,22 +160,22 @@ namespace PelneRex.Plugins.Exceptions
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
                 // The invariant template is formatted with the same argument, so both messages
                 // describe the same value in different languages.
-                r.InvariantMessage = string.Format(PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("SendingCouldNotBeExecutedOutgoingListPathDoesNotExistsSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("SendingCouldNotBeExecutedOutgoingListPathDoesNotExistsSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return r.AddMetadata();
+            return ex.AddMetadata();
         }
         
                 [ExceptionDisplay("Plugins-AzurePushDirect-6A167302", "6A167302", "Plugins", "AzurePushDirect", "SendQueueRootFolderCanBeRetrieved", "AzurePushDirectPelneRexException")]
         public static AzurePushDirectPelneRexException SendQueueRootFolderCanBeRetrieved(Exception exception)         {
-            var r = new AzurePushDirectPelneRexException(PelneRexExceptions.AzurePushDirect.SendQueueRootFolderCanBeRetrieved, exception) {
+            var ex = new AzurePushDirectPelneRexException(PelneRexExceptions.AzurePushDirect.SendQueueRootFolderCanBeRetrieved, exception) {
                 ExceptionCode = "Plugins-AzurePushDirect-6A167302",
                 ResourceKey = "SendQueueRootFolderCanBeRetrieved",
                 ResourceFileName = "AzurePushDirect",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("SendQueueRootFolderCanBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("SendQueueRootFolderCanBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return r.AddMetadata();
+            return ex.AddMetadata();
         }
     }
 }

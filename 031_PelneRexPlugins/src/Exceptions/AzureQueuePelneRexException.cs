@@ -52,7 +52,7 @@ namespace PelneRex.Plugins.Exceptions
                 [ExceptionDisplay("Plugins-AzureQueue-A52B521B", "A52B521B", "Plugins", "AzureQueue", "FailedToCreateANewAzureServiceBusConnectorObject", "AzureQueuePelneRexException")]
         public static AzureQueuePelneRexException FailedToCreateANewAzureServiceBusConnectorObject(Exception exception)         {
             // The cause is kept as the inner exception so callers can read the original failure.
-            var r = new AzureQueuePelneRexException(PelneRexExceptions.AzureQueue.FailedToCreateANewAzureServiceBusConnectorObject, exception) {
+            var ex = new AzureQueuePelneRexException(PelneRexExceptions.AzureQueue.FailedToCreateANewAzureServiceBusConnectorObject, exception) {
                 ExceptionCode = "Plugins-AzureQueue-A52B521B",
                 ResourceKey = "FailedToCreateANewAzureServiceBusConnectorObject",
                 ResourceFileName = "AzureQueue",
@@ -60,9 +60,9 @@ namespace PelneRex.Plugins.Exceptions
             // The invariant message is stored only when the resource culture differs from the
             // invariant one, so logs always have text that does not depend on language.
             if(!(PelneRexExceptions.AzureQueue.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzureQueue.ResourceManager.GetString("FailedToCreateANewAzureServiceBusConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.AzureQueue.ResourceManager.GetString("FailedToCreateANewAzureServiceBusConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return r.AddMetadata();
+            return ex.AddMetadata();
         }
     }
 }

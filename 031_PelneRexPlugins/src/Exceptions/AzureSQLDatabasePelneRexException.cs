@@ -52,7 +52,7 @@ namespace PelneRex.Plugins.Exceptions
         public static AzureSQLDatabasePelneRexException AddressKeyAttributeIsRequired(object? arg0)         {
             // arg0 fills the {0} placeholder of the localized template. If the template has no
             // placeholder, the argument is silently dropped.
-            var r = new AzureSQLDatabasePelneRexException(string.Format(PelneRexExceptions.AzureSQLDatabase.AddressKeyAttributeIsRequired, arg0)) {
+            var ex = new AzureSQLDatabasePelneRexException(string.Format(PelneRexExceptions.AzureSQLDatabase.AddressKeyAttributeIsRequired, arg0)) {
                 ExceptionCode = "Plugins-AzureSQLDatabase-74F066BE",
                 ResourceKey = "AddressKeyAttributeIsRequired",
                 ResourceFileName = "AzureSQLDatabase",
@@ -62,37 +62,37 @@ namespace PelneRex.Plugins.Exceptions
             if(!(PelneRexExceptions.AzureSQLDatabase.Culture.IsInvariantUICulture())){
                 // The same argument formats the invariant template, which keeps the two messages
                 // consistent.
-                r.InvariantMessage = string.Format(PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("AddressKeyAttributeIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("AddressKeyAttributeIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return r.AddMetadata();
+            return ex.AddMetadata();
         }
         
                 [ExceptionDisplay("Plugins-AzureSQLDatabase-22857481", "22857481", "Plugins", "AzureSQLDatabase", "NoAttributeKeyValueIsSpecified", "AzureSQLDatabasePelneRexException")]
         public static AzureSQLDatabasePelneRexException NoAttributeKeyValueIsSpecified()         {
             // This factory takes no argument and no inner exception, so the resource text is the
             // whole message.
-            var r = new AzureSQLDatabasePelneRexException(PelneRexExceptions.AzureSQLDatabase.NoAttributeKeyValueIsSpecified) {
+            var ex = new AzureSQLDatabasePelneRexException(PelneRexExceptions.AzureSQLDatabase.NoAttributeKeyValueIsSpecified) {
                 ExceptionCode = "Plugins-AzureSQLDatabase-22857481",
                 ResourceKey = "NoAttributeKeyValueIsSpecified",
                 ResourceFileName = "AzureSQLDatabase",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzureSQLDatabase.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return r.AddMetadata();
+            return ex.AddMetadata();
         }
         
                 [ExceptionDisplay("Plugins-AzureSQLDatabase-13B37DBB", "13B37DBB", "Plugins", "AzureSQLDatabase", "NoMapColumnIsSpecified", "AzureSQLDatabasePelneRexException")]
         public static AzureSQLDatabasePelneRexException NoMapColumnIsSpecified()         {
-            var r = new AzureSQLDatabasePelneRexException(PelneRexExceptions.AzureSQLDatabase.NoMapColumnIsSpecified) {
+            var ex = new AzureSQLDatabasePelneRexException(PelneRexExceptions.AzureSQLDatabase.NoMapColumnIsSpecified) {
                 ExceptionCode = "Plugins-AzureSQLDatabase-13B37DBB",
                 ResourceKey = "NoMapColumnIsSpecified",
                 ResourceFileName = "AzureSQLDatabase",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzureSQLDatabase.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return r.AddMetadata();
+            return ex.AddMetadata();
         }
     }
 }

@@ -65,10 +65,10 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-AmazonSes-D7DE1C25", "D7DE1C25", "Plugins", "AmazonSes", "EventsExternalFolderMustBeSelected", "AmazonSesUserException")]
         public static AmazonSesUserException EventsExternalFolderMustBeSelected()
         {
-            var data = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.EventsExternalFolderMustBeSelected;
+            var message = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.EventsExternalFolderMustBeSelected;
             // The message comes from the localized resource property; the initializer then
             // overwrites the code and key the constructor set to the free-text defaults.
-            var exception = new AmazonSesUserException(data)
+            var exception = new AmazonSesUserException(message)
             {
                 ExceptionCode = "Plugins-AmazonSes-D7DE1C25"
                 ,
@@ -94,8 +94,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-AmazonSes-F5661ACE", "F5661ACE", "Plugins", "AmazonSes", "PleaseChooseAConfigurationSet", "AmazonSesUserException")]
         public static AmazonSesUserException PleaseChooseAConfigurationSet()
         {
-            var data = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.PleaseChooseAConfigurationSet;
-            var exception = new AmazonSesUserException(data)
+            var message = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.PleaseChooseAConfigurationSet;
+            var exception = new AmazonSesUserException(message)
             {
                 ExceptionCode = "Plugins-AmazonSes-F5661ACE"
                 ,
@@ -115,8 +115,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-AmazonSes-C64AEE83", "C64AEE83", "Plugins", "AmazonSes", "PleaseChooseATopic", "AmazonSesUserException")]
         public static AmazonSesUserException PleaseChooseATopic()
         {
-            var data = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.PleaseChooseATopic;
-            var exception = new AmazonSesUserException(data)
+            var message = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.PleaseChooseATopic;
+            var exception = new AmazonSesUserException(message)
             {
                 ExceptionCode = "Plugins-AmazonSes-C64AEE83"
                 ,
@@ -136,8 +136,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-AmazonSes-913482AA", "913482AA", "Plugins", "AmazonSes", "PleaseSelectEventsExternalFolder", "AmazonSesUserException")]
         public static AmazonSesUserException PleaseSelectEventsExternalFolder()
         {
-            var data = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.PleaseSelectEventsExternalFolder;
-            var exception = new AmazonSesUserException(data)
+            var message = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.PleaseSelectEventsExternalFolder;
+            var exception = new AmazonSesUserException(message)
             {
                 ExceptionCode = "Plugins-AmazonSes-913482AA"
                 ,

@@ -81,10 +81,10 @@ namespace PelneRex.Plugins.Exceptions
         {
             // string.Format throws FormatException if the template has a placeholder above {0},
             // because only one argument is supplied. A null arg0 is rendered as an empty string.
-            string message_temp = string.Format(PelneRexExceptions.CheetahDigital.AnInvalidUniformResourceIdentifierURIIsDetected, arg0);
+            string message = string.Format(PelneRexExceptions.CheetahDigital.AnInvalidUniformResourceIdentifierURIIsDetected, arg0);
             // The object initializer runs after the constructor body, so these values replace the
             // "0000000" defaults. Code and key must stay identical to the attribute above.
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-49497A61",
                 ResourceKey = "AnInvalidUniformResourceIdentifierURIIsDetected",
@@ -110,8 +110,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-D6A7AFF8", "D6A7AFF8", "Plugins", "CheetahDigital", "AtLeastOneCampaingnEmailMessageBodyIsRequired", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException AtLeastOneCampaingnEmailMessageBodyIsRequired()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.AtLeastOneCampaingnEmailMessageBodyIsRequired;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.AtLeastOneCampaingnEmailMessageBodyIsRequired;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-D6A7AFF8",
                 ResourceKey = "AtLeastOneCampaingnEmailMessageBodyIsRequired",
@@ -132,8 +132,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-90090095", "90090095", "Plugins", "CheetahDigital", "AtLeastOneDataFieldOfEmailTypeMustBeConfigured", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException AtLeastOneDataFieldOfEmailTypeMustBeConfigured()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.AtLeastOneDataFieldOfEmailTypeMustBeConfigured;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.AtLeastOneDataFieldOfEmailTypeMustBeConfigured;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-90090095",
                 ResourceKey = "AtLeastOneDataFieldOfEmailTypeMustBeConfigured",
@@ -154,8 +154,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-C59DB199", "C59DB199", "Plugins", "CheetahDigital", "AtLeastOneDataFieldOfTypeMustBeConfigured", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException AtLeastOneDataFieldOfTypeMustBeConfigured(object arg0)
         {
-            string message_temp = string.Format(PelneRexExceptions.CheetahDigital.AtLeastOneDataFieldOfTypeMustBeConfigured, arg0);
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = string.Format(PelneRexExceptions.CheetahDigital.AtLeastOneDataFieldOfTypeMustBeConfigured, arg0);
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-C59DB199",
                 ResourceKey = "AtLeastOneDataFieldOfTypeMustBeConfigured",
@@ -174,8 +174,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-998197D4", "998197D4", "Plugins", "CheetahDigital", "AttemptedToAccessAPathThatIsNotOnTheDisk", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException AttemptedToAccessAPathThatIsNotOnTheDisk(object arg0)
         {
-            string message_temp = string.Format(PelneRexExceptions.CheetahDigital.AttemptedToAccessAPathThatIsNotOnTheDisk, arg0);
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = string.Format(PelneRexExceptions.CheetahDigital.AttemptedToAccessAPathThatIsNotOnTheDisk, arg0);
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-998197D4",
                 ResourceKey = "AttemptedToAccessAPathThatIsNotOnTheDisk",
@@ -196,8 +196,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-A6CBB0B", "A6CBB0B", "Plugins", "CheetahDigital", "AudienceFilterNotFound", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException AudienceFilterNotFound()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.AudienceFilterNotFound;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.AudienceFilterNotFound;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-A6CBB0B",
                 ResourceKey = "AudienceFilterNotFound",
@@ -214,8 +214,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-F602E873", "F602E873", "Plugins", "CheetahDigital", "BatchImportResultNotFound", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException BatchImportResultNotFound()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.BatchImportResultNotFound;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.BatchImportResultNotFound;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-F602E873",
                 ResourceKey = "BatchImportResultNotFound",
@@ -232,8 +232,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-D1F2072D", "D1F2072D", "Plugins", "CheetahDigital", "CampaignNotFound", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException CampaignNotFound()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.CampaignNotFound;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.CampaignNotFound;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-D1F2072D",
                 ResourceKey = "CampaignNotFound",
@@ -250,8 +250,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-78ED9E34", "78ED9E34", "Plugins", "CheetahDigital", "CampaignStatDoesNotExists", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException CampaignStatDoesNotExists()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.CampaignStatDoesNotExists;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.CampaignStatDoesNotExists;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-78ED9E34",
                 ResourceKey = "CampaignStatDoesNotExists",
@@ -267,15 +267,15 @@ namespace PelneRex.Plugins.Exceptions
 
         /// <summary>
         /// The caller's exception is passed as the inner exception. The local is named
-        /// exception_temp to avoid clashing with that parameter.
+        /// ex to avoid clashing with that parameter.
         /// </summary>
         [ExceptionDisplay("Plugins-CheetahDigital-50810974", "50810974", "Plugins", "CheetahDigital", "CouldNotEstablishSFTPFTPConnection", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException CouldNotEstablishSFTPFTPConnection(Exception exception)
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.CouldNotEstablishSFTPFTPConnection;
+            string message = PelneRexExceptions.CheetahDigital.CouldNotEstablishSFTPFTPConnection;
             // The resource text takes no arguments, so details of the connection failure survive
             // only through InnerException.
-            var exception_temp = new CheetahDigitalPelneRexException(message_temp, exception)
+            var ex = new CheetahDigitalPelneRexException(message, exception)
             {
                 ExceptionCode = "Plugins-CheetahDigital-50810974",
                 ResourceKey = "CouldNotEstablishSFTPFTPConnection",
@@ -286,16 +286,16 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Only the message is localized here. The inner exception is the same object in
                 // both cases.
-                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CouldNotEstablishSFTPFTPConnection", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CouldNotEstablishSFTPFTPConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception_temp.AddMetadata();
+            return ex.AddMetadata();
         }
 
         [ExceptionDisplay("Plugins-CheetahDigital-61F611D2", "61F611D2", "Plugins", "CheetahDigital", "CouldNotResolveSelectedFtpLocaltion", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException CouldNotResolveSelectedFtpLocaltion()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.CouldNotResolveSelectedFtpLocaltion;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.CouldNotResolveSelectedFtpLocaltion;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-61F611D2",
                 ResourceKey = "CouldNotResolveSelectedFtpLocaltion",
@@ -312,8 +312,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-17FE31FE", "17FE31FE", "Plugins", "CheetahDigital", "DataField0IsMissing", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException DataField0IsMissing(object arg0)
         {
-            string message_temp = string.Format(PelneRexExceptions.CheetahDigital.DataField0IsMissing, arg0);
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = string.Format(PelneRexExceptions.CheetahDigital.DataField0IsMissing, arg0);
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-17FE31FE",
                 ResourceKey = "DataField0IsMissing",
@@ -330,8 +330,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-12C578B2", "12C578B2", "Plugins", "CheetahDigital", "DataFieldIsMissing", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException DataFieldIsMissing(object arg0)
         {
-            string message_temp = string.Format(PelneRexExceptions.CheetahDigital.DataFieldIsMissing, arg0);
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = string.Format(PelneRexExceptions.CheetahDigital.DataFieldIsMissing, arg0);
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-12C578B2",
                 ResourceKey = "DataFieldIsMissing",
@@ -352,8 +352,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-DEF8F73", "DEF8F73", "Plugins", "CheetahDigital", "DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString(object arg0)
         {
-            string message_temp = string.Format(PelneRexExceptions.CheetahDigital.DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString, arg0);
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = string.Format(PelneRexExceptions.CheetahDigital.DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString, arg0);
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-DEF8F73",
                 ResourceKey = "DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString",
@@ -370,8 +370,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-3D916528", "3D916528", "Plugins", "CheetahDigital", "DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-3D916528",
                 ResourceKey = "DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent",
@@ -388,8 +388,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-CB2CB9F1", "CB2CB9F1", "Plugins", "CheetahDigital", "EmailOrPhoneDataFieldIsMissing", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException EmailOrPhoneDataFieldIsMissing()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.EmailOrPhoneDataFieldIsMissing;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.EmailOrPhoneDataFieldIsMissing;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-CB2CB9F1",
                 ResourceKey = "EmailOrPhoneDataFieldIsMissing",
@@ -406,8 +406,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-6E36A1BB", "6E36A1BB", "Plugins", "CheetahDigital", "EmailSubjectIsRequired", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException EmailSubjectIsRequired()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.EmailSubjectIsRequired;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.EmailSubjectIsRequired;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-6E36A1BB",
                 ResourceKey = "EmailSubjectIsRequired",
@@ -427,8 +427,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-32BED36", "32BED36", "Plugins", "CheetahDigital", "EmailTemplateImageNotFound", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException EmailTemplateImageNotFound()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.EmailTemplateImageNotFound;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.EmailTemplateImageNotFound;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-32BED36",
                 ResourceKey = "EmailTemplateImageNotFound",
@@ -445,8 +445,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-35304F4D", "35304F4D", "Plugins", "CheetahDigital", "ExportFileNotFound", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException ExportFileNotFound()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.ExportFileNotFound;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.ExportFileNotFound;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-35304F4D",
                 ResourceKey = "ExportFileNotFound",
@@ -463,8 +463,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-E57E2698", "E57E2698", "Plugins", "CheetahDigital", "FailedToCreateContentBlock", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException FailedToCreateContentBlock(object arg0)
         {
-            string message_temp = string.Format(PelneRexExceptions.CheetahDigital.FailedToCreateContentBlock, arg0);
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = string.Format(PelneRexExceptions.CheetahDigital.FailedToCreateContentBlock, arg0);
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-E57E2698",
                 ResourceKey = "FailedToCreateContentBlock",
@@ -481,8 +481,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-2C0D7A67", "2C0D7A67", "Plugins", "CheetahDigital", "FailedToCreateDynamicBlockContentForDynamicAsset", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException FailedToCreateDynamicBlockContentForDynamicAsset(object arg0)
         {
-            string message_temp = string.Format(PelneRexExceptions.CheetahDigital.FailedToCreateDynamicBlockContentForDynamicAsset, arg0);
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = string.Format(PelneRexExceptions.CheetahDigital.FailedToCreateDynamicBlockContentForDynamicAsset, arg0);
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-2C0D7A67",
                 ResourceKey = "FailedToCreateDynamicBlockContentForDynamicAsset",
@@ -499,8 +499,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-6DE057B1", "6DE057B1", "Plugins", "CheetahDigital", "FailedToCreateDynamicContentBlock", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException FailedToCreateDynamicContentBlock(object arg0)
         {
-            string message_temp = string.Format(PelneRexExceptions.CheetahDigital.FailedToCreateDynamicContentBlock, arg0);
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = string.Format(PelneRexExceptions.CheetahDigital.FailedToCreateDynamicContentBlock, arg0);
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-6DE057B1",
                 ResourceKey = "FailedToCreateDynamicContentBlock",
@@ -521,8 +521,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-5D91E0D2", "5D91E0D2", "Plugins", "CheetahDigital", "FailedToCreateDynamicContentBlock0DatabaseEntityCouldNotBeFound", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException FailedToCreateDynamicContentBlock0DatabaseEntityCouldNotBeFound(object arg0, object arg1)
         {
-            string message_temp = string.Format(PelneRexExceptions.CheetahDigital.FailedToCreateDynamicContentBlock0DatabaseEntityCouldNotBeFound, arg0, arg1);
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = string.Format(PelneRexExceptions.CheetahDigital.FailedToCreateDynamicContentBlock0DatabaseEntityCouldNotBeFound, arg0, arg1);
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-5D91E0D2",
                 ResourceKey = "FailedToCreateDynamicContentBlock0DatabaseEntityCouldNotBeFound",
@@ -541,8 +541,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-1BA30D08", "1BA30D08", "Plugins", "CheetahDigital", "FailedToCreateFilter", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException FailedToCreateFilter()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.FailedToCreateFilter;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.FailedToCreateFilter;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-1BA30D08",
                 ResourceKey = "FailedToCreateFilter",
@@ -563,8 +563,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-5CE9F465", "5CE9F465", "Plugins", "CheetahDigital", "FailedToCreateFilterWithArgs", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException FailedToCreateFilterWithArgs(object arg0)
         {
-            string message_temp = string.Format(PelneRexExceptions.CheetahDigital.FailedToCreateFilterWithArgs, arg0);
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = string.Format(PelneRexExceptions.CheetahDigital.FailedToCreateFilterWithArgs, arg0);
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-5CE9F465",
                 ResourceKey = "FailedToCreateFilterWithArgs",
@@ -581,8 +581,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-7B6D295C", "7B6D295C", "Plugins", "CheetahDigital", "FailedToUploadImageAsset", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException FailedToUploadImageAsset()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.FailedToUploadImageAsset;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.FailedToUploadImageAsset;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-7B6D295C",
                 ResourceKey = "FailedToUploadImageAsset",
@@ -599,8 +599,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-ED2C7F96", "ED2C7F96", "Plugins", "CheetahDigital", "FieldNameNotFound", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException FieldNameNotFound(object arg0)
         {
-            string message_temp = string.Format(PelneRexExceptions.CheetahDigital.FieldNameNotFound, arg0);
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = string.Format(PelneRexExceptions.CheetahDigital.FieldNameNotFound, arg0);
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-ED2C7F96",
                 ResourceKey = "FieldNameNotFound",
@@ -620,8 +620,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-105B0DAA", "105B0DAA", "Plugins", "CheetahDigital", "MaximumDurationForFileImportReached", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException MaximumDurationForFileImportReached()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.MaximumDurationForFileImportReached;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.MaximumDurationForFileImportReached;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-105B0DAA",
                 ResourceKey = "MaximumDurationForFileImportReached",
@@ -638,8 +638,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-11C82024", "11C82024", "Plugins", "CheetahDigital", "NoEmailBodyHasBeenGenerated", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException NoEmailBodyHasBeenGenerated()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.NoEmailBodyHasBeenGenerated;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.NoEmailBodyHasBeenGenerated;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-11C82024",
                 ResourceKey = "NoEmailBodyHasBeenGenerated",
@@ -656,8 +656,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-45EE3CF0", "45EE3CF0", "Plugins", "CheetahDigital", "NoLookupTableHasBeenSelected", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException NoLookupTableHasBeenSelected()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.NoLookupTableHasBeenSelected;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.NoLookupTableHasBeenSelected;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-45EE3CF0",
                 ResourceKey = "NoLookupTableHasBeenSelected",
@@ -674,8 +674,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-445B0BEF", "445B0BEF", "Plugins", "CheetahDigital", "NoRecordsWereImportedSuccessfully", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException NoRecordsWereImportedSuccessfully()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.NoRecordsWereImportedSuccessfully;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.NoRecordsWereImportedSuccessfully;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-445B0BEF",
                 ResourceKey = "NoRecordsWereImportedSuccessfully",
@@ -692,8 +692,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-A51364CE", "A51364CE", "Plugins", "CheetahDigital", "NoTriggeredCampaignsHaveBeenGenerated", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException NoTriggeredCampaignsHaveBeenGenerated()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.NoTriggeredCampaignsHaveBeenGenerated;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.NoTriggeredCampaignsHaveBeenGenerated;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-A51364CE",
                 ResourceKey = "NoTriggeredCampaignsHaveBeenGenerated",
@@ -714,8 +714,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-9539064D", "9539064D", "Plugins", "CheetahDigital", "SFTPFTPErrorFailedToDownloadFile", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException SFTPFTPErrorFailedToDownloadFile(Exception exception)
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.SFTPFTPErrorFailedToDownloadFile;
-            var exception_temp = new CheetahDigitalPelneRexException(message_temp, exception)
+            string message = PelneRexExceptions.CheetahDigital.SFTPFTPErrorFailedToDownloadFile;
+            var ex = new CheetahDigitalPelneRexException(message, exception)
             {
                 ExceptionCode = "Plugins-CheetahDigital-9539064D",
                 ResourceKey = "SFTPFTPErrorFailedToDownloadFile",
@@ -724,9 +724,9 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SFTPFTPErrorFailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SFTPFTPErrorFailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception_temp.AddMetadata();
+            return ex.AddMetadata();
         }
 
         /// <summary>
@@ -735,8 +735,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-A513885A", "A513885A", "Plugins", "CheetahDigital", "SFTPFTPErrorFailedToListFiles", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException SFTPFTPErrorFailedToListFiles(Exception exception)
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.SFTPFTPErrorFailedToListFiles;
-            var exception_temp = new CheetahDigitalPelneRexException(message_temp, exception)
+            string message = PelneRexExceptions.CheetahDigital.SFTPFTPErrorFailedToListFiles;
+            var ex = new CheetahDigitalPelneRexException(message, exception)
             {
                 ExceptionCode = "Plugins-CheetahDigital-A513885A",
                 ResourceKey = "SFTPFTPErrorFailedToListFiles",
@@ -745,16 +745,16 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SFTPFTPErrorFailedToListFiles", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SFTPFTPErrorFailedToListFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception_temp.AddMetadata();
+            return ex.AddMetadata();
         }
 
         [ExceptionDisplay("Plugins-CheetahDigital-F5238A7F", "F5238A7F", "Plugins", "CheetahDigital", "SMSCampaignMessageBodyIsRequired", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException SMSCampaignMessageBodyIsRequired()
         {
-            string message_temp = PelneRexExceptions.CheetahDigital.SMSCampaignMessageBodyIsRequired;
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = PelneRexExceptions.CheetahDigital.SMSCampaignMessageBodyIsRequired;
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-F5238A7F",
                 ResourceKey = "SMSCampaignMessageBodyIsRequired",
@@ -775,8 +775,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-CheetahDigital-C8F75803", "C8F75803", "Plugins", "CheetahDigital", "StatisticsForCampaignNotFound", "CheetahDigitalPelneRexException")]
         public static CheetahDigitalPelneRexException StatisticsForCampaignNotFound(object arg0)
         {
-            string message_temp = string.Format(PelneRexExceptions.CheetahDigital.StatisticsForCampaignNotFound, arg0);
-            var exception = new CheetahDigitalPelneRexException(message_temp)
+            string message = string.Format(PelneRexExceptions.CheetahDigital.StatisticsForCampaignNotFound, arg0);
+            var exception = new CheetahDigitalPelneRexException(message)
             {
                 ExceptionCode = "Plugins-CheetahDigital-C8F75803",
                 ResourceKey = "StatisticsForCampaignNotFound",

@@ -117,7 +117,7 @@ namespace PelneRex.Plugins.Exceptions
 
         /// <summary>
         /// Factories that take an Exception pass it on as the inner exception, which keeps the
-        /// underlying connector failure in the chain. The variable is named exDotNet because the
+        /// underlying connector failure in the chain. The variable is named ex because the
         /// parameter already uses the name "exception".
         /// </summary>
         [ExceptionDisplay("Plugins-Magento-24A9CB52", "24A9CB52", "Plugins", "Magento", "FailedToCreateANewMagentoConnectorObject", "MagentoPelneRexException")]
@@ -127,7 +127,7 @@ namespace PelneRex.Plugins.Exceptions
             // only through InnerException, not through Message.
             var message = PelneRexExceptions.Magento.FailedToCreateANewMagentoConnectorObject;
             
-            var exDotNet = new MagentoPelneRexException(message, exception)
+            var ex = new MagentoPelneRexException(message, exception)
             {
                 ExceptionCode = "Plugins-Magento-24A9CB52",
                 ResourceKey = "FailedToCreateANewMagentoConnectorObject",
@@ -139,10 +139,10 @@ namespace PelneRex.Plugins.Exceptions
             // affect which message is chosen.
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToCreateANewMagentoConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToCreateANewMagentoConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
-            return exDotNet.AddMetadata();
+            return ex.AddMetadata();
         }
 
 
@@ -151,7 +151,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             var message = PelneRexExceptions.Magento.FailedToLoadFolderContents;
             
-            var exDotNet = new MagentoPelneRexException(message, exception)
+            var ex = new MagentoPelneRexException(message, exception)
             {
                 ExceptionCode = "Plugins-Magento-5C118C78",
                 ResourceKey = "FailedToLoadFolderContents",
@@ -161,10 +161,10 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToLoadFolderContents", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToLoadFolderContents", System.Globalization.CultureInfo.InvariantCulture);
             }
 
-            return exDotNet.AddMetadata();
+            return ex.AddMetadata();
         }
 
 
@@ -173,7 +173,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             var message = PelneRexExceptions.Magento.FailedToLoadRootFolder;
             
-            var exDotNet = new MagentoPelneRexException(message, exception)
+            var ex = new MagentoPelneRexException(message, exception)
             {
                 ExceptionCode = "Plugins-Magento-8E0FE116",
                 ResourceKey = "FailedToLoadRootFolder",
@@ -183,10 +183,10 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToLoadRootFolder", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToLoadRootFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
-            return exDotNet.AddMetadata();
+            return ex.AddMetadata();
         }
 
 
@@ -225,7 +225,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             var message = PelneRexExceptions.Magento.FailedToUploadFile;
             
-            var exDotNet = new MagentoPelneRexException(message, exception)
+            var ex = new MagentoPelneRexException(message, exception)
             {
                 ExceptionCode = "Plugins-Magento-A2A3C4ED",
                 ResourceKey = "FailedToUploadFile",
@@ -235,10 +235,10 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToUploadFile", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToUploadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
 
-            return exDotNet.AddMetadata();
+            return ex.AddMetadata();
         }
 
 

@@ -319,7 +319,7 @@ namespace PelneRex.Plugins.Exceptions
 														/// <summary>
 														/// This factory takes the caught failure as a
 														/// parameter named `exception`, which is why the
-														/// local variable is named `exception_`. The resource
+														/// local variable is named `ex`. The resource
 														/// text itself takes no arguments; details of the
 														/// cause are available only through `InnerException`.
 														/// </summary>
@@ -330,7 +330,7 @@ namespace PelneRex.Plugins.Exceptions
                                                             // The inner exception is passed to the two-argument
                                                             // constructor so the connection failure stays
                                                             // attached to the wrapper.
-                                                            var exception_ = new MailChimpPelneRexException(message, exception)
+                                                            var ex = new MailChimpPelneRexException(message, exception)
 															{
 																ExceptionCode = "Plugins-MailChimp-50810974",
 																ResourceKey = "CouldNotEstablishSFTPFTPConnection",
@@ -340,10 +340,10 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception_.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("CouldNotEstablishSFTPFTPConnection", System.Globalization.CultureInfo.InvariantCulture);
+																ex.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("CouldNotEstablishSFTPFTPConnection", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
-															return exception_.AddMetadata();
+															return ex.AddMetadata();
 														}
 
 														[ExceptionDisplay("Plugins-MailChimp-12C578B2", "12C578B2", "Plugins", "MailChimp", "DataFieldIsMissing", "MailChimpPelneRexException")]
@@ -482,7 +482,7 @@ namespace PelneRex.Plugins.Exceptions
 															var message = PelneRexExceptions.MailChimp.ErrorUploadingContacts;
                                                             // Storing the cause here keeps the original stack
                                                             // trace reachable from the wrapper.
-                                                            var exception_ = new MailChimpPelneRexException(message, exception)
+                                                            var ex = new MailChimpPelneRexException(message, exception)
 															{
 																ExceptionCode = "Plugins-MailChimp-AEF0D0E6",
 																ResourceKey = "ErrorUploadingContacts",
@@ -492,10 +492,10 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception_.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("ErrorUploadingContacts", System.Globalization.CultureInfo.InvariantCulture);
+																ex.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("ErrorUploadingContacts", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
-															return exception_.AddMetadata();
+															return ex.AddMetadata();
 														}
 
 														[ExceptionDisplay("Plugins-MailChimp-35304F4D", "35304F4D", "Plugins", "MailChimp", "ExportFileNotFound", "MailChimpPelneRexException")]
@@ -864,7 +864,7 @@ namespace PelneRex.Plugins.Exceptions
 															var message = PelneRexExceptions.MailChimp.SFTPFTPErrorFailedToDownloadFile;
                                                             // The cause is kept as `InnerException`, because the
                                                             // fixed resource text carries no detail about it.
-                                                            var exception_ = new MailChimpPelneRexException(message, exception)
+                                                            var ex = new MailChimpPelneRexException(message, exception)
 															{
 																ExceptionCode = "Plugins-MailChimp-9539064D",
 																ResourceKey = "SFTPFTPErrorFailedToDownloadFile",
@@ -874,10 +874,10 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception_.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("SFTPFTPErrorFailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
+																ex.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("SFTPFTPErrorFailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
-															return exception_.AddMetadata();
+															return ex.AddMetadata();
 														}
 
 														/// <summary>

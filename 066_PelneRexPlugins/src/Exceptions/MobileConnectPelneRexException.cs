@@ -125,9 +125,8 @@ namespace PelneRex.Plugins.Exceptions
             // There are no arguments, so the resource text is used as is and never passes through
             // string.Format.
             string localizedMessage = PelneRexExceptions.MobileConnect.FailedToCreateANewSalesforceMarketingCloudMobileConnectChannelObject;
-            // The variable is named exceptionr because the parameter already uses the name
-            // exception. The parameter becomes InnerException.
-            var exceptionr = new MobileConnectPelneRexException(localizedMessage, exception)
+            // The parameter exception becomes InnerException.
+            var ex = new MobileConnectPelneRexException(localizedMessage, exception)
             {
                 ExceptionCode = "Plugins-MobileConnect-2B1E83D9",
                 ResourceKey = "FailedToCreateANewSalesforceMarketingCloudMobileConnectChannelObject",
@@ -138,10 +137,10 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // With no string.Format here, a missing resource entry only leaves
                 // InvariantMessage null instead of throwing.
-                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("FailedToCreateANewSalesforceMarketingCloudMobileConnectChannelObject", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("FailedToCreateANewSalesforceMarketingCloudMobileConnectChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
-            return exceptionr.AddMetadata<MobileConnectPelneRexException>();
+            return ex.AddMetadata<MobileConnectPelneRexException>();
         }
 
         [ExceptionDisplay("Plugins-MobileConnect-EDBEB4D4", "EDBEB4D4", "Plugins", "MobileConnect", "FailedToExtractResponse", "MobileConnectPelneRexException")]
@@ -171,7 +170,7 @@ namespace PelneRex.Plugins.Exceptions
             // This wraps the underlying send failure as the inner exception. The message itself
             // takes no arguments.
             string localizedMessage = PelneRexExceptions.MobileConnect.FailedToSendSeedSMS;
-            var exceptionr = new MobileConnectPelneRexException(localizedMessage, exception)
+            var ex = new MobileConnectPelneRexException(localizedMessage, exception)
             {
                 ExceptionCode = "Plugins-MobileConnect-BE9A3756",
                 ResourceKey = "FailedToSendSeedSMS",
@@ -180,10 +179,10 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.MobileConnect.Culture.IsInvariantUICulture())
             {
-                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("FailedToSendSeedSMS", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("FailedToSendSeedSMS", System.Globalization.CultureInfo.InvariantCulture);
             }
 
-            return exceptionr.AddMetadata<MobileConnectPelneRexException>();
+            return ex.AddMetadata<MobileConnectPelneRexException>();
         }
 
         [ExceptionDisplay("Plugins-MobileConnect-CEC348B1", "CEC348B1", "Plugins", "MobileConnect", "FailedToSendSMS", "MobileConnectPelneRexException")]
@@ -192,7 +191,7 @@ namespace PelneRex.Plugins.Exceptions
             // Same shape as FailedToSendSeedSMS, but under its own code, so callers can tell the
             // two sends apart.
             string localizedMessage = PelneRexExceptions.MobileConnect.FailedToSendSMS;
-            var exceptionr = new MobileConnectPelneRexException(localizedMessage, exception)
+            var ex = new MobileConnectPelneRexException(localizedMessage, exception)
             {
                 ExceptionCode = "Plugins-MobileConnect-CEC348B1",
                 ResourceKey = "FailedToSendSMS",
@@ -201,10 +200,10 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.MobileConnect.Culture.IsInvariantUICulture())
             {
-                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("FailedToSendSMS", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("FailedToSendSMS", System.Globalization.CultureInfo.InvariantCulture);
             }
 
-            return exceptionr.AddMetadata<MobileConnectPelneRexException>();
+            return ex.AddMetadata<MobileConnectPelneRexException>();
         }
 
         [ExceptionDisplay("Plugins-MobileConnect-8AB2D769", "8AB2D769", "Plugins", "MobileConnect", "NoMailMergeHasBeenGeneratedSendingWillBeTerminated", "MobileConnectPelneRexException")]
@@ -298,7 +297,7 @@ namespace PelneRex.Plugins.Exceptions
             string localizedMessage = string.Format(PelneRexExceptions.MobileConnect.TheTimeOutPeriodForTheRequestHasExpired, arg0, arg1);
             // The triggering exception is kept as InnerException, while arg0 and arg1 supply only
             // the message text.
-            var exceptionr = new MobileConnectPelneRexException(localizedMessage, exception)
+            var ex = new MobileConnectPelneRexException(localizedMessage, exception)
             {
                 ExceptionCode = "Plugins-MobileConnect-4E6BABB5",
                 ResourceKey = "TheTimeOutPeriodForTheRequestHasExpired",
@@ -309,19 +308,18 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Formatted with the same arguments in the same order as the localized message, so
                 // both copies describe the same values.
-                exceptionr.InvariantMessage = string.Format(PelneRexExceptions.MobileConnect.ResourceManager.GetString("TheTimeOutPeriodForTheRequestHasExpired", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.MobileConnect.ResourceManager.GetString("TheTimeOutPeriodForTheRequestHasExpired", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
-            return exceptionr.AddMetadata<MobileConnectPelneRexException>();
+            return ex.AddMetadata<MobileConnectPelneRexException>();
         }
 
         [ExceptionDisplay("Plugins-MobileConnect-1916F14F", "1916F14F", "Plugins", "MobileConnect", "TokenContextIsEmpty", "MobileConnectPelneRexException")]
         public static MobileConnectPelneRexException TokenContextIsEmpty()
         {
-            // The local is named exceptionr although no parameter clashes here. It is
-            // behaviourally identical to the other parameterless factories.
+            // This is behaviourally identical to the other parameterless factories.
             string localizedMessage = PelneRexExceptions.MobileConnect.TokenContextIsEmpty;
-            var exceptionr = new MobileConnectPelneRexException(localizedMessage)
+            var ex = new MobileConnectPelneRexException(localizedMessage)
             {
                 ExceptionCode = "Plugins-MobileConnect-1916F14F",
                 ResourceKey = "TokenContextIsEmpty",
@@ -330,10 +328,10 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.MobileConnect.Culture.IsInvariantUICulture())
             {
-                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("TokenContextIsEmpty", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("TokenContextIsEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
 
-            return exceptionr.AddMetadata<MobileConnectPelneRexException>();
+            return ex.AddMetadata<MobileConnectPelneRexException>();
         }
 
         [ExceptionDisplay("Plugins-MobileConnect-4DEE05DC", "4DEE05DC", "Plugins", "MobileConnect", "UploadQueueRootFolderCannotBeRetrieved", "MobileConnectPelneRexException")]
@@ -342,7 +340,7 @@ namespace PelneRex.Plugins.Exceptions
             // The cause of the failed retrieval is carried as InnerException. The message takes no
             // arguments.
             string localizedMessage = PelneRexExceptions.MobileConnect.UploadQueueRootFolderCannotBeRetrieved;
-            var exceptionr = new MobileConnectPelneRexException(localizedMessage, exception)
+            var ex = new MobileConnectPelneRexException(localizedMessage, exception)
             {
                 ExceptionCode = "Plugins-MobileConnect-4DEE05DC",
                 ResourceKey = "UploadQueueRootFolderCannotBeRetrieved",
@@ -351,10 +349,10 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.MobileConnect.Culture.IsInvariantUICulture())
             {
-                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("UploadQueueRootFolderCannotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("UploadQueueRootFolderCannotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
 
-            return exceptionr.AddMetadata<MobileConnectPelneRexException>();
+            return ex.AddMetadata<MobileConnectPelneRexException>();
         }
     }
 }

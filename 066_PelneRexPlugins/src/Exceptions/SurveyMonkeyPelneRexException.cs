@@ -68,10 +68,10 @@ namespace PelneRex.Plugins.Exceptions
         public static SurveyMonkeyPelneRexException ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel()
         {
             // Message text comes from the localized resource for the current resource culture.
-            var m1 = PelneRexExceptions.SurveyMonkey.ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel;
+            var message = PelneRexExceptions.SurveyMonkey.ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel;
             // The initializer overrides the defaults set by the constructor, which runs first; the
             // key assigned here must equal the string passed to GetString below.
-            var e1 = new SurveyMonkeyPelneRexException(m1)
+            var ex = new SurveyMonkeyPelneRexException(message)
             {
                 ExceptionCode = "Plugins-SurveyMonkey-9031FA02",
                 ResourceKey = "ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel",
@@ -82,9 +82,9 @@ namespace PelneRex.Plugins.Exceptions
             // keep a language-neutral text; otherwise InvariantMessage is left unset.
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return e1.AddMetadata();
+            return ex.AddMetadata();
         }
 
         [ExceptionDisplay("Plugins-SurveyMonkey-EF7EB43F", "EF7EB43F", "Plugins", "SurveyMonkey", "ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs", "SurveyMonkeyPelneRexException")]
@@ -93,8 +93,8 @@ namespace PelneRex.Plugins.Exceptions
             // Both arguments fill placeholders in the localized format; with arguments 42 and
             // "abc" and a format "{0} on {1}" the message reads "42 on abc". A format with a
             // placeholder above {1} throws FormatException.
-            var m1 = String.Format(PelneRexExceptions.SurveyMonkey.ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs, arg0, arg1);
-            var e1 = new SurveyMonkeyPelneRexException(m1)
+            var message = String.Format(PelneRexExceptions.SurveyMonkey.ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs, arg0, arg1);
+            var ex = new SurveyMonkeyPelneRexException(message)
             {
                 ExceptionCode = "Plugins-SurveyMonkey-EF7EB43F",
                 ResourceKey = "ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs",
@@ -105,16 +105,16 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Formatted with the same arguments as the displayed message so both copies
                 // describe the same failure.
-                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
+                ex.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
-            return e1.AddMetadata();
+            return ex.AddMetadata();
         }
 
         [ExceptionDisplay("Plugins-SurveyMonkey-36880079", "36880079", "Plugins", "SurveyMonkey", "ErrorGettingSurveyWithArgs", "SurveyMonkeyPelneRexException")]
         public static SurveyMonkeyPelneRexException ErrorGettingSurveyWithArgs(object arg0, object arg1)
         {
-            var m1 = String.Format(PelneRexExceptions.SurveyMonkey.ErrorGettingSurveyWithArgs, arg0, arg1);
-            var e1 = new SurveyMonkeyPelneRexException(m1)
+            var message = String.Format(PelneRexExceptions.SurveyMonkey.ErrorGettingSurveyWithArgs, arg0, arg1);
+            var ex = new SurveyMonkeyPelneRexException(message)
             {
                 ExceptionCode = "Plugins-SurveyMonkey-36880079",
                 ResourceKey = "ErrorGettingSurveyWithArgs",
@@ -123,16 +123,16 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ErrorGettingSurveyWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
+                ex.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ErrorGettingSurveyWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
-            return e1.AddMetadata();
+            return ex.AddMetadata();
         }
 
         [ExceptionDisplay("Plugins-SurveyMonkey-ED3178D1", "ED3178D1", "Plugins", "SurveyMonkey", "NoSurveyHasBeenConfigured", "SurveyMonkeyPelneRexException")]
         public static SurveyMonkeyPelneRexException NoSurveyHasBeenConfigured()
         {
-            var m1 = PelneRexExceptions.SurveyMonkey.NoSurveyHasBeenConfigured;
-            var e1 = new SurveyMonkeyPelneRexException(m1)
+            var message = PelneRexExceptions.SurveyMonkey.NoSurveyHasBeenConfigured;
+            var ex = new SurveyMonkeyPelneRexException(message)
             {
                 ExceptionCode = "Plugins-SurveyMonkey-ED3178D1",
                 ResourceKey = "NoSurveyHasBeenConfigured",
@@ -141,17 +141,17 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("NoSurveyHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("NoSurveyHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return e1.AddMetadata();
+            return ex.AddMetadata();
         }
 
         [ExceptionDisplay("Plugins-SurveyMonkey-F5436878", "F5436878", "Plugins", "SurveyMonkey", "SurveyMonkeySurveyWithIdDoesNotExists", "SurveyMonkeyPelneRexException")]
         public static SurveyMonkeyPelneRexException SurveyMonkeySurveyWithIdDoesNotExists(object arg0)
         {
             // A single argument fills placeholder {0}; a null argument formats as an empty string.
-            var m1 = String.Format(PelneRexExceptions.SurveyMonkey.SurveyMonkeySurveyWithIdDoesNotExists, arg0);
-            var e1 = new SurveyMonkeyPelneRexException(m1)
+            var message = String.Format(PelneRexExceptions.SurveyMonkey.SurveyMonkeySurveyWithIdDoesNotExists, arg0);
+            var ex = new SurveyMonkeyPelneRexException(message)
             {
                 ExceptionCode = "Plugins-SurveyMonkey-F5436878",
                 ResourceKey = "SurveyMonkeySurveyWithIdDoesNotExists",
@@ -160,16 +160,16 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("SurveyMonkeySurveyWithIdDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                ex.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("SurveyMonkeySurveyWithIdDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return e1.AddMetadata();
+            return ex.AddMetadata();
         }
 
         [ExceptionDisplay("Plugins-SurveyMonkey-8E214B4C", "8E214B4C", "Plugins", "SurveyMonkey", "ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI", "SurveyMonkeyPelneRexException")]
         public static SurveyMonkeyPelneRexException ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI()
         {
-            var m1 = PelneRexExceptions.SurveyMonkey.ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI;
-            var e1 = new SurveyMonkeyPelneRexException(m1)
+            var message = PelneRexExceptions.SurveyMonkey.ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI;
+            var ex = new SurveyMonkeyPelneRexException(message)
             {
                 ExceptionCode = "Plugins-SurveyMonkey-8E214B4C",
                 ResourceKey = "ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI",
@@ -178,9 +178,9 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return e1.AddMetadata();
+            return ex.AddMetadata();
         }
 
         [ExceptionDisplay("Plugins-SurveyMonkey-1EA51363", "1EA51363", "Plugins", "SurveyMonkey", "UnableToGetAccessToken", "SurveyMonkeyPelneRexException")]
@@ -188,8 +188,8 @@ namespace PelneRex.Plugins.Exceptions
         {
             // The argument is inserted into the message text, so it ends up in both the displayed
             // and the invariant copies.
-            var m1 = String.Format(PelneRexExceptions.SurveyMonkey.UnableToGetAccessToken, arg0);
-            var e1 = new SurveyMonkeyPelneRexException(m1)
+            var message = String.Format(PelneRexExceptions.SurveyMonkey.UnableToGetAccessToken, arg0);
+            var ex = new SurveyMonkeyPelneRexException(message)
             {
                 ExceptionCode = "Plugins-SurveyMonkey-1EA51363",
                 ResourceKey = "UnableToGetAccessToken",
@@ -198,9 +198,9 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("UnableToGetAccessToken", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                ex.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("UnableToGetAccessToken", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return e1.AddMetadata();
+            return ex.AddMetadata();
         }
     }
 }

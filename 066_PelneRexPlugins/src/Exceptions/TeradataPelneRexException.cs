@@ -61,10 +61,10 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-Teradata-5C91D3F2", "5C91D3F2", "Plugins", "Teradata", "OpenConnection", "TeradataPelneRexException")]
         public static TeradataPelneRexException OpenConnection(Exception exception, object arg0)
         {
-            var m1 = String.Format(PelneRexExceptions.Teradata.OpenConnection, arg0);
+            var message = String.Format(PelneRexExceptions.Teradata.OpenConnection, arg0);
             // Initializer values replace the constructor defaults, so the code matches the
             // attribute above.
-            var e1 = new TeradataPelneRexException(m1, exception)
+            var ex = new TeradataPelneRexException(message, exception)
             {
                 ExceptionCode = "Plugins-Teradata-5C91D3F2",
                 ResourceKey = "OpenConnection",
@@ -75,9 +75,9 @@ namespace PelneRex.Plugins.Exceptions
             // same argument.
             if (!PelneRexExceptions.Teradata.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = String.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("OpenConnection", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                ex.InvariantMessage = String.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("OpenConnection", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return e1.AddMetadata();
+            return ex.AddMetadata();
         }
 
         /// <summary>
@@ -87,8 +87,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-Teradata-30FC0B1E", "30FC0B1E", "Plugins", "Teradata", "PerformBulkInsert", "TeradataPelneRexException")]
         public static TeradataPelneRexException PerformBulkInsert(Exception exception, object arg0)
         {
-            var m1 = String.Format(PelneRexExceptions.Teradata.PerformBulkInsert, arg0);
-            var e1 = new TeradataPelneRexException(m1, exception)
+            var message = String.Format(PelneRexExceptions.Teradata.PerformBulkInsert, arg0);
+            var ex = new TeradataPelneRexException(message, exception)
             {
                 ExceptionCode = "Plugins-Teradata-30FC0B1E",
                 ResourceKey = "PerformBulkInsert",
@@ -97,9 +97,9 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Teradata.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = String.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("PerformBulkInsert", System.Globalization.CultureInfo.InvariantCulture), arg0);
+                ex.InvariantMessage = String.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("PerformBulkInsert", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return e1.AddMetadata();
+            return ex.AddMetadata();
         }
     }
 }

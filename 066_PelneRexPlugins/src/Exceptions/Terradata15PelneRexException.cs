@@ -63,10 +63,10 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-Terradata15-22857481", "22857481", "Plugins", "Terradata15", "NoAttributeKeyValueIsSpecified", "Terradata15PelneRexException")]
         public static Terradata15PelneRexException NoAttributeKeyValueIsSpecified()
         {
-            var m1 = PelneRexExceptions.Terradata15.NoAttributeKeyValueIsSpecified;
+            var message = PelneRexExceptions.Terradata15.NoAttributeKeyValueIsSpecified;
             // The resource key assigned here and the key passed to GetString must be identical, or
             // the invariant copy comes from a different entry.
-            var e1 = new Terradata15PelneRexException(m1)
+            var ex = new Terradata15PelneRexException(message)
             {
                 ExceptionCode = "Plugins-Terradata15-22857481",
                 ResourceKey = "NoAttributeKeyValueIsSpecified",
@@ -77,9 +77,9 @@ namespace PelneRex.Plugins.Exceptions
             // already holds the neutral text.
             if (!PelneRexExceptions.Terradata15.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = PelneRexExceptions.Terradata15.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.Terradata15.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return e1.AddMetadata();
+            return ex.AddMetadata();
         }
 
         /// <summary>
@@ -88,8 +88,8 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-Terradata15-13B37DBB", "13B37DBB", "Plugins", "Terradata15", "NoMapColumnIsSpecified", "Terradata15PelneRexException")]
         public static Terradata15PelneRexException NoMapColumnIsSpecified()
         {
-            var m1 = PelneRexExceptions.Terradata15.NoMapColumnIsSpecified;
-            var e1 = new Terradata15PelneRexException(m1)
+            var message = PelneRexExceptions.Terradata15.NoMapColumnIsSpecified;
+            var ex = new Terradata15PelneRexException(message)
             {
                 ExceptionCode = "Plugins-Terradata15-13B37DBB",
                 ResourceKey = "NoMapColumnIsSpecified",
@@ -98,9 +98,9 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Terradata15.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = PelneRexExceptions.Terradata15.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
+                ex.InvariantMessage = PelneRexExceptions.Terradata15.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return e1.AddMetadata();
+            return ex.AddMetadata();
         }
     }
 }

@@ -68,15 +68,15 @@ namespace PelneRex.Plugins.Exceptions
             // The object initializer runs after the constructor body, so these values replace the
             // "DynamicMessage" and generic-code defaults. If the initializer is removed, the error
             // falls back to "Plugins-Vertica-0000000".
-            var exce = new VerticaUserException(message) { ExceptionCode = "Plugins-Vertica-7F8482E", ResourceKey = "AttributeAggregateJoinNotFound", ResourceFileName = "Vertica", ResourceGroupName = "Plugins" };
+            var ex = new VerticaUserException(message) { ExceptionCode = "Plugins-Vertica-7F8482E", ResourceKey = "AttributeAggregateJoinNotFound", ResourceFileName = "Vertica", ResourceGroupName = "Plugins" };
             // InvariantMessage is assigned only when the resource culture is not the invariant UI
             // culture. Otherwise it stays at whatever the base class leaves, and the localized
             // text already is the invariant text.
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vertica.Culture)) exce.InvariantMessage = UserExceptions.Vertica.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vertica.Culture)) ex.InvariantMessage = UserExceptions.Vertica.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             // AddMetadata runs only after every property has been set. Moving it above the
             // initializer or the InvariantMessage step would hand it the constructor defaults
             // instead.
-            return exce.AddMetadata<VerticaUserException>();
+            return ex.AddMetadata<VerticaUserException>();
         }
 
         [ExceptionDisplay("Plugins-Vertica-1A551C2D", "1A551C2D", "Plugins", "Vertica", "AttributeTypeDoesNotSupportGetingValues", "VerticaUserException")]
@@ -86,21 +86,21 @@ namespace PelneRex.Plugins.Exceptions
             // string. A translation that uses {1} or higher throws FormatException here, before
             // any exception object exists.
             var message = string.Format(UserExceptions.Vertica.AttributeTypeDoesNotSupportGetingValues, arg0);
-            var exce = new VerticaUserException(message) { ExceptionCode = "Plugins-Vertica-1A551C2D", ResourceKey = "AttributeTypeDoesNotSupportGetingValues", ResourceFileName = "Vertica", ResourceGroupName = "Plugins" };
+            var ex = new VerticaUserException(message) { ExceptionCode = "Plugins-Vertica-1A551C2D", ResourceKey = "AttributeTypeDoesNotSupportGetingValues", ResourceFileName = "Vertica", ResourceGroupName = "Plugins" };
             // The same arg0 is formatted into the invariant text, so both messages name the same
             // value. If GetString returns null for a mistyped key, string.Format throws
             // ArgumentNullException instead of producing a message.
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vertica.Culture)) exce.InvariantMessage = string.Format(UserExceptions.Vertica.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
-            return exce.AddMetadata<VerticaUserException>();
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vertica.Culture)) ex.InvariantMessage = string.Format(UserExceptions.Vertica.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
+            return ex.AddMetadata<VerticaUserException>();
         }
 
         [ExceptionDisplay("Plugins-Vertica-2138FCCF", "2138FCCF", "Plugins", "Vertica", "VerticaMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", "VerticaUserException")]
         public static VerticaUserException VerticaMapAttributesMustBeBasedOnStringColumnsContainingValidJSON()
         {
             var message = UserExceptions.Vertica.VerticaMapAttributesMustBeBasedOnStringColumnsContainingValidJSON;
-            var exce = new VerticaUserException(message) { ExceptionCode = "Plugins-Vertica-2138FCCF", ResourceKey = "VerticaMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", ResourceFileName = "Vertica", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vertica.Culture)) exce.InvariantMessage = UserExceptions.Vertica.ResourceManager.GetString("VerticaMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
-            return exce.AddMetadata<VerticaUserException>();
+            var ex = new VerticaUserException(message) { ExceptionCode = "Plugins-Vertica-2138FCCF", ResourceKey = "VerticaMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", ResourceFileName = "Vertica", ResourceGroupName = "Plugins" };
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vertica.Culture)) ex.InvariantMessage = UserExceptions.Vertica.ResourceManager.GetString("VerticaMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
+            return ex.AddMetadata<VerticaUserException>();
         }
 
     }
@@ -151,21 +151,21 @@ namespace PelneRex.Plugins.Exceptions
             // This factory takes no arguments, so the resource text is used as is. A placeholder
             // added to the translation would show up literally rather than be filled in.
             var message = UserExceptions.Vibes.MessageLengthExceeded;
-            var exce = new VibesUserException(message) { ExceptionCode = "Plugins-Vibes-9A0B781C", ResourceKey = "MessageLengthExceeded", ResourceFileName = "Vibes", ResourceGroupName = "Plugins" };
+            var ex = new VibesUserException(message) { ExceptionCode = "Plugins-Vibes-9A0B781C", ResourceKey = "MessageLengthExceeded", ResourceFileName = "Vibes", ResourceGroupName = "Plugins" };
             // The invariant text is filled only for a non-invariant culture. GetString looks the
             // key up by name, so renaming the resource without updating this string leaves the
             // invariant text null.
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vibes.Culture)) exce.InvariantMessage = UserExceptions.Vibes.ResourceManager.GetString("MessageLengthExceeded", System.Globalization.CultureInfo.InvariantCulture);
-            return exce.AddMetadata<VibesUserException>();
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vibes.Culture)) ex.InvariantMessage = UserExceptions.Vibes.ResourceManager.GetString("MessageLengthExceeded", System.Globalization.CultureInfo.InvariantCulture);
+            return ex.AddMetadata<VibesUserException>();
         }
 
         [ExceptionDisplay("Plugins-Vibes-D33EE62C", "D33EE62C", "Plugins", "Vibes", "SMSMessageFailedValidationCheck", "VibesUserException")]
         public static VibesUserException SMSMessageFailedValidationCheck()
         {
             var message = UserExceptions.Vibes.SMSMessageFailedValidationCheck;
-            var exce = new VibesUserException(message) { ExceptionCode = "Plugins-Vibes-D33EE62C", ResourceKey = "SMSMessageFailedValidationCheck", ResourceFileName = "Vibes", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vibes.Culture)) exce.InvariantMessage = UserExceptions.Vibes.ResourceManager.GetString("SMSMessageFailedValidationCheck", System.Globalization.CultureInfo.InvariantCulture);
-            return exce.AddMetadata<VibesUserException>();
+            var ex = new VibesUserException(message) { ExceptionCode = "Plugins-Vibes-D33EE62C", ResourceKey = "SMSMessageFailedValidationCheck", ResourceFileName = "Vibes", ResourceGroupName = "Plugins" };
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vibes.Culture)) ex.InvariantMessage = UserExceptions.Vibes.ResourceManager.GetString("SMSMessageFailedValidationCheck", System.Globalization.CultureInfo.InvariantCulture);
+            return ex.AddMetadata<VibesUserException>();
         }
 
     }
@@ -216,9 +216,9 @@ namespace PelneRex.Plugins.Exceptions
             var message = UserExceptions.WebDAM.TenantIdNotSet;
             // The initializer replaces the constructor defaults with this error's code and key.
             // The ResourceKey must match the property read on the line above.
-            var exce = new WebDAMUserException(message) { ExceptionCode = "Plugins-WebDAM-D7F6F544", ResourceKey = "TenantIdNotSet", ResourceFileName = "WebDAM", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAM.Culture)) exce.InvariantMessage = UserExceptions.WebDAM.ResourceManager.GetString("TenantIdNotSet", System.Globalization.CultureInfo.InvariantCulture);
-            return exce.AddMetadata<WebDAMUserException>();
+            var ex = new WebDAMUserException(message) { ExceptionCode = "Plugins-WebDAM-D7F6F544", ResourceKey = "TenantIdNotSet", ResourceFileName = "WebDAM", ResourceGroupName = "Plugins" };
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAM.Culture)) ex.InvariantMessage = UserExceptions.WebDAM.ResourceManager.GetString("TenantIdNotSet", System.Globalization.CultureInfo.InvariantCulture);
+            return ex.AddMetadata<WebDAMUserException>();
         }
 
     }
@@ -267,9 +267,9 @@ namespace PelneRex.Plugins.Exceptions
         public static WebDAVUserException FolderCannotBeDeletedAsItContainsOneOrMoreContents()
         {
             var message = UserExceptions.WebDAV.FolderCannotBeDeletedAsItContainsOneOrMoreContents;
-            var exce = new WebDAVUserException(message) { ExceptionCode = "Plugins-WebDAV-639D32B3", ResourceKey = "FolderCannotBeDeletedAsItContainsOneOrMoreContents", ResourceFileName = "WebDAV", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) exce.InvariantMessage = UserExceptions.WebDAV.ResourceManager.GetString("FolderCannotBeDeletedAsItContainsOneOrMoreContents", System.Globalization.CultureInfo.InvariantCulture);
-            return exce.AddMetadata<WebDAVUserException>();
+            var ex = new WebDAVUserException(message) { ExceptionCode = "Plugins-WebDAV-639D32B3", ResourceKey = "FolderCannotBeDeletedAsItContainsOneOrMoreContents", ResourceFileName = "WebDAV", ResourceGroupName = "Plugins" };
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) ex.InvariantMessage = UserExceptions.WebDAV.ResourceManager.GetString("FolderCannotBeDeletedAsItContainsOneOrMoreContents", System.Globalization.CultureInfo.InvariantCulture);
+            return ex.AddMetadata<WebDAVUserException>();
         }
 
         [ExceptionDisplay("Plugins-WebDAV-575B5F15", "575B5F15", "Plugins", "WebDAV", "FolderWithNameAlreadyExists", "WebDAVUserException")]
@@ -279,9 +279,9 @@ namespace PelneRex.Plugins.Exceptions
             // into the invariant text as well. A null arg0 leaves an empty gap where the folder
             // name would appear.
             var message = string.Format(UserExceptions.WebDAV.FolderWithNameAlreadyExists, arg0);
-            var exce = new WebDAVUserException(message) { ExceptionCode = "Plugins-WebDAV-575B5F15", ResourceKey = "FolderWithNameAlreadyExists", ResourceFileName = "WebDAV", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) exce.InvariantMessage = string.Format(UserExceptions.WebDAV.ResourceManager.GetString("FolderWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
-            return exce.AddMetadata<WebDAVUserException>();
+            var ex = new WebDAVUserException(message) { ExceptionCode = "Plugins-WebDAV-575B5F15", ResourceKey = "FolderWithNameAlreadyExists", ResourceFileName = "WebDAV", ResourceGroupName = "Plugins" };
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) ex.InvariantMessage = string.Format(UserExceptions.WebDAV.ResourceManager.GetString("FolderWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
+            return ex.AddMetadata<WebDAVUserException>();
         }
 
         [ExceptionDisplay("Plugins-WebDAV-3466B2C3", "3466B2C3", "Plugins", "WebDAV", "FolderWithNameDoesNotExists", "WebDAVUserException")]
@@ -290,18 +290,18 @@ namespace PelneRex.Plugins.Exceptions
             // This follows the same formatting rules as FolderWithNameAlreadyExists. A resource
             // text without {0} silently drops arg0.
             var message = string.Format(UserExceptions.WebDAV.FolderWithNameDoesNotExists, arg0);
-            var exce = new WebDAVUserException(message) { ExceptionCode = "Plugins-WebDAV-3466B2C3", ResourceKey = "FolderWithNameDoesNotExists", ResourceFileName = "WebDAV", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) exce.InvariantMessage = string.Format(UserExceptions.WebDAV.ResourceManager.GetString("FolderWithNameDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
-            return exce.AddMetadata<WebDAVUserException>();
+            var ex = new WebDAVUserException(message) { ExceptionCode = "Plugins-WebDAV-3466B2C3", ResourceKey = "FolderWithNameDoesNotExists", ResourceFileName = "WebDAV", ResourceGroupName = "Plugins" };
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) ex.InvariantMessage = string.Format(UserExceptions.WebDAV.ResourceManager.GetString("FolderWithNameDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
+            return ex.AddMetadata<WebDAVUserException>();
         }
 
         [ExceptionDisplay("Plugins-WebDAV-5DEF3947", "5DEF3947", "Plugins", "WebDAV", "RootFolderNotFound", "WebDAVUserException")]
         public static WebDAVUserException RootFolderNotFound()
         {
             var message = UserExceptions.WebDAV.RootFolderNotFound;
-            var exce = new WebDAVUserException(message) { ExceptionCode = "Plugins-WebDAV-5DEF3947", ResourceKey = "RootFolderNotFound", ResourceFileName = "WebDAV", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) exce.InvariantMessage = UserExceptions.WebDAV.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
-            return exce.AddMetadata<WebDAVUserException>();
+            var ex = new WebDAVUserException(message) { ExceptionCode = "Plugins-WebDAV-5DEF3947", ResourceKey = "RootFolderNotFound", ResourceFileName = "WebDAV", ResourceGroupName = "Plugins" };
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) ex.InvariantMessage = UserExceptions.WebDAV.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
+            return ex.AddMetadata<WebDAVUserException>();
         }
 
     }
@@ -352,27 +352,27 @@ namespace PelneRex.Plugins.Exceptions
             var message = UserExceptions.WebEventsClient.FailedToAddNewChildStateToWebEventsAdapter;
             // The inner exception goes through the two-argument constructor. The constructor's
             // defaults are then overridden by the initializer, as in the other factories.
-            var exce = new WebEventsClientUserException(message, exception) { ExceptionCode = "Plugins-WebEventsClient-82E18917", ResourceKey = "FailedToAddNewChildStateToWebEventsAdapter", ResourceFileName = "WebEventsClient", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebEventsClient.Culture)) exce.InvariantMessage = UserExceptions.WebEventsClient.ResourceManager.GetString("FailedToAddNewChildStateToWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
-            return exce.AddMetadata<WebEventsClientUserException>();
+            var ex = new WebEventsClientUserException(message, exception) { ExceptionCode = "Plugins-WebEventsClient-82E18917", ResourceKey = "FailedToAddNewChildStateToWebEventsAdapter", ResourceFileName = "WebEventsClient", ResourceGroupName = "Plugins" };
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebEventsClient.Culture)) ex.InvariantMessage = UserExceptions.WebEventsClient.ResourceManager.GetString("FailedToAddNewChildStateToWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
+            return ex.AddMetadata<WebEventsClientUserException>();
         }
 
         [ExceptionDisplay("Plugins-WebEventsClient-70709EAD", "70709EAD", "Plugins", "WebEventsClient", "FailedToAddNewStateToWebEventsAdapter", "WebEventsClientUserException")]
         public static WebEventsClientUserException FailedToAddNewStateToWebEventsAdapter(Exception exception)
         {
             var message = UserExceptions.WebEventsClient.FailedToAddNewStateToWebEventsAdapter;
-            var exce = new WebEventsClientUserException(message, exception) { ExceptionCode = "Plugins-WebEventsClient-70709EAD", ResourceKey = "FailedToAddNewStateToWebEventsAdapter", ResourceFileName = "WebEventsClient", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebEventsClient.Culture)) exce.InvariantMessage = UserExceptions.WebEventsClient.ResourceManager.GetString("FailedToAddNewStateToWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
-            return exce.AddMetadata<WebEventsClientUserException>();
+            var ex = new WebEventsClientUserException(message, exception) { ExceptionCode = "Plugins-WebEventsClient-70709EAD", ResourceKey = "FailedToAddNewStateToWebEventsAdapter", ResourceFileName = "WebEventsClient", ResourceGroupName = "Plugins" };
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebEventsClient.Culture)) ex.InvariantMessage = UserExceptions.WebEventsClient.ResourceManager.GetString("FailedToAddNewStateToWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
+            return ex.AddMetadata<WebEventsClientUserException>();
         }
 
         [ExceptionDisplay("Plugins-WebEventsClient-82706ED6", "82706ED6", "Plugins", "WebEventsClient", "FailedToRemoveSelectedStateFromWebEventsAdapter", "WebEventsClientUserException")]
         public static WebEventsClientUserException FailedToRemoveSelectedStateFromWebEventsAdapter(Exception exception)
         {
             var message = UserExceptions.WebEventsClient.FailedToRemoveSelectedStateFromWebEventsAdapter;
-            var exce = new WebEventsClientUserException(message, exception) { ExceptionCode = "Plugins-WebEventsClient-82706ED6", ResourceKey = "FailedToRemoveSelectedStateFromWebEventsAdapter", ResourceFileName = "WebEventsClient", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebEventsClient.Culture)) exce.InvariantMessage = UserExceptions.WebEventsClient.ResourceManager.GetString("FailedToRemoveSelectedStateFromWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
-            return exce.AddMetadata<WebEventsClientUserException>();
+            var ex = new WebEventsClientUserException(message, exception) { ExceptionCode = "Plugins-WebEventsClient-82706ED6", ResourceKey = "FailedToRemoveSelectedStateFromWebEventsAdapter", ResourceFileName = "WebEventsClient", ResourceGroupName = "Plugins" };
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebEventsClient.Culture)) ex.InvariantMessage = UserExceptions.WebEventsClient.ResourceManager.GetString("FailedToRemoveSelectedStateFromWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
+            return ex.AddMetadata<WebEventsClientUserException>();
         }
 
     }
@@ -423,9 +423,9 @@ namespace PelneRex.Plugins.Exceptions
             var message = UserExceptions.WebTracking.FailedToCreateANewWebEventsAdapterObject;
             // The caught exception is kept as InnerException. The message comes only from the
             // resource, and the invariant text is added only when the culture is not invariant.
-            var exce = new WebTrackingUserException(message, exception) { ExceptionCode = "Plugins-WebTracking-FD1AB2CC", ResourceKey = "FailedToCreateANewWebEventsAdapterObject", ResourceFileName = "WebTracking", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebTracking.Culture)) exce.InvariantMessage = UserExceptions.WebTracking.ResourceManager.GetString("FailedToCreateANewWebEventsAdapterObject", System.Globalization.CultureInfo.InvariantCulture);
-            return exce.AddMetadata<WebTrackingUserException>();
+            var ex = new WebTrackingUserException(message, exception) { ExceptionCode = "Plugins-WebTracking-FD1AB2CC", ResourceKey = "FailedToCreateANewWebEventsAdapterObject", ResourceFileName = "WebTracking", ResourceGroupName = "Plugins" };
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebTracking.Culture)) ex.InvariantMessage = UserExceptions.WebTracking.ResourceManager.GetString("FailedToCreateANewWebEventsAdapterObject", System.Globalization.CultureInfo.InvariantCulture);
+            return ex.AddMetadata<WebTrackingUserException>();
         }
 
     }
