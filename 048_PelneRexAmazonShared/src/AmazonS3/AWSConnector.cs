@@ -195,8 +195,7 @@ public class AWSConnector : ContentManagementConnectorBase
                 throw AWSUserException.FolderWithNameAlreadyExists(folderName);
             }
             Run(() => client.PutObjectAsync(new PutObjectRequest { BucketName = bucket, Key = key, ContentBody = string.Empty }));
-            var folder = CreateFolderItem(parentFolder.RootFolder ?? parentFolder, parentFolder, folderName, $"/{bucket}/{key.TrimEnd('/')}", DateTime.Now, bucket);
-            return folder;
+            return CreateFolderItem(parentFolder.RootFolder ?? parentFolder, parentFolder, folderName, $"/{bucket}/{key.TrimEnd('/')}", DateTime.Now, bucket);
         }
         catch (Exception ex)
         {
