@@ -155,7 +155,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua
 
         internal static void LogErrorMessage(ChannelEloqua channel, string message)
         {
-            ((IPluginTrace)channel).TraceVerboseInformation($"{channel.Name}: {message}");
+            channel.TraceVerboseInformation($"{channel.Name}: {message}");
         }
 
         #endregion
