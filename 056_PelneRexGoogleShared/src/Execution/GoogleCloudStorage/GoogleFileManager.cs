@@ -230,7 +230,7 @@ public class GoogleFileManager : IFileManager
             {
                 _client.Value.DownloadObject(bucket, name, stream);
                 stream.Position = 0;
-                return (Stream)stream;
+                return stream;
             }
             catch
             {
@@ -249,7 +249,7 @@ public class GoogleFileManager : IFileManager
         return Run(() =>
         {
             var (bucket, name) = Locate(path);
-            return (Stream)new UploadOnCloseStream(_client.Value, bucket, name, string.IsNullOrWhiteSpace(mimeContentType) ? null : mimeContentType);
+            return new UploadOnCloseStream(_client.Value, bucket, name, string.IsNullOrWhiteSpace(mimeContentType) ? null : mimeContentType);
         });
     }
 
