@@ -31,8 +31,8 @@ namespace PelneRex.Google.Shared.GoogleAds
         private int _maxApiCallRetryAttempts = 10;
         private int _minApiCallRetryDelay = 1;
         private int _maxApiCallRetryDelay = 10;
-        private int _apiCallRequestTimeout = 20000;
-        private int _apiCallRetryPeriod = 10;
+        private int _apiCallRequestTimeout = DefaultApiCallRequestTimeout;
+        private int _apiCallRetryPeriod = DefaultApiCallRetryPeriod;
         private bool _isPreHashedData;
         private string _refreshToken;
         private bool _isAuthorized;
@@ -40,7 +40,7 @@ namespace PelneRex.Google.Shared.GoogleAds
         private bool _saveDataFilesEnabled = false;
         private bool _isCustomerMatchLoggingEnabled = true;
         private bool _isCustomerMatchLoggingEnabledSet = true;
-        private int _audienceListLimit = 100;
+        private int _audienceListLimit = DefaultAudienceListLimit;
 
         private const int DefaultAudienceListLimit = 100;
         private const int MinimumAudienceListLimit = 25;
