@@ -75,7 +75,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
                 var channel = this.MarketingChannel;
                 var connection = this.GetNewFacebookConnection();
-                var ad = new FacebookAdPublisher(
+                var publisher = new FacebookAdPublisher(
                     connection,
                     channel.AdAccountID,
                     channel.ClientId,
@@ -86,7 +86,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 var message = this.GetPersonalizedContent(template.Message);
                 var link = string.IsNullOrWhiteSpace(template.StoreURL) ? template.StoreURL : this.PersonalizeLink(template.StoreURL, template.StoreURL);
 
-                var result = ad.Publish(new FacebookAdContent
+                return publisher.Publish(new FacebookAdContent
                 {
                     Objective = template.Objective,
                     IsOdaxObjective = false,
@@ -117,8 +117,6 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     CarouselAd = template.UseCarouselAd ? template.CarouselAd : null,
                     SlideshowAd = template.UseSlideshowAd ? template.SlideshowAd : null,
                 });
-
-                return result;
             }
             catch (Exception ex)
             {
