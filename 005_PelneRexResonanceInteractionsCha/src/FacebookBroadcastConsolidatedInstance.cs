@@ -217,7 +217,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 case FacebookBroadcastActionType.Post when template.PostTemplate?.Type == PostType.OfferForBusiness:
                     return string.Format(CultureInfo.InvariantCulture, PelneRex.Plugins.Globalization.Shared.HasBeenPostedViaChannelAsPartOfOfferForBusinessByActivity,
-                        template.PostTemplate.OfferForBusiness?.Title, ((ISerializor)this.Channel).Name, this.OfferName, this.ActivityName);
+                        template.PostTemplate.OfferForBusiness?.Title, this.Channel.Name, this.OfferName, this.ActivityName);
                 case FacebookBroadcastActionType.Post:
                     text = template.PostTemplate?.Message;
                     break;
@@ -236,7 +236,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             }
 
             return string.Format(CultureInfo.InvariantCulture, PelneRex.Plugins.Globalization.Shared.HasBeenPostedViaChannelAsPartOfOfferByActivity,
-                text, ((ISerializor)this.Channel).Name, this.OfferName, this.ActivityName);
+                text, this.Channel.Name, this.OfferName, this.ActivityName);
         }
 
         /// <summary>

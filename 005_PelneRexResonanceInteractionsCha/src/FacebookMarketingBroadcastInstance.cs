@@ -142,7 +142,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 CultureInfo.InvariantCulture,
                 PelneRex.Plugins.Globalization.Shared.HasBeenPostedViaChannelAsPartOfOfferByActivity,
                 text,
-                ((ISerializor)this.Channel).Name,
+                this.Channel.Name,
                 this.OfferName,
                 this.ActivityName);
         }

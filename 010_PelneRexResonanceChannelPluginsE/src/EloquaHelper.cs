@@ -777,7 +777,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua
                     var count = jobs.SelectMany(job => ReadEmailActivities(channel, activityType, job))
                         .Select(a => a.EmailAddress).Where(a => !string.IsNullOrWhiteSpace(a))
                         .Distinct(StringComparer.InvariantCultureIgnoreCase).Count();
-                    PlanFulfillmentHelper.UpdateStateResults(parameter.DataContext, activity, ((ISerializor)fulfillmentState).ID, ((ISerializor)fulfillmentState).Name, channel.Name, count);
+                    PlanFulfillmentHelper.UpdateStateResults(parameter.DataContext, activity, fulfillmentState.ID, fulfillmentState.Name, channel.Name, count);
                 }
             }
         }
