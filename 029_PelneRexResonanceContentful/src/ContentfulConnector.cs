@@ -207,7 +207,7 @@ namespace PelneRex.Resonance.Contentful
                     var contentTypeID = parts[0];
                     var contentID = parts[1];
                     var fieldID = parts[2];
-                    var field = ContentfulServiceProvider.GetContentField(contentTypeID, contentID, fieldID, parts.Length > 3 ? int.Parse(parts[3]) : (int?)null);
+                    var field = ContentfulServiceProvider.GetContentField(contentTypeID, contentID, fieldID, parts.Length > 3 ? int.Parse(parts[3]) : null);
                     if (field != null)
                     {
                         return GetFileItem(fileItem.ParentFolder, field);
@@ -297,7 +297,7 @@ namespace PelneRex.Resonance.Contentful
                     // Reference field: resolve the current field URL rather than using
                     // the value stored on the fileObject.
                     var parts = fileObject.ExternalID!.Split('-');
-                    var field = ContentfulServiceProvider.GetContentField(parts[0], parts[1], parts[2], parts.Length > 3 ? int.Parse(parts[3]) : (int?)null);
+                    var field = ContentfulServiceProvider.GetContentField(parts[0], parts[1], parts[2], parts.Length > 3 ? int.Parse(parts[3]) : null);
                     if (field != null && !string.IsNullOrWhiteSpace(field.URL))
                     {
                         url = "https:" + field.URL;
