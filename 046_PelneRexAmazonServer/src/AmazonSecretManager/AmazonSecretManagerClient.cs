@@ -97,10 +97,10 @@ namespace PelneRex.Amazon.Server.AmazonSecretManager
         /// <param name="secretName"></param>
         public override void EncryptSerializedPassword(XElement item, string keyID, Dictionary<string, string>? props, string secretName)
         {
-            var v = item.Attribute("pN");
-            if (props is not null && v is not null)
+            var parentName = item.Attribute("pN");
+            if (props is not null && parentName is not null)
             {
-                props["element"] = v.Value;
+                props["element"] = parentName.Value;
             }
             if (!string.IsNullOrWhiteSpace(item.Value))
             {
