@@ -85,7 +85,7 @@ public class ClientPagePathTests
 
         // FindResource and the Resources indexer in code (a cast of a missing key throws): from the class's own markup, the
         // keys its code adds, or the application's.
-        var page = (string path) => Regex.Replace(Path.GetFileName(path), @"(\.\d+)?(\.xaml)?\.cs$", ".xaml");
+        var page = (string path) => Path.GetFileName(path).Split('.')[0] + ".xaml";
         foreach (var path in sources.Keys.Where(path => path.EndsWith(".cs")))
         {
             var keys = markup.Where(other => Path.GetFileName(other) == page(path)).SelectMany(other => DefinedKeys(other, markup, sources, new HashSet<string>())).ToHashSet();
