@@ -49,20 +49,16 @@ namespace PelneRex.Plugins.Exceptions
         {
             // The caller's text is used as is, with no resource lookup, so no invariant message is
             // set for this path.
-            var localized_message = message;
+            var ex = new FTPPelneRexException(message);
 
-            var x = new FTPPelneRexException(localized_message);
-
-            return x.AddMetadata();
+            return ex.AddMetadata();
         }
 
         public static FTPPelneRexException WithMessage(string message, Exception exception)
         {
-            var localized_message = message;
+            var ex = new FTPPelneRexException(message, exception);
 
-            var x = new FTPPelneRexException(localized_message, exception);
-
-            return x.AddMetadata();
+            return ex.AddMetadata();
         }
 
         /// <summary>

@@ -46,20 +46,16 @@ namespace PelneRex.Plugins.Exceptions
         public static GenericWebAdapterPelneRexException WithMessage(string message)
         {
             // Free text from the caller; it is not localized and carries no invariant message.
-            var localized_message = message;
+            var ex = new GenericWebAdapterPelneRexException(message);
 
-            var x = new GenericWebAdapterPelneRexException(localized_message);
-
-            return x.AddMetadata();
+            return ex.AddMetadata();
         }
 
         public static GenericWebAdapterPelneRexException WithMessage(string message, Exception exception)
         {
-            var localized_message = message;
+            var ex = new GenericWebAdapterPelneRexException(message, exception);
 
-            var x = new GenericWebAdapterPelneRexException(localized_message, exception);
-
-            return x.AddMetadata();
+            return ex.AddMetadata();
         }
 
         /// <summary>

@@ -46,20 +46,16 @@ namespace PelneRex.Plugins.Exceptions
         public static GoogleAdsPelneRexException WithMessage(string message)
         {
             // Message is passed through unchanged, so InvariantMessage is never set here.
-            var localized_message = message;
+            var ex = new GoogleAdsPelneRexException(message);
 
-            var x = new GoogleAdsPelneRexException(localized_message);
-
-            return x.AddMetadata();
+            return ex.AddMetadata();
         }
 
         public static GoogleAdsPelneRexException WithMessage(string message, Exception exception)
         {
-            var localized_message = message;
+            var ex = new GoogleAdsPelneRexException(message, exception);
 
-            var x = new GoogleAdsPelneRexException(localized_message, exception);
-
-            return x.AddMetadata();
+            return ex.AddMetadata();
         }
 
         /// <summary>
