@@ -108,7 +108,7 @@ namespace PelneRex.Azure.Execution.AzureDatabaseMySQL
                 sbQuery.Append($") VALUES ({string.Join(",", (from string v in cols.Values select v).ToArray())})");
                 var query = sbQuery.ToString();
 
-                using (var dc = (IDbCommand)dbOverride_CreateNewCommand(query, dbConnection))
+                using (var dc = dbOverride_CreateNewCommand(query, dbConnection))
                 {
                     foreach (DataRow dr in dataToInsert.Rows)
                     {

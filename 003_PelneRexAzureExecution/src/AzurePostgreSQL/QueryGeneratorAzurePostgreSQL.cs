@@ -3303,7 +3303,7 @@ namespace PelneRex.Azure.Execution.AzurePostgreSQL
                         datePart = "DAY";
                         // A month counts as 30.4375 days on average, for example 3 months becomes
                         // 91 days. This is used for spans of up to 60 months.
-                        dbInterval = (int)Math.Round((double)noOfIntervals * 30.4375);
+                        dbInterval = (int)Math.Round(noOfIntervals * 30.4375);
                     }
                     break;
                 case Resonance.SelectionRules.Criterion.DatePart.Year:

@@ -118,7 +118,7 @@ namespace PelneRex.Azure.Execution.AzureStorage
                     return false;
                 }
 
-                string jsonResult = System.Text.Encoding.UTF8.GetString((byte[])fileBytes);
+                string jsonResult = System.Text.Encoding.UTF8.GetString(fileBytes);
                 // Expiry is checked by the base parser from the JSON body, not from blob metadata.
                 return TryParseCachedObject(jsonResult, out result);
             }
