@@ -871,7 +871,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         channel.ID,
                         Plugins.Globalization.Shared.ProcessedEntries,
                         channel.Name,
-                        (decimal)processedEntries,
+                        processedEntries,
                         DateTime.Now,
                         true,
                         true);

@@ -39,7 +39,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 try
                 {
                     // Test a connection to Facebook.
-                    var instance = new FacebookBroadcastInstance((ChannelFacebook)(object)_connectionObject);
+                    var instance = new FacebookBroadcastInstance((ChannelFacebook)_connectionObject);
                     instance.GetCurrentUserDetails();
                 }
                 catch (Exception e)

@@ -456,7 +456,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     CultureInfo.InvariantCulture,
                     Shared.HasBeenPostedViaChannelAsPartOfOfferByActivity,
                     substr,
-                    ((ISerializor)this.Channel).Name,
+                    this.Channel.Name,
                     this.OfferName,
                     this.ActivityName);
             }
@@ -468,7 +468,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     CultureInfo.InvariantCulture,
                     Shared.HasBeenPostedViaChannelAsPartOfOfferForBusinessByActivity,
                     substr,
-                    ((ISerializor)this.Channel).Name,
+                    this.Channel.Name,
                     this.OfferName,
                     this.ActivityName);
             }
@@ -695,14 +695,14 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         {
                             // Update listeners
                             DateTime now = DateTime.UtcNow;
-                            PlanFulfillmentHelper.UpdateStateResults(dataContext, ex, likes.ID, likes.Name, ((SerializorBase)channel).Name, likesCount, now, false, true, null);
-                            PlanFulfillmentHelper.UpdateStateResults(dataContext, ex, comments.ID, comments.Name, ((SerializorBase)channel).Name, commentsCount, now, false, true, null);
+                            PlanFulfillmentHelper.UpdateStateResults(dataContext, ex, likes.ID, likes.Name, channel.Name, likesCount, now, false, true, null);
+                            PlanFulfillmentHelper.UpdateStateResults(dataContext, ex, comments.ID, comments.Name, channel.Name, commentsCount, now, false, true, null);
 
-                            PlanFulfillmentHelper.UpdateStateResults(dataContext, ex, loves.ID, loves.Name, ((SerializorBase)channel).Name, lovesCount, now, false, true, null);
-                            PlanFulfillmentHelper.UpdateStateResults(dataContext, ex, wows.ID, wows.Name, ((SerializorBase)channel).Name, wowsCount, now, false, true, null);
-                            PlanFulfillmentHelper.UpdateStateResults(dataContext, ex, hahas.ID, hahas.Name, ((SerializorBase)channel).Name, hahasCount, now, false, true, null);
-                            PlanFulfillmentHelper.UpdateStateResults(dataContext, ex, sads.ID, sads.Name, ((SerializorBase)channel).Name, sadsCount, now, false, true, null);
-                            PlanFulfillmentHelper.UpdateStateResults(dataContext, ex, angrys.ID, angrys.Name, ((SerializorBase)channel).Name, angrysCount, now, false, true, null);
+                            PlanFulfillmentHelper.UpdateStateResults(dataContext, ex, loves.ID, loves.Name, channel.Name, lovesCount, now, false, true, null);
+                            PlanFulfillmentHelper.UpdateStateResults(dataContext, ex, wows.ID, wows.Name, channel.Name, wowsCount, now, false, true, null);
+                            PlanFulfillmentHelper.UpdateStateResults(dataContext, ex, hahas.ID, hahas.Name, channel.Name, hahasCount, now, false, true, null);
+                            PlanFulfillmentHelper.UpdateStateResults(dataContext, ex, sads.ID, sads.Name, channel.Name, sadsCount, now, false, true, null);
+                            PlanFulfillmentHelper.UpdateStateResults(dataContext, ex, angrys.ID, angrys.Name, channel.Name, angrysCount, now, false, true, null);
                         }
                         else
                         {

@@ -29,7 +29,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook.SocialPlugins
             {
                 // Compares references, so only the very same string instance skips the
                 // notification. An equal but distinct string still raises PropertyChanged.
-                if ((object)this._pluginName == (object)value)
+                if (this._pluginName == (object)value)
                 {
                     return;
                 }
