@@ -854,7 +854,7 @@ public class AzureStorageConnector : ContentManagementConnectorBase
             return new SearchResults
             {
                 CurrentPage = searchRequest.CurrentPage,
-                NumberOfPages = (int)Math.Ceiling(Convert.ToDouble(totalCount) / (double)pagesSize),
+                NumberOfPages = (int)Math.Ceiling(Convert.ToDouble(totalCount) / pagesSize),
                 PageSize = pagesSize,
                 TotalNumberOfFiles = totalCount,
                 Results = fileItems
