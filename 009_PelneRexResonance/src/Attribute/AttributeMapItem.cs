@@ -38,7 +38,7 @@ namespace PelneRex.Resonance.Attribute
                 this._column = value;
                 // IsUserDefinedDatatypeEnabled depends on the column, so it is raised as well.
                 base.ForcePropertyChange("Column");
-                base.RaisePropertyChanged((object)this, "IsUserDefinedDatatypeEnabled", false);
+                base.RaisePropertyChanged(this, "IsUserDefinedDatatypeEnabled", false);
             }
         }
 

@@ -733,7 +733,7 @@ namespace PelneRex.Resonance.DatabaseMapping
             {
                 // Document mode returns whatever IncrementOneWithUpsert reports, with duration in
                 // days as elsewhere.
-                return this._documentDBExecutionContext.IncrementOneWithUpsert(key, this._paramIncr, (long)increment, duration);
+                return this._documentDBExecutionContext.IncrementOneWithUpsert(key, this._paramIncr, increment, duration);
             }
             else
             {
@@ -933,9 +933,9 @@ namespace PelneRex.Resonance.DatabaseMapping
             {
                 // The cast to IDatabaseAccessTrace throws when the access object does not
                 // implement it. The catch turns that, and any flush error, into a no-op.
-                if (this.DBObjects != null && this.DBObjects.DatabaseAccess != null && ((IDatabaseAccessTrace)this.DBObjects.DatabaseAccess).TraceLog != null)
+                if (this.DBObjects != null && this.DBObjects.DatabaseAccess != null && this.DBObjects.DatabaseAccess.TraceLog != null)
                 {
-                    ((IDatabaseAccessTrace)this.DBObjects.DatabaseAccess).TraceLog.Flush();
+                    this.DBObjects.DatabaseAccess.TraceLog.Flush();
                 }
             }
             catch (Exception)
@@ -1131,19 +1131,19 @@ namespace PelneRex.Resonance.DatabaseMapping
                 {
                     // Document values are matched by attribute name, so the order of the requested
                     // parameters does not matter here.
-                    var atrc1 = result.FirstOrDefault(e => e.AttributeName == ((SerializorBase)this._paramProfile).Name);
+                    var atrc1 = result.FirstOrDefault(e => e.AttributeName == this._paramProfile.Name);
                     if (atrc1 != null && atrc1.Value != null)
                     {
                         visitor.Profile = atrc1.Value.ToString();
                     }
 
-                    var atrc2 = result.FirstOrDefault(e => e.AttributeName == ((SerializorBase)this._paramVisitorParam).Name);
+                    var atrc2 = result.FirstOrDefault(e => e.AttributeName == this._paramVisitorParam.Name);
                     if (atrc2 != null && atrc2.Value != null)
                     {
                         visitor.ParameterValues = atrc2.Value.ToString();
                     }
 
-                    var atrc3 = result.FirstOrDefault(e => e.AttributeName == ((SerializorBase)this._paramVisitorCAL).Name);
+                    var atrc3 = result.FirstOrDefault(e => e.AttributeName == this._paramVisitorCAL.Name);
                     if (atrc3 != null && atrc3.Value != null)
                     {
                         visitor.DatabaseValues = atrc3.Value.ToString();
@@ -1152,7 +1152,7 @@ namespace PelneRex.Resonance.DatabaseMapping
 
                 if (includeHistory)
                 {
-                    var atrc1 = result.FirstOrDefault(e => e.AttributeName == ((SerializorBase)this._paramVisitorHistory).Name);
+                    var atrc1 = result.FirstOrDefault(e => e.AttributeName == this._paramVisitorHistory.Name);
                     if (atrc1 != null && atrc1.Value != null)
                     {
                         visitor.History = atrc1.Value.ToString();

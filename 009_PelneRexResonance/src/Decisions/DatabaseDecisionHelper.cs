@@ -36,12 +36,12 @@ namespace PelneRex.Resonance.Decisions
                     throw new InvalidOperationException($"The cached attribute list '{cal.Name}' has no lookup key");
                 }
 
-                lookupFieldName = ((ISerializor)cal.LookupKey).Name;
+                lookupFieldName = cal.LookupKey.Name;
                 var attributes = cal.Attributes
                     .Where(a => a?.Attribute != null)
-                    .Where(a => attributeNames == null || attributeNames.Contains(((ISerializor)a.Attribute).Name, StringComparer.OrdinalIgnoreCase))
+                    .Where(a => attributeNames == null || attributeNames.Contains(a.Attribute.Name, StringComparer.OrdinalIgnoreCase))
                     .ToList();
-                var values = attributes.Select(a => new CALValue { Attribute = a.Attribute, Name = ((ISerializor)a.Attribute).Name }).ToList();
+                var values = attributes.Select(a => new CALValue { Attribute = a.Attribute, Name = a.Attribute.Name }).ToList();
                 if (values.Count == 0 || string.IsNullOrEmpty(lookupValue))
                 {
                     return values;

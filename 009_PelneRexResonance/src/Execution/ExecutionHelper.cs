@@ -378,7 +378,7 @@ namespace PelneRex.Resonance.Execution
                 IsAutoComplete = command.IsAutoComplete,
                 PlanInstanceId = planInstanceID,
                 WorkflowAssociationInstanceId = workflowAssociationInstanceID,
-                ActivityId = command.ActivityID == Guid.Empty ? (Guid?)null : command.ActivityID,
+                ActivityId = command.ActivityID == Guid.Empty ? null : command.ActivityID,
                 ExecutionStatus = ExecutionStatus.Queued.ToString(),
                 StatusUpdateDate = now,
                 CommandObject = command.GetXML().ToString(SaveOptions.DisableFormatting),

@@ -663,7 +663,7 @@ namespace PelneRex.Resonance.QueryGenerator
         void GetQueryStrings_CreateTable(List<string> queries, DatabaseTable tbl, string primaryKeyField, string identityField);
 
         /// <summary>As above, for a table without an identity field.</summary>
-        void GetQueryStrings_CreateTable(List<string> queries, DatabaseTable tbl, string primaryKeyField) => GetQueryStrings_CreateTable(queries, tbl, primaryKeyField, (string)null!);
+        void GetQueryStrings_CreateTable(List<string> queries, DatabaseTable tbl, string primaryKeyField) => GetQueryStrings_CreateTable(queries, tbl, primaryKeyField, null!);
 
         /// <summary>As above, for a table without a primary key or identity field.</summary>
         void GetQueryStrings_CreateTable(List<string> queries, DatabaseTable tbl) => GetQueryStrings_CreateTable(queries, tbl, string.Empty, string.Empty);

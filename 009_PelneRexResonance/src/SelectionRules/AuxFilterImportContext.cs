@@ -1003,7 +1003,7 @@ namespace PelneRex.Resonance.SelectionRules
                             // of 1000 and 2500 rows give tables of 1000, 1000 and 500.
                             // ImportBatchCount must be above zero, because DivRem by zero throws
                             // on the first row and that error is reported as the fetch error.
-                            Math.DivRem(count, (long)args.ImportBatchCount, out var intRest);
+                            Math.DivRem(count, args.ImportBatchCount, out var intRest);
                             if (intRest == 0)
                             {
                                 progress.Report(new FetchResult()

@@ -157,7 +157,7 @@ namespace PelneRex.Resonance.SelectionRules
 
         public CriterionAssociation AddCriteria(ICriteria criteria)
         {
-            return Add((ICriterion)criteria);
+            return Add(criteria);
         }
 
         public void InsertUsingOrder(int orderIndex, CriterionAssociation association)
