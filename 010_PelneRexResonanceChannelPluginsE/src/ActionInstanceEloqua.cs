@@ -1183,7 +1183,7 @@ public class ActionInstanceEloqua : ActionInstanceChannelExecutionBase
                     }
 
                     /* Otherwise there is a value, but it could be a DateTime struct */
-                    var adjustedValue = (seedValue is DateTime dateTime ) ? (object)dateTime :
+                    var adjustedValue = (seedValue is DateTime dateTime ) ? dateTime :
                                         (seedValue is double @double) ? @double :
                                         seedValue;
 

@@ -475,7 +475,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua.Api
                     {
                         if (contactObj is JObject json && json.ContainsKey("ID"))
                         {
-                           var contactId = (string)(json["ID"]?.Value<string>() ?? string.Empty);
+                           var contactId = json["ID"]?.Value<string>() ?? string.Empty;
                            if (!string.IsNullOrWhiteSpace(contactId))
                            {
                                results.Add(contactId);
@@ -515,7 +515,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua.Api
                 if (contacts != null && contacts.Any() && contacts.FirstOrDefault() is JObject json
                     && json.ContainsKey("id"))
                 {
-                    return (string)json["id"]?.Value<string>();
+                    return json["id"]?.Value<string>();
                 }
             }
             return null;
@@ -657,7 +657,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua.Api
         {
             var json = new JObject
             {
-                ["name"] = (string)$"NORTALIA-ContactSegment-{channelExecutionId}",
+                ["name"] = $"NORTALIA-ContactSegment-{channelExecutionId}",
                 ["elements"] = new JArray
                 {
                     new JObject
@@ -1094,7 +1094,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua.Api
             {
                 if (contacts != null && contacts.Any() && contacts.FirstOrDefault() is JObject json && json.ContainsKey("id"))
                 {
-                    return (string)json["id"]?.Value<string>();
+                    return json["id"]?.Value<string>();
                 }
             }
             return null;
@@ -1123,7 +1123,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua.Api
             {
                 return null;
             }
-            return (string)result["id"]?.Value<string>();
+            return result["id"]?.Value<string>();
         }
 
         public string CreateCustomObjectImportDefinition(DataFieldMapping.FieldMappingManager fieldMappingManager, int channelExecutionId)
