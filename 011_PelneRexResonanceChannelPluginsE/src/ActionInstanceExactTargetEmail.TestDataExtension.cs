@@ -176,7 +176,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             yield return "EmailAddress";
             if (((ChannelDataflowBase)channel)?.SubscriberKey != null)
             {
-                yield return ReformatAttributeName(((ChannelDataflowBase)channel).SubscriberKey);
+                yield return ReformatAttributeName(channel.SubscriberKey);
             }
         }
 
@@ -192,7 +192,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 {
                     Name = deGuid.ToString(),
                     CustomerKey = deGuid.ToString(),
-                    Description = string.Format(PelneRex.Plugins.Globalization.Shared.EmailTemplateWithFormat, ((SerializorBase)template).Name)
+                    Description = string.Format(PelneRex.Plugins.Globalization.Shared.EmailTemplateWithFormat, template.Name)
                 };
 
                 var deFields = new List<DataExtensionField>();
@@ -208,7 +208,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                 // With no subscriber key, the email column is also the sendable field. Otherwise a
                 // text column named after the subscriber key plays that role.
-                if (((ChannelDataflowBase)channel).SubscriberKey == null)
+                if (channel.SubscriberKey == null)
                 {
                     de.SendableDataExtensionField = emailField;
                 }
@@ -216,7 +216,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 {
                     var subscriberField = new ExactTargetClient.DataExtensionField()
                     {
-                        Name = ReformatAttributeName(((ChannelDataflowBase)channel).SubscriberKey),
+                        Name = ReformatAttributeName(channel.SubscriberKey),
                         CustomerKey = Guid.NewGuid().ToString(),
                         FieldType = DataExtensionFieldType.Text,
                         FieldTypeSpecified = true
@@ -234,8 +234,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     // subscriber-key column already added, so neither is defined twice.
                     if (deFields.Where(deF => "EmailAddress".Equals(fieldName, StringComparison.InvariantCultureIgnoreCase) &&
                             fieldName.Equals(deF.Name, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault() == null &&
-                            (((ChannelDataflowBase)channel).SubscriberKey == null || deFields.Where(deS =>
-                                    ReformatAttributeName(((ChannelDataflowBase)channel).SubscriberKey).Equals(fieldName, StringComparison.InvariantCultureIgnoreCase) &&
+                            (channel.SubscriberKey == null || deFields.Where(deS =>
+                                    ReformatAttributeName(channel.SubscriberKey).Equals(fieldName, StringComparison.InvariantCultureIgnoreCase) &&
                                     fieldName.Equals(deS.Name, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault() == null))
                     {
                         // Ensure the field name is unique
@@ -302,7 +302,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                 // The sendable subscriber field names the subscriber attribute: "Email Address" by
                 // default, or the subscriber key's own name.
-                if (((ChannelDataflowBase)channel).SubscriberKey == null)
+                if (channel.SubscriberKey == null)
                 {
                     de.SendableSubscriberField = new ExactTargetClient.Attribute()
                     {
@@ -313,7 +313,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 {
                     de.SendableSubscriberField = new ExactTargetClient.Attribute()
                     {
-                        Name = ((ISerializor)((ChannelDataflowBase)channel).SubscriberKey).Name
+                        Name = channel.SubscriberKey.Name
                     };
                 }
 
@@ -388,9 +388,9 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 // Only the first parameter whose name matches the subscriber key
                                 // fills that column. Later matches go through the unique-name path
                                 // instead.
-                                if (((ChannelDataflowBase)channel).SubscriberKey != null &&
+                                if (channel.SubscriberKey != null &&
                                         mappedToSubscriberKey == false &&
-                                        ReformatAttributeName(((ChannelDataflowBase)channel).SubscriberKey).Equals(fieldName, StringComparison.InvariantCultureIgnoreCase))
+                                        ReformatAttributeName(channel.SubscriberKey).Equals(fieldName, StringComparison.InvariantCultureIgnoreCase))
                                 {
                                     string value = pp.GetDisplayValue("yyyy/MM/dd HH:mm:ss");
 
@@ -430,11 +430,11 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                         // When no preview parameter supplied the subscriber key, a generated value
                         // is used so every row still carries one.
-                        if (((ChannelDataflowBase)channel).SubscriberKey != null && mappedToSubscriberKey == false)
+                        if (channel.SubscriberKey != null && mappedToSubscriberKey == false)
                         {
                             properties.Add(new ExactTargetClient.APIProperty()
                             {
-                                Name = ReformatAttributeName(((ChannelDataflowBase)channel).SubscriberKey),
+                                Name = ReformatAttributeName(channel.SubscriberKey),
                                 Value = BitConverter.ToInt64(Guid.NewGuid().ToByteArray(), 0).ToString().Substring(0, 7)
                             });
                         }
@@ -480,7 +480,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     Description = string.Format("Activity: {0}  Offer:{1}/{2}",
                             action.ActivityName,
                             action.OfferName,
-                            ((SerializorBase)action).Name),
+                            action.Name),
                     AllowErrors = true,
                     AllowErrorsSpecified = true,
                     DestinationObject = dataExtension,

@@ -94,7 +94,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 // The queue ticket is taken before the transfer, import and send definition and
                 // released in the finally, so these steps run while this instance holds a ticket
                 // from the shared "Exact Target SMS MT" queue.
-                var queue = ((IProcessInstance)instance).ConnectionStrings.GetQueueInstance("Exact Target SMS MT");
+                var queue = instance.ConnectionStrings.GetQueueInstance("Exact Target SMS MT");
                 queue.RequestTicket(10000);
                 try
                 {
@@ -745,7 +745,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 {
                     Name = importDefinitionName,
                     CustomerKey = importDefinitionName,
-                    Description = $"Activity: {((ActionDataflowsBase)action).ActivityName}  Offer:{action.OfferName}/{((SerializorBase)action).Name}",
+                    Description = $"Activity: {action.ActivityName}  Offer:{action.OfferName}/{action.Name}",
                     AllowErrors = true,
                     AllowErrorsSpecified = true,
                     DestinationObject = dataExtension,

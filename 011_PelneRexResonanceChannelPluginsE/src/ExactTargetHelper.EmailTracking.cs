@@ -43,7 +43,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     activeFulfillmentActivities,
                     true,
                     channel,
-                    (object)channel.SubscriberKey != null ? channel.SubscriberKey.DatabaseColumnName : "",
+                    channel.SubscriberKey != null ? channel.SubscriberKey.DatabaseColumnName : "",
                     suppressionTable,
                     false);
 

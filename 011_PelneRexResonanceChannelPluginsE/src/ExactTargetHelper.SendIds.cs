@@ -64,21 +64,21 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                   };
                                 SelectionRule selectionRule = new SelectionRule(string.Empty, attributeGroup.ResolutionLevel);
                                 CriteriaList criteriaList = new CriteriaList(string.Empty, sendIdLookupTable);
-                                selectionRule.AddCriteria((PelneRex.Resonance.SelectionRules.ICriteria) criteriaList);
-                                criteriaList.Add((PelneRex.Resonance.SelectionRules.Criterion.ICriterion) new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison((PelneRex.Resonance.Attribute.IAttribute) attributeColumn2, (PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeConstant((object) channelExecution.ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.GUID)));
+                                selectionRule.AddCriteria(criteriaList);
+                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(attributeColumn2, new PelneRex.Resonance.Attribute.AttributeConstant(channelExecution.ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.GUID)));
                                 // The channel ID is compared as a string, so the column must hold
                                 // its string form.
-                                criteriaList.Add((PelneRex.Resonance.SelectionRules.Criterion.ICriterion) new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison((PelneRex.Resonance.Attribute.IAttribute) attributeColumn4, (PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeConstant((object) ((PelneRex.Shared.Serialization.SerializorBase) channel).ID.ToString(), PelneRex.Resonance.DatabaseObjects.ColumnDataType.String)));
+                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(attributeColumn4, new PelneRex.Resonance.Attribute.AttributeConstant(channel.ID.ToString(), PelneRex.Resonance.DatabaseObjects.ColumnDataType.String)));
                                 // The cutoff uses local time (DateTime.Now). The document-database
                                 // branch uses DateTime.UtcNow, so the two windows can differ by
                                 // the UTC offset. For example, at UTC+2 the cutoff here falls two
                                 // hours later in absolute terms than the document branch's cutoff.
-                                criteriaList.Add((PelneRex.Resonance.SelectionRules.Criterion.ICriterion) new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison((PelneRex.Resonance.Attribute.IAttribute) attributeColumn3, (PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeConstant((object) DateTime.Now.AddDays(-30.0), PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime), PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterThanEqualTo));
+                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(attributeColumn3, new PelneRex.Resonance.Attribute.AttributeConstant(DateTime.Now.AddDays(-30.0), PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime), PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterThanEqualTo));
                                 PelneRex.Resonance.DataSampler.DataSamplerSelect dataSamplerSelect = new PelneRex.Resonance.DataSampler.DataSamplerSelect(attributeGroup);
-                                ((PelneRex.Resonance.DataSampler.DataSamplerBase) dataSamplerSelect).DeduplicationRule = PelneRex.Resonance.DataSampler.eDeduplicationRule.NoDeduplication;
+                                dataSamplerSelect.DeduplicationRule = PelneRex.Resonance.DataSampler.eDeduplicationRule.NoDeduplication;
                                 PelneRex.Resonance.DataSampler.DataSamplerSelect sampler = dataSamplerSelect;
-                                ((PelneRex.Resonance.DataSampler.DataSamplerBase) sampler).Filters.Add((PelneRex.Resonance.SelectionRules.IDatabaseRule) selectionRule);
-                                foreach (DataRow row in (InternalDataCollectionBase) databaseAccess.GetDatatable(queryGenerator.GetDataSampleQueries((PelneRex.Resonance.DataSampler.IDataSampler) sampler)).Rows)
+                                sampler.Filters.Add(selectionRule);
+                                foreach (DataRow row in (InternalDataCollectionBase) databaseAccess.GetDatatable(queryGenerator.GetDataSampleQueries(sampler)).Rows)
                                 {
                                     // Rows with a null SendID or DateSent are skipped silently. A
                                     // non-numeric SendID makes int.Parse throw, and that abandons
@@ -109,16 +109,16 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                   };
                                 SelectionRule selectionRule = new SelectionRule(string.Empty, attributeGroup.ResolutionLevel);
                                 CriteriaList criteriaList = new CriteriaList(string.Empty, mustTrackingTable);
-                                selectionRule.AddCriteria((PelneRex.Resonance.SelectionRules.ICriteria) criteriaList);
-                                criteriaList.Add((PelneRex.Resonance.SelectionRules.Criterion.ICriterion) new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison((PelneRex.Resonance.Attribute.IAttribute) attributeColumn2, (PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeConstant((object) channelExecution.ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.GUID)));
-                                criteriaList.Add((PelneRex.Resonance.SelectionRules.Criterion.ICriterion) new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison((PelneRex.Resonance.Attribute.IAttribute) attributeColumn3, (PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeConstant((object) DateTime.Now.AddDays(-30.0), PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime), PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterThanEqualTo));
+                                selectionRule.AddCriteria(criteriaList);
+                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(attributeColumn2, new PelneRex.Resonance.Attribute.AttributeConstant(channelExecution.ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.GUID)));
+                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(attributeColumn3, new PelneRex.Resonance.Attribute.AttributeConstant(DateTime.Now.AddDays(-30.0), PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime), PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterThanEqualTo));
                                 PelneRex.Resonance.DataSampler.DataSamplerSelect dataSamplerSelect = new PelneRex.Resonance.DataSampler.DataSamplerSelect(attributeGroup);
-                                ((PelneRex.Resonance.DataSampler.DataSamplerBase) dataSamplerSelect).DeduplicationRule = PelneRex.Resonance.DataSampler.eDeduplicationRule.NoDeduplication;
+                                dataSamplerSelect.DeduplicationRule = PelneRex.Resonance.DataSampler.eDeduplicationRule.NoDeduplication;
                                 PelneRex.Resonance.DataSampler.DataSamplerSelect sampler = dataSamplerSelect;
-                                ((PelneRex.Resonance.DataSampler.DataSamplerBase) sampler).Filters.Add((PelneRex.Resonance.SelectionRules.IDatabaseRule) selectionRule);
+                                sampler.Filters.Add(selectionRule);
                                 // The same SendID/DateSent row shape is expected as in the
                                 // lookup-table branch.
-                                foreach (DataRow row in (InternalDataCollectionBase) databaseAccess.GetDatatable(queryGenerator.GetDataSampleQueries((PelneRex.Resonance.DataSampler.IDataSampler) sampler)).Rows)
+                                foreach (DataRow row in (InternalDataCollectionBase) databaseAccess.GetDatatable(queryGenerator.GetDataSampleQueries(sampler)).Rows)
                                 {
                                     // This has the same null and parse rules as the lookup-table
                                     // branch. A parse failure ends only this run's loop.
@@ -152,22 +152,22 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             IDocumentDefinition sendIdLookupDcumentDefinition = ExactTargetHelper.GetSendIDLookupDcumentDefinition();
                             DocumentDatabaseDecision databaseDecision = new DocumentDatabaseDecision()
                             {
-                                DocumentDefinition = (PelneRex.Resonance.DatabaseMapping.DocumentDatabase.IDocumentDefinition) sendIdLookupDcumentDefinition
+                                DocumentDefinition = sendIdLookupDcumentDefinition
                             };
-                            databaseDecision.AddDecisionItem("ChannelExecutionID", new Guid?(), (object) channelExecution.ChannelExecutionID, DecisionAttributeNumericOperator.IsEqualTo);
-                            databaseDecision.AddDecisionItem("ChannelID", new Guid?(), (object) ((PelneRex.Shared.Serialization.SerializorBase) channel).ID.ToString(), DecisionAttributeNumericOperator.IsEqualTo);
+                            databaseDecision.AddDecisionItem("ChannelExecutionID", new Guid?(), channelExecution.ChannelExecutionID, DecisionAttributeNumericOperator.IsEqualTo);
+                            databaseDecision.AddDecisionItem("ChannelID", new Guid?(), channel.ID.ToString(), DecisionAttributeNumericOperator.IsEqualTo);
                             // This cutoff is in UTC, unlike the relational queries, which compare
                             // DateSent against local time.
-                            databaseDecision.AddDecisionItem("DateSent", new Guid?(), (object) DateTime.UtcNow.AddDays(-30.0), DecisionAttributeNumericOperator.IsGreaterThanOrEqualTo);
-                            IExecutionContext newExecutionContext = databaseObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContext((PelneRex.Resonance.DatabaseMapping.DocumentDatabase.IDocumentDefinition) sendIdLookupDcumentDefinition);
+                            databaseDecision.AddDecisionItem("DateSent", new Guid?(), DateTime.UtcNow.AddDays(-30.0), DecisionAttributeNumericOperator.IsGreaterThanOrEqualTo);
+                            IExecutionContext newExecutionContext = databaseObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContext(sendIdLookupDcumentDefinition);
                             newExecutionContext.AddFilterRule(databaseDecision);
                             DataReaderOptions readerOptions1 = new DataReaderOptions();
-                            readerOptions1.Attributes.Add((PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeParameter()
+                            readerOptions1.Attributes.Add(new PelneRex.Resonance.Attribute.AttributeParameter()
                             {
                                 Name = "SendID"
                             });
                             DataReaderOptions readerOptions2 = readerOptions1;
-                            readerOptions2.Attributes.Add((PelneRex.Resonance.Attribute.IAttribute) new PelneRex.Resonance.Attribute.AttributeParameter()
+                            readerOptions2.Attributes.Add(new PelneRex.Resonance.Attribute.AttributeParameter()
                             {
                                 Name = "DateSent"
                             });

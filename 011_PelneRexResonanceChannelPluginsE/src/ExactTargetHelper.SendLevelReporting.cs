@@ -75,7 +75,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         }
                         //
                         // get the Send names from the Details column.  Unfortunately, there's no FK.
-                        var details = (XElement)ContextHelper.ConvertStringtoXML(channelExecution.Details);
+                        var details = ContextHelper.ConvertStringtoXML(channelExecution.Details);
                         if (details != null)
                         {
                             long sent = 0;

@@ -92,7 +92,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         // The foreach casts each result to Send, so a result of any other type
                         // throws here and is rethrown below.
                         foreach (ExactTargetClient.Send send in results)
-                            sendIds.Add(((ExactTargetClient.Send)send).ID);
+                            sendIds.Add(send.ID);
                     }
                 }
 
