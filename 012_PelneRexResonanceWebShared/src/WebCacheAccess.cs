@@ -864,7 +864,7 @@ namespace PelneRex.Resonance.Web.Shared
                             {
                                 try
                                 {
-                                    var offer = ((JToken)obj).ToObject<OfferHistory>();
+                                    var offer = obj.ToObject<OfferHistory>();
                                     // Entries in "offerMeta" are copied into Metadata, apart from
                                     // four ID and name keys. Dictionary.Add throws on a key that
                                     // is already present, and the catch below then drops the whole

@@ -631,7 +631,7 @@ namespace PelneRex.Resonance.Web.Shared
             }
             else
             {
-                return UpdateParameter(param.Name, param.ValueJSON == null ? (object)param.Value : param.ValueJSON, param.UpdateOperator.HasValue ? param.UpdateOperator.Value : ParameterOperator.Set, isLoadEnabled);
+                return UpdateParameter(param.Name, param.ValueJSON == null ? param.Value : param.ValueJSON, param.UpdateOperator.HasValue ? param.UpdateOperator.Value : ParameterOperator.Set, isLoadEnabled);
             }
         }
 

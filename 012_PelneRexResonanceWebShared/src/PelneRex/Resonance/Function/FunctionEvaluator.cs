@@ -74,8 +74,8 @@ namespace PelneRex.Resonance.Function
 
             return unit switch
             {
-                "years" => (double)(second.Year - first.Year - (second < first.AddYears(second.Year - first.Year) ? 1 : 0)),
-                "months" => (double)((second.Year - first.Year) * 12 + second.Month - first.Month - (second.Day < first.Day ? 1 : 0)),
+                "years" => second.Year - first.Year - (second < first.AddYears(second.Year - first.Year) ? 1 : 0),
+                "months" => (second.Year - first.Year) * 12 + second.Month - first.Month - (second.Day < first.Day ? 1 : 0),
                 "days" => (second - first).Days,
                 "hours" => (second - first).TotalHours,
                 "minutes" => (second - first).TotalMinutes,
