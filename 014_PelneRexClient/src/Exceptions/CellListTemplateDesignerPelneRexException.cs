@@ -53,7 +53,7 @@ namespace PelneRex.Client.Exceptions
         {
             // AddMetadata is declared on the base type, so its result has to be cast back before
             // it can be returned as this type.
-            return ((CellListTemplateDesignerPelneRexException)new CellListTemplateDesignerPelneRexException(message).AddMetadata());
+            return new CellListTemplateDesignerPelneRexException(message).AddMetadata();
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace PelneRex.Client.Exceptions
         /// </summary>
         public static CellListTemplateDesignerPelneRexException WithMessage(string message, Exception exception)
         {
-            return ((CellListTemplateDesignerPelneRexException)new CellListTemplateDesignerPelneRexException(message, exception).AddMetadata());
+            return new CellListTemplateDesignerPelneRexException(message, exception).AddMetadata();
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace PelneRex.Client.Exceptions
                 ex.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfAvailableselectedValuesForSelectionDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added only after every field is set, so it sees the final code and key.
-            return (CellListTemplateDesignerPelneRexException)ex.AddMetadata();
+            return ex.AddMetadata();
         }
 
         [ExceptionDisplay("Client-CellListTemplateDesigner-4D2E514F", "4D2E514F", "Client", "CellListTemplateDesigner", "FailedToUpdateListOfSelectedValues", "CellListTemplateDesignerPelneRexException")]
@@ -103,7 +103,7 @@ namespace PelneRex.Client.Exceptions
             {
                 ex.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return (CellListTemplateDesignerPelneRexException)ex.AddMetadata();
+            return ex.AddMetadata();
         }
 
         [ExceptionDisplay("Client-CellListTemplateDesigner-DA19C2AF", "DA19C2AF", "Client", "CellListTemplateDesigner", "FailedToUpdateListOfSelectedValuesForDimensionProvided", "CellListTemplateDesignerPelneRexException")]
@@ -118,7 +118,7 @@ namespace PelneRex.Client.Exceptions
             {
                 ex.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfSelectedValuesForDimensionProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return (CellListTemplateDesignerPelneRexException)ex.AddMetadata();
+            return ex.AddMetadata();
         }
     }
 }

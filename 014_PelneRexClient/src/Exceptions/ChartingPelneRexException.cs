@@ -51,12 +51,12 @@ namespace PelneRex.Client.Exceptions
         {
             // The cast back from the base type is needed because AddMetadata returns the base
             // type.
-            return ((ChartingPelneRexException)new ChartingPelneRexException(message).AddMetadata());
+            return new ChartingPelneRexException(message).AddMetadata();
         }
 
         public static ChartingPelneRexException WithMessage(string message, Exception exception)
         {
-            return ((ChartingPelneRexException)new ChartingPelneRexException(message, exception).AddMetadata());
+            return new ChartingPelneRexException(message, exception).AddMetadata();
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace PelneRex.Client.Exceptions
                 ex.InvariantMessage = PelneRexExceptions.Charting.ResourceManager.GetString("FailedToHandleChangeInStateresults", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached after all fields are final.
-            return (ChartingPelneRexException)ex.AddMetadata();
+            return ex.AddMetadata();
         }
 
         [ExceptionDisplay("Client-Charting-2B39549F", "2B39549F", "Client", "Charting", "FailedToHandleChangeInStateresultsUpdate", "ChartingPelneRexException")]
@@ -93,7 +93,7 @@ namespace PelneRex.Client.Exceptions
             {
                 ex.InvariantMessage = PelneRexExceptions.Charting.ResourceManager.GetString("FailedToHandleChangeInStateresultsUpdate", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return (ChartingPelneRexException)ex.AddMetadata();
+            return ex.AddMetadata();
         }
     }
 }
