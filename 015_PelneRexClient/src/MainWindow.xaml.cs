@@ -154,7 +154,7 @@ namespace PelneRex.Client
 
                 RecentErrorMessages = new ObservableCollection<RecentErrorMessage>();
 
-                this.CommandHandler = (ResonanceCommandHandler.ThisInstance as ICommandHandler);
+                this.CommandHandler = ResonanceCommandHandler.ThisInstance;
                 this.CommandHandler.Initialise(this, this.CurrentSession);
 
                 // attempt to resolve the title of the application
@@ -2344,7 +2344,7 @@ namespace PelneRex.Client
 
                 // With an ID, open pages are asked about a FileStorageItem carrying only that ID.
                 // With Guid.Empty they are asked about the item itself.
-                var itemOrFile = id == Guid.Empty ? item : (object)new FileStorageItem() { ID = id };
+                var itemOrFile = id == Guid.Empty ? item : new FileStorageItem() { ID = id };
 
                 // check to see if the currently selected tab or secondary window is valid.
                 var primaryView = this.FindItem(itemOrFile, targetPageName, out var matchedTabItem);

@@ -33,7 +33,7 @@ public partial class SessionObjectsWindow : Window
 
     public static readonly DependencyProperty PagedMemorySize64Property =
                    DependencyProperty.Register("PagedMemorySize64", typeof(long), typeof(SessionObjectsWindow),
-                     new UIPropertyMetadata((long)0L));
+                     new UIPropertyMetadata(0L));
 
     public long PagedMemorySize64
     {
@@ -43,7 +43,7 @@ public partial class SessionObjectsWindow : Window
 
     public static readonly DependencyProperty PagedSystemMemorySize64Property =
                    DependencyProperty.Register("PagedSystemMemorySize64", typeof(long), typeof(SessionObjectsWindow),
-                     new UIPropertyMetadata((long)0L));
+                     new UIPropertyMetadata(0L));
 
     public long PagedSystemMemorySize64
     {
@@ -53,7 +53,7 @@ public partial class SessionObjectsWindow : Window
 
     public static readonly DependencyProperty PeakPagedMemorySize64Property =
                DependencyProperty.Register("PeakPagedMemorySize64", typeof(long), typeof(SessionObjectsWindow),
-                 new UIPropertyMetadata((long)0L));
+                 new UIPropertyMetadata(0L));
 
     public long PeakPagedMemorySize64
     {
