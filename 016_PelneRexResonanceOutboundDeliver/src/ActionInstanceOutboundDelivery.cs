@@ -505,7 +505,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                 {
                     // A parameter bound to a system variable is written as its default value, not
                     // as a merge field.
-                    return ((IMetadataListItem)attributeMetaItem.ParameterValue).DefaultValue.ToString();
+                    return attributeMetaItem.ParameterValue.DefaultValue.ToString();
                 }
 
                 // Inside a custom table row the field is read from the loop variable with
@@ -1113,7 +1113,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                                 {
                                     if (attributeBand.Name != null)
                                     {
-                                        modelProjectValue = ((IAttributeBand)attributeBand).Name;
+                                        modelProjectValue = attributeBand.Name;
                                     }
                                 }
 
@@ -1984,7 +1984,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                                     eCPRootExportFolder,
                                     contentPath,
                                     contentFileName,
-                                    false) as ContentManagementFileItem;
+                                    false);
 
                                 LogCurrentActivity(string.Format(PelneRex.Plugins.Globalization.Shared.MovedToPath, contentFileName, outputExportFolderPath));
                                 contentFileCopied = true;
@@ -2007,7 +2007,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                                     eCPRootExportFolder,
                                     sourcePath,
                                     sourceFileName,
-                                    false) as ContentManagementFileItem;
+                                    false);
 
                                 LogCurrentActivity(string.Format(PelneRex.Plugins.Globalization.Shared.FilesAreAvailableInTheECPFolder, outputExportFolderPath));
                                 // Success, remove any interim files outputted.
@@ -2055,7 +2055,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                         ftpUsername = ftpLocation.UserName;
                         encPassword = ftpLocation.Password;
                         ftpUseBasicFTP = ftpLocation.UseBasicFTP;
-                        ftpPort = ftpLocation.PortNumber.HasValue ? Convert.ToInt32(ftpLocation.PortNumber.Value) : (int?)null;
+                        ftpPort = ftpLocation.PortNumber.HasValue ? Convert.ToInt32(ftpLocation.PortNumber.Value) : null;
                         outputExportFolderPath = ftpLocation.AddRootFolder(outputExportFolderPath);
                         eFTPProtocol = ftpLocation.FTPProtocol;
                         eEncryptionType = ftpLocation.EncryptionType;
@@ -2834,7 +2834,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     string result = template.Source;
 
                     var cachedFields = row.CachedFields?.OfType<ContentData>().ToList();
-                    var content = Utils.DecodeNonAsciiCharacters(ContentTemplatingHelper.Parse(result, ToDictionary(cachedFields), (TemplateOptions)null));
+                    var content = Utils.DecodeNonAsciiCharacters(ContentTemplatingHelper.Parse(result, ToDictionary(cachedFields), null));
 
                     // An empty merge result throws, so no blank message is ever exported.
                     if (string.IsNullOrEmpty(content))
@@ -2897,7 +2897,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                 string result = template.Source;
 
                 var cachedFields = sampleRow.CachedFields?.OfType<ContentData>().ToList();
-                var content = Utils.DecodeNonAsciiCharacters(ContentTemplatingHelper.Parse(result, ToDictionary(cachedFields), (TemplateOptions)null));
+                var content = Utils.DecodeNonAsciiCharacters(ContentTemplatingHelper.Parse(result, ToDictionary(cachedFields), null));
 
                 if (string.IsNullOrEmpty(content))
                 {
@@ -3811,7 +3811,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     Templates = templateList,
                     FormattingFunctions = GetCustomFormattingFunctions(templateList),
                     ChannelExecutionID = ChannelExecutionID,
-                    ChannelName = ExportHelper.ReformatAttributeName(((SerializorBase)channel).Name),
+                    ChannelName = ExportHelper.ReformatAttributeName(channel.Name),
                     ClientID = GetCurrentClientId().ToString(),
                     RpContactIdAttribute = _attrRPContactID,
                     OutboundTemplate = offerTemplate,

@@ -371,7 +371,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                     
                     // The template is rendered with Fluid against field text values; only the
                     // first occurrence of each field name is used.
-                    string parsedContent = ContentTemplatingHelper.Parse(template.Source, ToDictionary(row.CachedFields?.OfType<ContentData>().ToList()), (TemplateOptions)null);
+                    string parsedContent = ContentTemplatingHelper.Parse(template.Source, ToDictionary(row.CachedFields?.OfType<ContentData>().ToList()), null);
                     string cleanedContent = Utils.DecodeNonAsciiCharacters(parsedContent);
 
                     if (string.IsNullOrEmpty(cleanedContent))
