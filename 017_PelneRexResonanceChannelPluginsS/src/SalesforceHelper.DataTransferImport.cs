@@ -331,7 +331,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
         }
 
         // Update the List Synch cumulative records
-        using (var timeCtx = (ClientOpsContext)ContextHelper.GetClientOpsContext(opsConnectionString, false, false))
+        using (var timeCtx = ContextHelper.GetClientOpsContext(opsConnectionString, false, false))
         {
           // Counts are saved before the last-sync date is updated.
           this.UpdateListSyncResult(timeCtx, workflowsToUpdate);

@@ -87,7 +87,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                     _content.PropertyChanged -= TextContent_PropertyChanged;
                 }
 
-                _content = value as TextContent;
+                _content = value;
 
                 if (_content != null)
                 {
