@@ -437,7 +437,7 @@ namespace PelneRex.Shared.ContentManagement
                         {
                             // The variant is cast to ISerializor, so a variant that is not one
                             // throws InvalidCastException.
-                            variants.Add((ISerializor)digitalContent.GetRegionLanguageVariant(regionLanguageCode));
+                            variants.Add(digitalContent.GetRegionLanguageVariant(regionLanguageCode));
                         }
                         else
                         {

@@ -80,14 +80,14 @@ namespace PelneRex.Shared.DataModels {
                                             // int.MaxValue it wraps to a negative value while
                                             // NextSeedLong stays correct.
                                             result.NextSeedInt = (int)selectResult + numberOfSeeds;
-                                            result.NextSeedLong = (long)Convert.ToInt64(selectResult) + numberOfSeeds;
+                                            result.NextSeedLong = Convert.ToInt64(selectResult) + numberOfSeeds;
                                         } else {
                                             // NextSeedInt is filled only when the sum stays below
                                             // int.MaxValue; for example a stored 2,147,483,000
                                             // plus 1,000 leaves it at zero and only NextSeedLong
                                             // carries the value.
                                             if(Convert.ToInt64(selectResult) < (int.MaxValue - numberOfSeeds)) {
-                                                result.NextSeedInt = (int)Convert.ToInt32(selectResult) + numberOfSeeds;
+                                                result.NextSeedInt = Convert.ToInt32(selectResult) + numberOfSeeds;
                                             }
                                             result.NextSeedLong = Convert.ToInt64(selectResult) + numberOfSeeds;
                                         }
@@ -201,10 +201,10 @@ namespace PelneRex.Shared.DataModels {
                                         }
                                         if(selectResult is Int32 && selectResult != null) {
                                             result.NextSeedInt = (int)selectResult + numberOfSeeds;
-                                            result.NextSeedLong = (long)Convert.ToInt64(selectResult) + numberOfSeeds;
+                                            result.NextSeedLong = Convert.ToInt64(selectResult) + numberOfSeeds;
                                         } else {
                                             if(Convert.ToInt64(selectResult) < (int.MaxValue - numberOfSeeds)) {
-                                                result.NextSeedInt = (int)Convert.ToInt32(selectResult) + numberOfSeeds;
+                                                result.NextSeedInt = Convert.ToInt32(selectResult) + numberOfSeeds;
                                             }
                                             result.NextSeedLong = Convert.ToInt64(selectResult) + numberOfSeeds;
                                         }

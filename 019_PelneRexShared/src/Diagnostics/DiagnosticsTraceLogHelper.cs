@@ -60,7 +60,7 @@ namespace PelneRex.Shared.Diagnostics
                 NLog.Config.LoggingRule loggingRule = NLog.LogManager.Configuration.FindRuleByName(NORTALIATraceLogRuleName);
 
                 // Loop trough NLog, 0 to 5 is the default range, Trace to Fatal
-                for (int i = (int)LogLevel.Trace.Ordinal; i <= (int)LogLevel.Fatal.Ordinal; ++i)
+                for (int i = LogLevel.Trace.Ordinal; i <= LogLevel.Fatal.Ordinal; ++i)
                 {
                     // Enables every level from Trace (0) to Fatal (5), six levels in all.
                     loggingRule.EnableLoggingForLevel(LogLevel.FromOrdinal(i));
@@ -102,7 +102,7 @@ namespace PelneRex.Shared.Diagnostics
                 // A missing rule throws here and the catch logs it.
                 NLog.Config.LoggingRule loggingRule = NLog.LogManager.Configuration.FindRuleByName(NORTALIATraceLogRuleName);
 
-                for (int i = (int)LogLevel.Trace.Ordinal; i <= (int)LogLevel.Fatal.Ordinal; ++i)
+                for (int i = LogLevel.Trace.Ordinal; i <= LogLevel.Fatal.Ordinal; ++i)
                 {
                     loggingRule.DisableLoggingForLevel(LogLevel.FromOrdinal(i));
                 }

@@ -242,7 +242,7 @@ namespace PelneRex.Shared.Serialization
 		{
 			// The cast result is null when no item has this ID, despite the non-nullable return
 			// type.
-			return (ISerializationCollectionItem)GetObject(id)!;
+			return GetObject(id)!;
 		}
 
 		public ISerializationCollectionItem? GetSerializationCollectionItem(string name, Type type)
@@ -253,7 +253,7 @@ namespace PelneRex.Shared.Serialization
 		public virtual ISerializationCollectionItem? GetSerializationCollectionItem(Guid databaseID, string name, Type type)
 		{
 			// The database ID and type are ignored here; only the name is matched.
-			return (ISerializationCollectionItem?)Item(name);
+			return Item(name);
 		}
 
 		/// <summary>

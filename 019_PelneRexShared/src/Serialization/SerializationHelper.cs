@@ -168,7 +168,7 @@ namespace PelneRex.Shared.Serialization {
                                             for (int i = 0; i < colClasses.Count; i++) {
                                                 var objClass = colClasses[i];
                                                 // ** Call it again so that we can go further up the chain...
-                                                GetSharedObjects(objClass, objects as SharedSerializedObjectList, att.SerializationParameters, false);
+                                                GetSharedObjects(objClass, objects, att.SerializationParameters, false);
                                             }
                                         }
                                     }
@@ -870,7 +870,7 @@ namespace PelneRex.Shared.Serialization {
                         }
                     }
                 } else if (obj is ISerializor) {
-                    var serObj = (ISerializor)obj;
+                    var serObj = obj;
                     if (serObj is not null) {
                         // Dynamic objects and collection items get their own sub-summary as
                         // dependencies; other objects add their items straight into this summary.

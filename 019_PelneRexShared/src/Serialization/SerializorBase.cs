@@ -215,7 +215,7 @@ public abstract class SerializorBase : PersistanceObjectBase, ISerializor, IVali
                         }
                         // "x" records that the runtime type is exactly SerializorObject or derives
                         // from it.
-                        if ((object)depObj.SerializorObject is SerializorObject)
+                        if (depObj.SerializorObject is SerializorObject)
                         {
                             elDep.SetAttributeValue("x", "1");
                         }

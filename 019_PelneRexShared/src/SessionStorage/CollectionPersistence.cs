@@ -279,7 +279,7 @@ namespace PelneRex.Shared.SessionStorage
                         Type = objectCollection.GetType().Name,
                         SubType = "",
                         VersionMajor = adminFile.VersionMajor,
-                        VersionMinor = (decimal)adminFile.VersionMinor,
+                        VersionMinor = adminFile.VersionMinor,
                         VersionControlID = adminFile.VersionControlID,
                         CurrentModifier = "",
                         Details = ContextHelper.ConvertXMLtoString(adminFile.Details),
@@ -361,7 +361,7 @@ namespace PelneRex.Shared.SessionStorage
                         Type = collectionType.Name,
                         SubType = string.Empty,
                         VersionMajor = adminFile.VersionMajor,
-                        VersionMinor = (decimal)adminFile.VersionMinor,
+                        VersionMinor = adminFile.VersionMinor,
                         VersionControlID = adminFile.VersionControlID,
                         CurrentModifier = string.Empty,
                     };
@@ -417,7 +417,7 @@ namespace PelneRex.Shared.SessionStorage
                         Type = collectionType.Name,
                         SubType = "",
                         VersionMajor = adminFile.VersionMajor,
-                        VersionMinor = (decimal)adminFile.VersionMinor,
+                        VersionMinor = adminFile.VersionMinor,
                         VersionControlID = adminFile.VersionControlID,
                         CurrentModifier = "",
                     };
@@ -488,7 +488,7 @@ namespace PelneRex.Shared.SessionStorage
                         Type = collectionType.Name,
                         SubType = string.Empty,
                         VersionMajor = fileObj.VersionMajor,
-                        VersionMinor = (decimal)fileObj.VersionMinor,
+                        VersionMinor = fileObj.VersionMinor,
                         VersionControlID = fileObj.VersionControlID,
                         CurrentModifier = string.Empty,
                     };

@@ -88,7 +88,7 @@ public class ClientOpsContext(DbContextOptions<ClientOpsContext> options) : NORT
                     // entry over it. Its CurrentValue is the value just read from the database.
                     // The entry is only used to read those values by property name, and the object
                     // is never attached to this context.
-                    var originalEntry = this.Entry(originalEntryEntity as Object);
+                    var originalEntry = this.Entry(originalEntryEntity);
                     if (originalEntry != null)
                     {
                         foreach (var prop in entry.Metadata.GetProperties())
