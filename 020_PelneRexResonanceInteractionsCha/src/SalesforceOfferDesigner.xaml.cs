@@ -432,7 +432,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Salesforce
 						var attribute = (IAttribute)this.PageHost.CurrentSession.GetObject(file);
 						// Replaces the selection set during drag enter, so the embedded token
 						// lands at the caret shown while dragging.
-						this.LeadDescriptionBox.SelectedText = offerTemplate.Content.EmbedObject((ISerializor)attribute, false);
+						this.LeadDescriptionBox.SelectedText = offerTemplate.Content.EmbedObject(attribute, false);
 					}
 				}
 			}
