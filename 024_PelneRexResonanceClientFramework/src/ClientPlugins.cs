@@ -267,7 +267,7 @@ namespace PelneRex.Resonance.ClientFramework
                         // the indexer and overwrite any existing key, unlike the first-wins plugin
                         // entries.
                         var channels = (Channels?)currentSession.GetObjectCollection(typeof(Channels), false);
-                        foreach (var channel in (Channels)channels!)
+                        foreach (var channel in channels!)
                         {
                             string? channelIcon;
                             // ChannelControl channels always get this fixed packed image, whatever
@@ -292,7 +292,7 @@ namespace PelneRex.Resonance.ClientFramework
                         var connectors = (ContentManagementConnectors?)currentSession.GetObjectCollection(typeof(ContentManagementConnectors), false);
                         if (connectors != null && connectors.Any())
                         {
-                            foreach (var connector in (ContentManagementConnectors)connectors)
+                            foreach (var connector in connectors)
                             {
                                 if (!string.IsNullOrEmpty(connector.Name) && !ClientPlugins.ContentConnectorNames.ContainsKey(connector.ID))
                                 {

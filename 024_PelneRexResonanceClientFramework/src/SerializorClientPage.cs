@@ -61,7 +61,7 @@ namespace PelneRex.Resonance.ClientFramework
                 // page's title.
                 if (_currentItem != null)
                 {
-                    ((INotifyPropertyChanged)_currentItem).PropertyChanged -= CurrentItem_PropertyChanged;
+                    _currentItem.PropertyChanged -= CurrentItem_PropertyChanged;
                     _areEventsRegistered = false;
                 }
 
@@ -69,7 +69,7 @@ namespace PelneRex.Resonance.ClientFramework
 
                 if (_currentItem != null)
                 {
-                    ((INotifyPropertyChanged)_currentItem).PropertyChanged += CurrentItem_PropertyChanged;
+                    _currentItem.PropertyChanged += CurrentItem_PropertyChanged;
                     _areEventsRegistered = true;
                 }
 
@@ -1067,7 +1067,7 @@ namespace PelneRex.Resonance.ClientFramework
                 if (CurrentItem != null &&
                     !_areEventsRegistered)
                 {
-                    ((INotifyPropertyChanged)CurrentItem).PropertyChanged += CurrentItem_PropertyChanged;
+                    CurrentItem.PropertyChanged += CurrentItem_PropertyChanged;
                     _areEventsRegistered = true;
                 }
             }
@@ -1084,7 +1084,7 @@ namespace PelneRex.Resonance.ClientFramework
                 if (CurrentItem != null &&
                     _areEventsRegistered)
                 {
-                    ((INotifyPropertyChanged)CurrentItem).PropertyChanged -= CurrentItem_PropertyChanged;
+                    CurrentItem.PropertyChanged -= CurrentItem_PropertyChanged;
                     _areEventsRegistered = false;
                 }
             }

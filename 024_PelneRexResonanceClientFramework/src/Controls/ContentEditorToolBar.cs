@@ -521,7 +521,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
         {
             get
             {
-                return (object)this.GetValue(ContentEditorToolBar.CustomToolbarContentProperty);
+                return this.GetValue(ContentEditorToolBar.CustomToolbarContentProperty);
             }
             set
             {
@@ -545,7 +545,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
         {
             get
             {
-                return (object)this.GetValue(ContentEditorToolBar.PreCustomToolbarContentProperty);
+                return this.GetValue(ContentEditorToolBar.PreCustomToolbarContentProperty);
             }
             set
             {

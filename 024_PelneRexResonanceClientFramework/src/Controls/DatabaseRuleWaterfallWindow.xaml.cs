@@ -234,7 +234,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     if (resultsXml != null)
                     {
                         var results = (IClientJobResults)Deserializor.Deserialize(resultsXml);
-                        ((ISerializor)results).UpdateFromSessionObjects(this.CurrentSession.SessionObjects);
+                        results.UpdateFromSessionObjects(this.CurrentSession.SessionObjects);
 
                         if (results is SelectionRuleWaterfallResults brr)
                         {
@@ -433,25 +433,25 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 // message is shown. Only the cleared view remains.
                 if (this.DatabaseRule != null &&
                     this.DatabaseRule is IDatabaseRule waterfall &&
-                    ((ISerializor)this.DatabaseRule).VersionControlID.HasValue)
+                    this.DatabaseRule.VersionControlID.HasValue)
                 {
                     if (!PermissionHelper.CheckExecutionPermissions(this.DatabaseRule, SelectionRuleWaterfallReport))
                     {
                         throw PermissionDeniedUserException.UserPermissions();
                     }
 
-                    if (((IValidation)this.DatabaseRule).IsValid)
+                    if (this.DatabaseRule.IsValid)
                     {
                         var brr = new SelectionRuleWaterfallDefinition();
-                        brr.Name = WaterfallForSelectionRule + " '" + ((ISerializor)this.DatabaseRule).Name + "'";
-                        brr.Description = ProvidesDropOffCountsForSelectionRule + " '" + ((ISerializor)this.DatabaseRule).Name + "'";
+                        brr.Name = WaterfallForSelectionRule + " '" + this.DatabaseRule.Name + "'";
+                        brr.Description = ProvidesDropOffCountsForSelectionRule + " '" + this.DatabaseRule.Name + "'";
                         brr.Selection = this.DatabaseRule;
 
                         // The cast assumes SubmitJob returns a SelectionRuleWaterfallJobViewModel
                         // for this definition. Any other type throws and is reported by the
                         // handler below.
                         var batchVM = (SelectionRuleWaterfallJobViewModel)this.CurrentSession.ClientJobService.SubmitJob(
-                            ((ISerializor)this.DatabaseRule).VersionControlID.Value,
+                            this.DatabaseRule.VersionControlID.Value,
                             brr,
                             false,
                             false,
@@ -459,7 +459,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                             false,
                             true);
 
-                        this.CurrentSession.AddAuditItem(new AuditItemObjectExecution((ISerializor)this.DatabaseRule, "Waterfall"));
+                        this.CurrentSession.AddAuditItem(new AuditItemObjectExecution(this.DatabaseRule, "Waterfall"));
 
                         // The tree is rebuilt before counts are reset and before polling starts,
                         // so the first poll result has a view model to apply to.
@@ -478,7 +478,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     else
                     {
                         throw new UserException("The selection rule is not valid and a waterfall report cannot be created:\n\n" +
-                            UIHelper.GetAsLines(((IValidation)this.DatabaseRule).ValidationIssues, 2));
+                            UIHelper.GetAsLines(this.DatabaseRule.ValidationIssues, 2));
                     }
                 }
             }
@@ -501,7 +501,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     // directly. Any other rule type throws, and the exception is wrapped below.
                     case IDecisionRule _:
                         vm = new DecisionItemViewModel(
-                            (IDecisionRule)((ISerializor)this.DatabaseRule).CopySerializorObject(false, false, false));
+                            (IDecisionRule)this.DatabaseRule.CopySerializorObject(false, false, false));
                         break;
                     case SelectionRule sr:
                         vm = new CriterionAssocViewModel(
@@ -579,7 +579,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     this.LatestJobDetails.Results is SelectionRuleWaterfallResults brr)
                 {
                     // Show the Save As Excel dialog to the user.
-                    string proposedFilename = string.Format(@"{0} Waterfall.xlsx", ((ISerializor)this.DatabaseRule).Name);
+                    string proposedFilename = string.Format(@"{0} Waterfall.xlsx", this.DatabaseRule.Name);
                     var saveToDlg = new System.Windows.Forms.SaveFileDialog();
                     saveToDlg.Filter = ExcelFiles + "|*.xl*|" + AllFiles + "|*.*";
                     saveToDlg.FilterIndex = 1;

@@ -58,7 +58,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             Initialise(session, usePhoneMockup);
             _fileID = offer.VersionControlID ?? offer.ID;
             _templateID = templateID;
-            _contentID = ((ISerializor)content).ID;
+            _contentID = content.ID;
         }
 
         /// <summary>Fetches one page (from 1) of combinations and shows the first.</summary>

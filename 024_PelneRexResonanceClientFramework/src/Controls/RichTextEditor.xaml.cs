@@ -654,7 +654,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 this._suppressTextChangedEvents = true;
                 if (this.IsRawHTML == false)
                 {
-                    this.htmlDataProvider.SetCurrentValue(HtmlDataProvider.HtmlProperty, (string)this.Text);
+                    this.htmlDataProvider.SetCurrentValue(HtmlDataProvider.HtmlProperty, this.Text);
                 }
                 else
                 {

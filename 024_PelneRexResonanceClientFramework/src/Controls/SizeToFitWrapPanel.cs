@@ -141,7 +141,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 var childSize = availableSize;
                 childSize.Width = availableSize.Width / columns;
                 double? maxWidth = !double.IsNaN(this.MaxPanelWidth) && this.ExpandWidgetSizeToFill
-                    ? (double?)this.MaxPanelWidth
+                    ? this.MaxPanelWidth
                     : null;
                 if (maxWidth != null)
                 {
@@ -358,7 +358,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     // is the width items are drawn at, capped by MaxPanelWidth.
                     double childWidth = finalSize.Width/columns;
                     double? maxWidth = !double.IsNaN(this.MaxPanelWidth) && this.ExpandWidgetSizeToFill
-                        ? (double?)this.MaxPanelWidth
+                        ? this.MaxPanelWidth
                         : null;
                     var normalChildWidth = childWidth;
                     if (maxWidth != null)

@@ -410,7 +410,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
 
                             if (serializorObject != null)
                             {
-                                ISerializor externalFile = (ISerializor)serializorObject;
+                                ISerializor externalFile = serializorObject;
                                 e.Result = externalFile;
                             }
                             else

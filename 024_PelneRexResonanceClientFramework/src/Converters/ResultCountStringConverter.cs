@@ -24,7 +24,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                 {
                     // Formatting uses the current thread culture, not the converter culture
                     // argument.
-                    return string.Format("{0:#,#0.###}M", (double)(intValue / 1000000.0));
+                    return string.Format("{0:#,#0.###}M", intValue / 1000000.0);
                 }
                 else
                 {

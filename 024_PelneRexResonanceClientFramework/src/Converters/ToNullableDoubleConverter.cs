@@ -23,12 +23,12 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                     var asInt = (Nullable<int>)value;
                     // A boxed nullable is either null or its underlying value, so the null branch
                     // here is unreachable once value is non-null.
-                    return asInt != null ? (Nullable<double>)asInt : default(Nullable<double>);
+                    return asInt != null ? asInt : default(Nullable<double>);
                 }
                 else if (value is Nullable<long>)
                 {
                     var asLong = (Nullable<long>)value;
-                    return asLong != null ? (Nullable<double>)asLong : default(Nullable<double>);
+                    return asLong != null ? asLong : default(Nullable<double>);
                 }
                 else if (value is Nullable<decimal>)
                 {

@@ -48,27 +48,27 @@ namespace PelneRex.Resonance.ClientFramework.Designer
             DefaultInfoBubbleBackgroundBrush = new SolidColorBrush(Color.FromRgb(170, 0, 0));
 
             IsSelectedProperty = DependencyProperty.Register("IsSelected", typeof(Boolean), typeof(DesignerElement),
-                new PropertyMetadata((Boolean)false, new PropertyChangedCallback(OnIsSelectedChanged)));
-            IsCollapsedProperty = DependencyProperty.Register("IsCollapsed", typeof(Boolean), typeof(DesignerElement), new PropertyMetadata((Boolean)false, new PropertyChangedCallback(OnIsCollapsedChanged)));
-            IsDragConnectionOverProperty = DependencyProperty.Register("IsDragConnectionOver", typeof(Boolean), typeof(DesignerElement), new FrameworkPropertyMetadata((Boolean)false));
-            HasConnectorsProperty = DependencyProperty.Register("HasConnectors", typeof(Boolean), typeof(DesignerElement), new FrameworkPropertyMetadata((Boolean)true));
-            IsReadOnlyProperty = DependencyProperty.Register("IsReadOnly", typeof(Boolean), typeof(DesignerElement), new FrameworkPropertyMetadata((Boolean)false));
-            CanResizeProperty = DependencyProperty.Register("CanResize", typeof(Boolean), typeof(DesignerElement), new FrameworkPropertyMetadata((Boolean)true));
-            CanRotateProperty = DependencyProperty.Register("CanRotate", typeof(Boolean), typeof(DesignerElement), new PropertyMetadata((Boolean)false));
-            CanMoveProperty = DependencyProperty.Register("CanMove", typeof(Boolean), typeof(DesignerElement), new PropertyMetadata((Boolean)true));
-            HasMiniToolbarProperty = DependencyProperty.Register("HasMiniToolbar", typeof(Boolean), typeof(DesignerElement), new FrameworkPropertyMetadata((Boolean)false));
+                new PropertyMetadata(false, new PropertyChangedCallback(OnIsSelectedChanged)));
+            IsCollapsedProperty = DependencyProperty.Register("IsCollapsed", typeof(Boolean), typeof(DesignerElement), new PropertyMetadata(false, new PropertyChangedCallback(OnIsCollapsedChanged)));
+            IsDragConnectionOverProperty = DependencyProperty.Register("IsDragConnectionOver", typeof(Boolean), typeof(DesignerElement), new FrameworkPropertyMetadata(false));
+            HasConnectorsProperty = DependencyProperty.Register("HasConnectors", typeof(Boolean), typeof(DesignerElement), new FrameworkPropertyMetadata(true));
+            IsReadOnlyProperty = DependencyProperty.Register("IsReadOnly", typeof(Boolean), typeof(DesignerElement), new FrameworkPropertyMetadata(false));
+            CanResizeProperty = DependencyProperty.Register("CanResize", typeof(Boolean), typeof(DesignerElement), new FrameworkPropertyMetadata(true));
+            CanRotateProperty = DependencyProperty.Register("CanRotate", typeof(Boolean), typeof(DesignerElement), new PropertyMetadata(false));
+            CanMoveProperty = DependencyProperty.Register("CanMove", typeof(Boolean), typeof(DesignerElement), new PropertyMetadata(true));
+            HasMiniToolbarProperty = DependencyProperty.Register("HasMiniToolbar", typeof(Boolean), typeof(DesignerElement), new FrameworkPropertyMetadata(false));
             MiniToolbarContentProperty = DependencyProperty.Register("MiniToolbarContent", typeof(Object), typeof(DesignerElement), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
             MiniToolbarMarginProperty = DependencyProperty.Register("MiniToolbarMargin",
                 typeof(Thickness), typeof(DesignerElement), new FrameworkPropertyMetadata(new Thickness(-20d, -20d, -20d, 20d)));
             ShowInfoBubbleProperty = DependencyProperty.Register("ShowInfoBubble", typeof(Boolean), typeof(DesignerElement),
-                new FrameworkPropertyMetadata((Boolean)false));
+                new FrameworkPropertyMetadata(false));
             InfoBubbleTextProperty = DependencyProperty.Register("InfoBubbleText", typeof(String), typeof(DesignerElement), new FrameworkPropertyMetadata(String.Empty));
             InfoBubbleBackgroundProperty = DependencyProperty.Register("InfoBubbleBackground", typeof(Brush), typeof(DesignerElement), new FrameworkPropertyMetadata(DefaultInfoBubbleBackgroundBrush));
             AngleProperty = DependencyProperty.Register("Angle", typeof(Double), typeof(DesignerElement), new PropertyMetadata((Double)0d));
             PositionProperty = DependencyProperty.Register("Position", typeof(Point), typeof(DesignerElement), new FrameworkPropertyMetadata(new PropertyChangedCallback(OnPositionChanged)));
             ElementToolTipProperty = DependencyProperty.Register("ElementToolTip", typeof(Object), typeof(DesignerElement), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
-            IsInfoBubbleOffsetProperty = DependencyProperty.Register("IsInfoBubbleOffset", typeof(Boolean), typeof(DesignerElement), new PropertyMetadata((Boolean)false));
-            ChangeZIndexOnSelectProperty = DependencyProperty.Register("ChangeZIndexOnSelect", typeof(Boolean), typeof(DesignerElement), new PropertyMetadata((Boolean)true));
+            IsInfoBubbleOffsetProperty = DependencyProperty.Register("IsInfoBubbleOffset", typeof(Boolean), typeof(DesignerElement), new PropertyMetadata(false));
+            ChangeZIndexOnSelectProperty = DependencyProperty.Register("ChangeZIndexOnSelect", typeof(Boolean), typeof(DesignerElement), new PropertyMetadata(true));
 
             // These coercions tie every position and size change, whether it comes from a drag, a
             // resize or a binding, to the grid and canvas rules in CoerceTopLeftValue. Width and
@@ -382,55 +382,55 @@ namespace PelneRex.Resonance.ClientFramework.Designer
         public Boolean IsInfoBubbleOffset
         {
             get { return (Boolean)GetValue(IsInfoBubbleOffsetProperty); }
-            set { SetValue(IsInfoBubbleOffsetProperty, (Boolean)value); }
+            set { SetValue(IsInfoBubbleOffsetProperty, value); }
         }
 
         public Boolean IsSelected
         {
             get { return (Boolean)GetValue(IsSelectedProperty); }
-            set { SetValue(IsSelectedProperty, (Boolean)value); }
+            set { SetValue(IsSelectedProperty, value); }
         }
 
         public Boolean IsCollapsed
         {
             get { return (Boolean)GetValue(IsCollapsedProperty); }
-            set { SetValue(IsCollapsedProperty, (Boolean)value); }
+            set { SetValue(IsCollapsedProperty, value); }
         }
 
         public Boolean IsDragConnectionOver
         {
             get { return (Boolean)GetValue(IsDragConnectionOverProperty); }
-            set { SetValue(IsDragConnectionOverProperty, (Boolean)value); }
+            set { SetValue(IsDragConnectionOverProperty, value); }
         }
 
         public Boolean HasConnectors
         {
             get { return (Boolean)GetValue(HasConnectorsProperty); }
-            set { SetValue(HasConnectorsProperty, (Boolean)value); }
+            set { SetValue(HasConnectorsProperty, value); }
         }
 
         public Boolean IsReadOnly
         {
             get { return (Boolean)GetValue(IsReadOnlyProperty); }
-            set { SetValue(IsReadOnlyProperty, (Boolean)value); }
+            set { SetValue(IsReadOnlyProperty, value); }
         }
 
         public Boolean CanResize
         {
             get { return (Boolean)GetValue(CanResizeProperty); }
-            set { SetValue(CanResizeProperty, (Boolean)value); }
+            set { SetValue(CanResizeProperty, value); }
         }
 
         public Boolean CanRotate
         {
             get { return (Boolean)GetValue(CanRotateProperty); }
-            set { SetValue(CanRotateProperty, (Boolean)value); }
+            set { SetValue(CanRotateProperty, value); }
         }
 
         public Boolean CanMove
         {
             get { return (Boolean)GetValue(CanMoveProperty); }
-            set { SetValue(CanMoveProperty, (Boolean)value); }
+            set { SetValue(CanMoveProperty, value); }
         }
 
         public Object MiniToolbarContent
@@ -442,7 +442,7 @@ namespace PelneRex.Resonance.ClientFramework.Designer
         public Boolean HasMiniToolbar
         {
             get { return (Boolean)GetValue(HasMiniToolbarProperty); }
-            set { SetValue(HasMiniToolbarProperty, (Boolean)value); }
+            set { SetValue(HasMiniToolbarProperty, value); }
         }
 
         public Thickness MiniToolbarMargin
@@ -454,13 +454,13 @@ namespace PelneRex.Resonance.ClientFramework.Designer
         public Boolean ShowInfoBubble
         {
             get { return (Boolean)GetValue(ShowInfoBubbleProperty); }
-            set { SetValue(ShowInfoBubbleProperty, (Boolean)value); }
+            set { SetValue(ShowInfoBubbleProperty, value); }
         }
 
         public String InfoBubbleText
         {
             get { return (String)GetValue(InfoBubbleTextProperty); }
-            set { SetValue(InfoBubbleTextProperty, (String)value); }
+            set { SetValue(InfoBubbleTextProperty, value); }
         }
 
         public Brush InfoBubbleBackground
@@ -490,7 +490,7 @@ namespace PelneRex.Resonance.ClientFramework.Designer
         public Boolean ChangeZIndexOnSelect
         {
             get { return (Boolean)GetValue(ChangeZIndexOnSelectProperty); }
-            set { SetValue(ChangeZIndexOnSelectProperty, (Boolean)value); }
+            set { SetValue(ChangeZIndexOnSelectProperty, value); }
         }
 
         public Boolean StartRemoval()

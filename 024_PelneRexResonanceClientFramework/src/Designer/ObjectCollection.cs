@@ -15,7 +15,7 @@ namespace PelneRex.Resonance.ClientFramework.Designer
         {
             // A block is keyed by its ISerializor ID, so the cast fails for blocks that are not
             // ISerializor.
-            base.Add(((ISerializor)block).ID, block);
+            base.Add(block.ID, block);
         }
 
         public void Add(ISerializor serializorObject)

@@ -129,7 +129,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                                             {
                                                 UseBasicFTP = this._fullExportFileAsset.UseBasicFTP,
                                                 Host = this._fullExportFileAsset.FTPHost,
-                                                PortNumber = this._fullExportFileAsset.FTPPortNumber == null ? (int?)null : Convert.ToInt32(this._fullExportFileAsset.FTPPortNumber),
+                                                PortNumber = this._fullExportFileAsset.FTPPortNumber == null ? null : Convert.ToInt32(this._fullExportFileAsset.FTPPortNumber),
                                                 UserName = this._fullExportFileAsset.FTPUserName,
                                                 Password = this._fullExportFileAsset.FTPPassword,
                                                 FTPProtocol = this._fullExportFileAsset.FTPProtocol,
@@ -193,7 +193,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                                         // unchanged until the final 100 is set. For example, 4096
                                         // of 16384 bytes written gives 25.
                                         if (streamLength != null && streamLength.Value > 0)
-                                            this.PercentComplete = 100.0 * (double)totalWritten / (double)streamLength.Value;
+                                            this.PercentComplete = 100.0 * totalWritten / streamLength.Value;
                                     }
                                 }
                             }

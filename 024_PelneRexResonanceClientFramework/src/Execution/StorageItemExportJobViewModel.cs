@@ -112,7 +112,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                                     // During the loop progress is a fraction from 0 to 1, for
                                     // example 3 of 4 files gives 0.75, but it is set to 100.0 at
                                     // the end, so the two scales differ.
-                                    this.PercentComplete = (double)i / (double)total;
+                                    this.PercentComplete = i / (double)total;
                                 }
                                 try
                                 {

@@ -85,7 +85,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                             i++;
                             // This is the first half of the percent complete since we've just completed
                             // the uploading of the files. The server will now import these files in NEW.
-                            this.PercentComplete = ((double)i / (double)total) / 2.0;
+                            this.PercentComplete = (i / (double)total) / 2.0;
                         }
 
                         // Call import

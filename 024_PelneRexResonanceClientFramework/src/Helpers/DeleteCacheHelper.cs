@@ -186,7 +186,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 if (!returnValue && cacheEntryInfoBufferSize > cacheEntryInfoBufferSizeInitial)
                 {
                     cacheEntryInfoBufferSizeInitial = cacheEntryInfoBufferSize;
-                    cacheEntryInfoBuffer = Marshal.ReAllocHGlobal(cacheEntryInfoBuffer, (IntPtr)cacheEntryInfoBufferSizeInitial);
+                    cacheEntryInfoBuffer = Marshal.ReAllocHGlobal(cacheEntryInfoBuffer, cacheEntryInfoBufferSizeInitial);
                     returnValue = FindNextUrlCacheEntry(enumHandle, cacheEntryInfoBuffer, ref cacheEntryInfoBufferSize);
                 }
 

@@ -99,7 +99,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                             Trace.TraceError(typeof(DigitalAssetHelper).FullName + Environment.NewLine + ex);
                         }
 
-                        float fileMB = (float)fileInfo.Length / 1024f / 1024f;
+                        float fileMB = fileInfo.Length / 1024f / 1024f;
                         if (fileMB > maxSize)
                         {
                             throw HelperUserException.SelectedImageFileIsLargerThanMaximumPermissibleSize();
@@ -289,7 +289,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         }
 
                         FileInfo fileInfo = new FileInfo(openFileDialog.FileName);
-                        float fileMB = (float)fileInfo.Length / 1024f / 1024f;
+                        float fileMB = fileInfo.Length / 1024f / 1024f;
                         if (fileMB > maxSize)
                         {
                             throw HelperUserException.MaximumPermissibleFileSizeExceeded();

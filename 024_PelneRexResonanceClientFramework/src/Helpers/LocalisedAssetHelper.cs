@@ -153,7 +153,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     if (regionCodeItem != null)
                     {
                         var localisedAsset = textContent.GetRegionLanguageVariant(regionCodeItem.Value.ToString()!);
-                        return localisedAsset is ITextContent localisedContent ? localisedContent : (IDigitalContent)parentItem;
+                        return localisedAsset is ITextContent localisedContent ? localisedContent : parentItem;
                     }
                 }
                 return null;

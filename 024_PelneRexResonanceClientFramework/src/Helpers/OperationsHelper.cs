@@ -437,7 +437,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         // Duration is truncated to whole seconds by the cast to long before
                         // formatting. For example 83.9 becomes 83, printed as 00:01:23 by the
                         // constant "c" format.
-                        sw.WriteLine(@"-- Duration             : {0:c}", TimeSpan.FromSeconds((long)item.Duration));
+                        sw.WriteLine(@"-- Duration             : {0:c}", TimeSpan.FromSeconds(item.Duration));
                         sw.WriteLine(@"-- File                 : {0} ({1})", item.FileName, item.FileID);
                         // The activity line is always written, preferring "name (id)", then the
                         // name alone, then the id alone, and "N/A" when neither is present. This

@@ -152,7 +152,7 @@ namespace PelneRex.Resonance.ClientFramework.OfferDesigner
                     // ones and never runs OnOfferTemplatePropertyChanged twice for one change.
                     if (e.OldValue is Resonance.Process.Interactions.Offers.IOfferTemplate)
                     {
-                        ((INotifyPropertyChanged)(e.OldValue as Resonance.Process.Interactions.Offers.IOfferTemplate)).PropertyChanged -= new PropertyChangedEventHandler(designer.OfferTemplate_PropertyChanged);
+                        (e.OldValue as Resonance.Process.Interactions.Offers.IOfferTemplate).PropertyChanged -= new PropertyChangedEventHandler(designer.OfferTemplate_PropertyChanged);
                         // This flag is shared with the Loaded and Unloaded handlers. It stops them
                         // adding a second subscription or removing one that was never added.
                         designer._areBaseEventsRegistered = false;
@@ -160,7 +160,7 @@ namespace PelneRex.Resonance.ClientFramework.OfferDesigner
 
                     if (e.NewValue is Resonance.Process.Interactions.Offers.IOfferTemplate)
                     {
-                        ((INotifyPropertyChanged)(e.NewValue as Resonance.Process.Interactions.Offers.IOfferTemplate)).PropertyChanged += new PropertyChangedEventHandler(designer.OfferTemplate_PropertyChanged);
+                        (e.NewValue as Resonance.Process.Interactions.Offers.IOfferTemplate).PropertyChanged += new PropertyChangedEventHandler(designer.OfferTemplate_PropertyChanged);
                         designer._areBaseEventsRegistered = true;
                     }
 
@@ -767,7 +767,7 @@ namespace PelneRex.Resonance.ClientFramework.OfferDesigner
                             var smsTemplate = template as Resonance.Process.Interactions.Offers.SMSTemplate;
 
                             /* Embed the object into the SMS. */
-                            contentString = smsTemplate.MobileMessage.EmbedObject(result as Shared.Serialization.ISerializor);
+                            contentString = smsTemplate.MobileMessage.EmbedObject(result);
                             Helpers.DigitalAssetHelper.UpdateExternalTextFileReferences(this.PageHost.CurrentSession, smsTemplate.MobileMessage);
                         }
                         else if (template is Resonance.Process.Interactions.Offers.EmailTemplate)
@@ -778,22 +778,22 @@ namespace PelneRex.Resonance.ClientFramework.OfferDesigner
                             // checks.
                             if (cell != null && cell.Content != null && cell.Content is Resonance.Process.Interactions.Offers.HTMLContent && !(cell.Content as Resonance.Process.Interactions.Offers.HTMLContent).IsDynamic)
                             {
-                                contentString = ((Resonance.Process.Interactions.Offers.HTMLContent)cell.Content).EmbedObject(result as Shared.Serialization.ISerializor);
+                                contentString = ((Resonance.Process.Interactions.Offers.HTMLContent)cell.Content).EmbedObject(result);
                             }
                             else if (bindingPath.StartsWith("HTMLContent"))
                             {
-                                contentString = ((Resonance.Process.Interactions.Offers.HTMLContent)emailTemplate.HTMLContent).EmbedObject(result as Shared.Serialization.ISerializor);
+                                contentString = emailTemplate.HTMLContent.EmbedObject(result);
                             }
                             else if (bindingPath.StartsWith("TextContent"))
                             {
-                                contentString = emailTemplate.TextContent.EmbedObject(result as Shared.Serialization.ISerializor);
+                                contentString = emailTemplate.TextContent.EmbedObject(result);
                                 // External text file references are updated only for plain text,
                                 // subject and SMS content, not for HTML content.
                                 Helpers.DigitalAssetHelper.UpdateExternalTextFileReferences(this.PageHost.CurrentSession, emailTemplate.TextContent);
                             }
                             else if (bindingPath.StartsWith("Subject.Content"))
                             {
-                                contentString = emailTemplate.Subject.EmbedObject(result as Shared.Serialization.ISerializor);
+                                contentString = emailTemplate.Subject.EmbedObject(result);
                                 Helpers.DigitalAssetHelper.UpdateExternalTextFileReferences(this.PageHost.CurrentSession, emailTemplate.Subject);
                             }
                         }
@@ -1003,7 +1003,7 @@ namespace PelneRex.Resonance.ClientFramework.OfferDesigner
                 // control is loaded again.
                 if (this.OfferTemplate != null && !this._areBaseEventsRegistered)
                 {
-                    ((INotifyPropertyChanged)this.OfferTemplate).PropertyChanged += new PropertyChangedEventHandler(OfferTemplate_PropertyChanged);
+                    this.OfferTemplate.PropertyChanged += new PropertyChangedEventHandler(OfferTemplate_PropertyChanged);
                     this._areBaseEventsRegistered = true;
                 }
             }
@@ -1021,7 +1021,7 @@ namespace PelneRex.Resonance.ClientFramework.OfferDesigner
                 // alive. The next Loaded event attaches again.
                 if (this.OfferTemplate != null && this._areBaseEventsRegistered)
                 {
-                    ((INotifyPropertyChanged)this.OfferTemplate).PropertyChanged -= new PropertyChangedEventHandler(OfferTemplate_PropertyChanged);
+                    this.OfferTemplate.PropertyChanged -= new PropertyChangedEventHandler(OfferTemplate_PropertyChanged);
                     this._areBaseEventsRegistered = false;
                 }
             }

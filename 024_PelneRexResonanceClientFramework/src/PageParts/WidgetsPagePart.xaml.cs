@@ -2670,7 +2670,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                     if (SingleWidget.IsUsingAttachedObject && SingleWidget.AttachedObject != null)
                         widgets.Add(SingleWidget.AttachedObject);
                     else if (!SingleWidget.IsUsingAttachedObject)
-                        widgets.Add((ISerializor)SingleWidget);
+                        widgets.Add(SingleWidget);
                 }
 
                 return widgets;

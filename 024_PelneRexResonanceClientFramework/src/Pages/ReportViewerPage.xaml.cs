@@ -488,7 +488,7 @@ namespace PelneRex.Resonance.ClientFramework.Pages
                 // internal serialization of the object has failed, which
                 // will cause the RecoveryStorage to fail afterwards as well.
                 var issues = new StringBuilder(128);
-                var issuesList = ((IValidation)newReport).ValidationIssues;
+                var issuesList = newReport.ValidationIssues;
                 foreach (var issue in issuesList)
                 {
                     issues.AppendLine("  " + issue);

@@ -375,7 +375,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                                 _destinationCriteria = this.RootViewModel.AttachedRule;
                                 dropDetails.CurrentDraggedOverItem = this.RootViewModel;
                                 dropDetails.CurrentDropPosition = DropPosition.Inside;
-                                dropDetails.DropIndex = (this.RootViewModel.AttachedRule as SelectionRule).Items.Count;
+                                dropDetails.DropIndex = this.RootViewModel.AttachedRule.Items.Count;
                                 e.Effects = DragDropEffects.All;
                                 e.Handled = true;
                                 return;
@@ -1510,7 +1510,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                 && viewModel.AttachedAssociation.CriterionType == CriterionType.Criterion
                 && viewModel.AttachedAssociation.Parent is ICriteria)
             {
-                return viewModel.AttachedAssociation.Parent as ICriteria;
+                return viewModel.AttachedAssociation.Parent;
             }
             else
             {
@@ -1737,7 +1737,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                     }
                     else
                     {
-                        var parentCriteria = droppedViewModel.AttachedAssociation.Parent as ICriteria;
+                        var parentCriteria = droppedViewModel.AttachedAssociation.Parent;
                         if (parentCriteria != null)
                         {
                             criteriaForDrop = parentCriteria;  
@@ -1746,7 +1746,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                 }
                 else if (droppedViewModel.AttachedAssociation.CriterionType == CriterionType.Criterion)
                 {
-                    var parentCriteria = droppedViewModel.AttachedAssociation.Parent as ICriteria;
+                    var parentCriteria = droppedViewModel.AttachedAssociation.Parent;
                     if (parentCriteria != null)
                     {
                         criteriaForDrop = parentCriteria;
@@ -1901,7 +1901,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                     if (criterion == null && destinationView.AttachedRule != null)
                     {
                         destinationView.AttachedRule.Add(criterionCopy);
-                        (source.Parent as ICriteria).RemoveAssociation(source.ID);
+                        source.Parent.RemoveAssociation(source.ID);
                     }
                     else if (criterion.CriterionType == CriterionType.CriteriaList
                         || criterion.CriterionType == CriterionType.Criterion
@@ -1909,15 +1909,15 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                     {
                         if (destinationDropPosition == DragDropPosition.Top)
                         {
-                            ((criterion.Parent as ICriteria)).InsertUsingOrder(criterion.Order, criterionCopy);
+                            criterion.Parent.InsertUsingOrder(criterion.Order, criterionCopy);
                             destinationViewHolder = destinationView.Parent;
-                            (source.Parent as ICriteria).RemoveAssociation(source.ID);
+                            source.Parent.RemoveAssociation(source.ID);
                         }
                         else if (destinationDropPosition == DragDropPosition.Bottom)
                         {
-                            ((criterion.Parent as ICriteria)).InsertUsingOrder(criterion.Order + 1, criterionCopy);
+                            criterion.Parent.InsertUsingOrder(criterion.Order + 1, criterionCopy);
                             destinationViewHolder = destinationView.Parent;
-                            (source.Parent as ICriteria).RemoveAssociation(source.ID);
+                            source.Parent.RemoveAssociation(source.ID);
                         }
                         else if (destinationDropPosition == DragDropPosition.Middle)
                         {
@@ -1930,7 +1930,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                             if(!alreadyAdded)
                             {
                                 criteria.Add(criterionCopy);
-                                (source.Parent as ICriteria).RemoveAssociation(source.ID);
+                                source.Parent.RemoveAssociation(source.ID);
                             }
                         }
                     }
@@ -1944,12 +1944,12 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                     {
                         if (destinationDropPosition == DragDropPosition.Top)
                         {
-                            (criterion.Parent as ICriteria)?.InsertUsingOrder(criterion.Order, criterionCopy);
+                            criterion.Parent?.InsertUsingOrder(criterion.Order, criterionCopy);
                             destinationViewHolder = destinationView.Parent;
                         }
                         else if (destinationDropPosition == DragDropPosition.Bottom)
                         {
-                            (criterion.Parent as ICriteria)?.InsertUsingOrder(criterion.Order + 1, criterionCopy);
+                            criterion.Parent?.InsertUsingOrder(criterion.Order + 1, criterionCopy);
                             destinationViewHolder = destinationView.Parent;
                         }
                         else if (destinationDropPosition == DragDropPosition.Middle)
@@ -1964,7 +1964,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                             }
                         }
 
-                        (source.Parent as ICriteria).RemoveAssociation(source.ID);
+                        source.Parent.RemoveAssociation(source.ID);
                     }
                 }
 
@@ -2050,7 +2050,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                 {
                     if (source.Parent is ICriteria)
                     {
-                        (source.Parent as ICriteria).RemoveAssociation(source.ID);
+                        source.Parent.RemoveAssociation(source.ID);
                     }
                 }
             }
@@ -2175,12 +2175,12 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                     // target's order. If the parent is not a criteria list, nothing is inserted.
                     if (position == DragDropPosition.Top)
                     {
-                        ((association.Parent as ICriteria))?.InsertUsingOrder(association.Order, criterion);
+                        association.Parent?.InsertUsingOrder(association.Order, criterion);
                         return;
                     }
                     else if (position == DragDropPosition.Bottom)
                     {
-                        ((association.Parent as ICriteria))?.InsertUsingOrder(association.Order + 1, criterion);
+                        association.Parent?.InsertUsingOrder(association.Order + 1, criterion);
                         return;
                     }
                     else if (position == DragDropPosition.Middle)
@@ -2973,7 +2973,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                         {
                             if (viewModel.AttachedAssociation.Parent is ICriteria)
                             {
-                                (viewModel.AttachedAssociation.Parent as ICriteria).RemoveAssociation(viewModel.AttachedAssociation.ID);
+                                viewModel.AttachedAssociation.Parent.RemoveAssociation(viewModel.AttachedAssociation.ID);
                             }
                         }
                     }

@@ -659,11 +659,11 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                 // "search all FileTypeFilters", so this entry must stay at index 0.
                 if (AreAllFileTypesVisible)
                 {
-                    fileTypes.Insert(0, new FileTypeUIInfo((string)null) { LocalizedFileTypeName = PelneRex.Client.Globalization.Shared.AnyFileType });
+                    fileTypes.Insert(0, new FileTypeUIInfo(null) { LocalizedFileTypeName = PelneRex.Client.Globalization.Shared.AnyFileType });
                 }
                 else
                 {
-                    fileTypes.Insert(0, new FileTypeUIInfo((string)null) { LocalizedFileTypeName = PelneRex.Client.Globalization.Shared.AnyValidFileType });
+                    fileTypes.Insert(0, new FileTypeUIInfo(null) { LocalizedFileTypeName = PelneRex.Client.Globalization.Shared.AnyValidFileType });
                 }
 
                 // Replacing ItemsSource and SelectedIndex raises SelectionChanged. The flag stops
@@ -765,7 +765,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                     payload.SetData("DropDetails", dropDetails);
                     // A single item is passed as itself and several items as the list, and the
                     // drag template relies on this shape.
-                    dropDetails.CurrentDraggedItem = dataItems.Count == 1 ? dataItems.FirstOrDefault() : (object)dataItems;
+                    dropDetails.CurrentDraggedItem = dataItems.Count == 1 ? dataItems.FirstOrDefault() : dataItems;
                     e.Data = payload;
 
                     e.DragVisual = new PopupDragVisual
@@ -912,7 +912,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                     {
                         // Every item in a group shares a parent ID, so the first item's folder
                         // stands for the whole group.
-                        FolderStorageItem folder = group.First().StorageItem.ParentFolder as FolderStorageItem;
+                        FolderStorageItem folder = group.First().StorageItem.ParentFolder;
                         string groupName = folder.Name;
                         // The user's own folder gets a localized suffix on its group name so it
                         // can be told apart.

@@ -185,7 +185,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                     ISerializor serializor = CurrentSession.GetObject(fileStorageItem);
                     if (serializor != null)
                     {
-                        var loadedSerializor = serializor as ISerializor;
+                        var loadedSerializor = serializor;
                         e.Result = loadedSerializor;
                     }
                     else

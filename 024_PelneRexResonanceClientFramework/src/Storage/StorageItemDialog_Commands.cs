@@ -166,7 +166,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
         {
             if (filesListView.SelectedItem is StorageItemViewModel item && item.StorageItem is FolderStorageItem folder)
             {
-                _currentSession.FavouriteItems.Add((IStorageItem)folder);
+                _currentSession.FavouriteItems.Add(folder);
             }
         }
 
@@ -174,7 +174,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
         {
             if (filesListView.SelectedItem is StorageItemViewModel item && item.StorageItem is FolderStorageItem folder)
             {
-                _currentSession.FavouriteItems.Remove((IStorageItem)folder);
+                _currentSession.FavouriteItems.Remove(folder);
             }
         }
 

@@ -1958,7 +1958,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                     payload.SetData("DropDetails", dropDetails);
 
                     // Used to indicate what the resulting drag visual should say
-                    dropDetails.CurrentDraggedItem = dataStorageItems.Count == 1 ? (object)dataStorageItems.FirstOrDefault() : dataStorageItems;
+                    dropDetails.CurrentDraggedItem = dataStorageItems.Count == 1 ? dataStorageItems.FirstOrDefault() : dataStorageItems;
 
                     e.Data = payload;
                     e.DragVisual = new PopupDragVisual()

@@ -616,8 +616,8 @@ namespace PelneRex.Resonance.ClientFramework.ViewModels
                 if (StorageItem != null && StorageItem is FolderStorageItem)
                 {
                     var folder = (FolderStorageItem)StorageItem;
-                    IEnumerable<IStorageItem> contents = _rootFolders != null ? (IEnumerable<IStorageItem>)_rootFolders : folder.Contents.Cast<IStorageItem>();
-                    object contentsLock = _rootFolders != null ? (object)_rootFolders : folder.Contents;
+                    IEnumerable<IStorageItem> contents = _rootFolders != null ? _rootFolders : folder.Contents.Cast<IStorageItem>();
+                    object contentsLock = _rootFolders != null ? _rootFolders : folder.Contents;
                     var childrenToRemove = Children.Where(childViewModel =>
                         ((childViewModel is FolderViewModel) && !contents.Contains((childViewModel as FolderViewModel).StorageItem))
                         || ((childViewModel is FileViewModel) && !contents.Contains((childViewModel as FileViewModel).StorageItem))

@@ -168,7 +168,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
         {
             get
             {
-                return Client.Globalization.Shared.ChannelOverview as string;
+                return Client.Globalization.Shared.ChannelOverview;
             }
         }
 
@@ -182,7 +182,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
 
         public override PelneRex.Shared.Serialization.ISerializor CreateNewObjectInstance()
         {
-            return new ChannelOverviewWidget { Title = Client.Globalization.Shared.ChannelOverview as string, WidgetSize = Shared.Personalization.WidgetSize.Normal };
+            return new ChannelOverviewWidget { Title = Client.Globalization.Shared.ChannelOverview, WidgetSize = Shared.Personalization.WidgetSize.Normal };
         }
 
         public override void Refresh()

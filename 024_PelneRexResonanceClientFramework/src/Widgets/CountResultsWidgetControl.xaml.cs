@@ -259,7 +259,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                 {
                     this.Widget.IsEditModeSupported = true;
                     this.Widget.IsNameHeaderVisible = false;
-                    ((IPersistanceObject)this.Widget).PropogateSaveStatus();
+                    this.Widget.PropogateSaveStatus();
                 }
 
                 WidgetsPagePart parent = this.GetParentByType<WidgetsPagePart>();

@@ -74,7 +74,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                     // status afterwards lets those forced values count as changed.
                     Widget.IsEditModeSupported = true;
                     Widget.IsNameHeaderVisible = false;
-                    ((IPersistanceObject)this.Widget).PropogateSaveStatus();
+                    this.Widget.PropogateSaveStatus();
                 }
 
                 if (this.Widget is FileApprovalWidget)

@@ -140,7 +140,7 @@ namespace PelneRex.Resonance.ClientFramework.Wiki
             if (Guid.TryParse(target.Trim('/'), out Guid itemID))
             {
                 e.Cancel = true;
-                var serializor = this.CurrentSession.GetObject(itemID) as ISerializor;
+                var serializor = this.CurrentSession.GetObject(itemID);
                 var args = new ResonanceEvents.SerializorObjectRoutedEventArgs(LinkDoubleClickEvent)
                 {
                     ID = itemID,
