@@ -126,7 +126,7 @@ public partial class AzurePushDirectOfferDesigner : OfferDesignerBase
                 string contentString = string.Empty;
                 if (offerTemplate is AzurePushDirectTemplate)
                 {
-                    contentString = ((PelneRex.Resonance.Process.Interactions.Offers.TextContentBase)((AzurePushDirectTemplate)offerTemplate).MessageContent).EmbedObject(
+                    contentString = ((AzurePushDirectTemplate)offerTemplate).MessageContent.EmbedObject(
                         draggedObject,
                         false);
                     // Runs after embedding so the content's file references include the newly
