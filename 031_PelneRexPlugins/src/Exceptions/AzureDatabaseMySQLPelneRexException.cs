@@ -34,7 +34,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
         // AddMetadata returns the base type, so the cast restores the concrete type the caller
         // expects. The message passes through as given, with no resource lookup and no invariant
         // copy.
-        return (AzureDatabaseMySQLPelneRexException)new AzureDatabaseMySQLPelneRexException(message).AddMetadata();
+        return new AzureDatabaseMySQLPelneRexException(message).AddMetadata();
     }
 
     /// <summary>
@@ -42,7 +42,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
     /// </summary>
     public static AzureDatabaseMySQLPelneRexException WithMessage(string message, Exception exception)
     {
-        return (AzureDatabaseMySQLPelneRexException)new AzureDatabaseMySQLPelneRexException(message, exception).AddMetadata();
+        return new AzureDatabaseMySQLPelneRexException(message, exception).AddMetadata();
     }
 
     /// <summary>
@@ -73,7 +73,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
             // string yields a null here.
             ex.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture)!;
         }
-        return (AzureDatabaseMySQLPelneRexException)ex.AddMetadata();
+        return ex.AddMetadata();
     }
 
     /// <summary>
@@ -97,7 +97,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
         {
             ex.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture)!;
         }
-        return (AzureDatabaseMySQLPelneRexException)ex.AddMetadata();
+        return ex.AddMetadata();
     }
 
     /// <summary>
@@ -120,7 +120,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
         {
             ex.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture)!;
         }
-        return (AzureDatabaseMySQLPelneRexException)ex.AddMetadata();
+        return ex.AddMetadata();
     }
 
     /// <summary>
@@ -148,6 +148,6 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
             // text name the same table.
             ex.InvariantMessage = string.Format(PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
         }
-        return (AzureDatabaseMySQLPelneRexException)ex.AddMetadata();
+        return ex.AddMetadata();
     }
 }

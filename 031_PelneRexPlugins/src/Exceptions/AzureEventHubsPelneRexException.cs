@@ -31,12 +31,12 @@ public class AzureEventHubsPelneRexException : PelneRexException
     {
         // The custom message is kept verbatim. No invariant copy is produced because there is no
         // resource key to look it up by.
-        return (AzureEventHubsPelneRexException)new AzureEventHubsPelneRexException(message).AddMetadata();
+        return new AzureEventHubsPelneRexException(message).AddMetadata();
     }
 
     public static AzureEventHubsPelneRexException WithMessage(string message, Exception exception)
     {
-        return (AzureEventHubsPelneRexException)new AzureEventHubsPelneRexException(message, exception).AddMetadata();
+        return new AzureEventHubsPelneRexException(message, exception).AddMetadata();
     }
 
     /// <summary>
@@ -64,6 +64,6 @@ public class AzureEventHubsPelneRexException : PelneRexException
         {
             ex.InvariantMessage = PelneRexExceptions.AzureEventHubs.ResourceManager.GetString("FailedToCreateANewAzureEventHubsConnectorObject", System.Globalization.CultureInfo.InvariantCulture)!;
         }
-        return (AzureEventHubsPelneRexException)ex.AddMetadata();
+        return ex.AddMetadata();
     }
 }

@@ -30,7 +30,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
     public static AzurePostgreSQLPelneRexException WithMessage(string message)
     {
         // The cast is needed because AddMetadata returns the base type.
-        return (AzurePostgreSQLPelneRexException)new AzurePostgreSQLPelneRexException(message).AddMetadata();
+        return new AzurePostgreSQLPelneRexException(message).AddMetadata();
     }
 
     /// <summary>
@@ -39,7 +39,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
     /// </summary>
     public static AzurePostgreSQLPelneRexException WithMessage(string message, Exception exception)
     {
-        return (AzurePostgreSQLPelneRexException)new AzurePostgreSQLPelneRexException(message, exception).AddMetadata();
+        return new AzurePostgreSQLPelneRexException(message, exception).AddMetadata();
     }
 
     /// <summary>
@@ -68,7 +68,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
             // return null despite the null-forgiving operator.
             ex.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture)!;
         }
-        return (AzurePostgreSQLPelneRexException)ex.AddMetadata();
+        return ex.AddMetadata();
     }
 
     /// <summary>
@@ -92,7 +92,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
         {
             ex.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture)!;
         }
-        return (AzurePostgreSQLPelneRexException)ex.AddMetadata();
+        return ex.AddMetadata();
     }
 
     /// <summary>
@@ -117,7 +117,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
         {
             ex.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture)!;
         }
-        return (AzurePostgreSQLPelneRexException)ex.AddMetadata();
+        return ex.AddMetadata();
     }
 
     /// <summary>
@@ -145,7 +145,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
             // name the same table. A null argument formats as an empty string.
             ex.InvariantMessage = string.Format(PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
         }
-        return (AzurePostgreSQLPelneRexException)ex.AddMetadata();
+        return ex.AddMetadata();
     }
 
     /// <summary>
@@ -171,6 +171,6 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
         {
             ex.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("ResolutionLevelNotFound", System.Globalization.CultureInfo.InvariantCulture)!;
         }
-        return (AzurePostgreSQLPelneRexException)ex.AddMetadata();
+        return ex.AddMetadata();
     }
 }
