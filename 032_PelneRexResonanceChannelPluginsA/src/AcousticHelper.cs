@@ -413,7 +413,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
                                 {
                                     var csvFulfillment = new CsvFulfillmentRow(csv);
 
-                                    if (csvFulfillment.IsValid(((SerializorBase)channel).ID, fulfillmentActivity.ChannelExecutionID))
+                                    if (csvFulfillment.IsValid(channel.ID, fulfillmentActivity.ChannelExecutionID))
                                     {
                                         // An event at or before the stored date for its state is
                                         // treated as already imported. An event with exactly the
@@ -829,7 +829,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
                                     // The opt-out file is read again for each execution, and only
                                     // the rows that IsValid accepts for this channel and execution
                                     // are kept.
-                                    if (!csvFulfillment.IsValid(((SerializorBase)channel).ID, fulfillmentActivity.ChannelExecutionID))
+                                    if (!csvFulfillment.IsValid(channel.ID, fulfillmentActivity.ChannelExecutionID))
                                     {
                                         continue;
                                     }
@@ -1056,11 +1056,11 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
                     // with no rows this run is written as 0.
                     foreach (var state in channel.ChannelFulfillmentStates.GetAllStates())
                     {
-                        if (!string.Equals(((ISerializor)state).Name, "Targeted", StringComparison.InvariantCultureIgnoreCase))
+                        if (!string.Equals(state.Name, "Targeted", StringComparison.InvariantCultureIgnoreCase))
                         {
                             if (!(state is ChannelFulfillmentState cfs) || !cfs.IsExcludeState)
                             {
-                                importedData[((ISerializor)state).Name] = 0;
+                                importedData[state.Name] = 0;
                             }
                         }
                     }
@@ -1074,15 +1074,15 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
                             var value = Convert.ToInt64(row[1]);
                             if (stateDetails != null)
                             {
-                                if (string.Equals(((ISerializor)stateDetails).Name, "Opened", StringComparison.InvariantCultureIgnoreCase))
+                                if (string.Equals(stateDetails.Name, "Opened", StringComparison.InvariantCultureIgnoreCase))
                                 {
                                     openCount = value;
                                 }
-                                else if (string.Equals(((ISerializor)stateDetails).Name, "Click Through", StringComparison.InvariantCultureIgnoreCase))
+                                else if (string.Equals(stateDetails.Name, "Click Through", StringComparison.InvariantCultureIgnoreCase))
                                 {
                                     clickThroughCount = value;
                                 }
-                                importedData[((ISerializor)stateDetails).Name] = value;
+                                importedData[stateDetails.Name] = value;
                             }
                             // Sent is matched on the raw database name and summed over all
                             // matching rows.
@@ -1150,7 +1150,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
         {
             try
             {
-                LoggerHelper.Log($"{message}. Channel Name {((SerializorBase)channel).Name}. Channel ID {((SerializorBase)channel).ID}", TraceEventType.Error, "Business Error");
+                LoggerHelper.Log($"{message}. Channel Name {channel.Name}. Channel ID {channel.ID}", TraceEventType.Error, "Business Error");
             }
             catch (Exception ex)
             {
@@ -1166,7 +1166,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
 
             if (fulfillmentMetric != null)
             {
-                PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults(dataContext, channelExecution, ((ISerializor)fulfillmentMetric).ID, stateName, ((ISerializor)channel).Name, count, DateTime.UtcNow, isAddAsIncrement);
+                PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults(dataContext, channelExecution, fulfillmentMetric.ID, stateName, channel.Name, count, DateTime.UtcNow, isAddAsIncrement);
             }
         }
         private static void UpdateResults(IChannelDataflow channel, InteractionWorkflowDataContext dataContext, ChannelExecution channelExecution, string stateName, long count, bool isAddAsIncrement, bool allowCountDecrease)
@@ -1175,7 +1175,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
 
             if (fulfillmentMetric != null)
             {
-                PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults(dataContext, channelExecution, ((ISerializor)fulfillmentMetric).ID, stateName, ((ISerializor)channel).Name, count, DateTime.UtcNow, isAddAsIncrement, allowCountDecrease);
+                PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults(dataContext, channelExecution, fulfillmentMetric.ID, stateName, channel.Name, count, DateTime.UtcNow, isAddAsIncrement, allowCountDecrease);
             }
         }
 
@@ -1185,7 +1185,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
 
             if (fulfillmentMetric != null)
             {
-                PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults(dataContext, channelExecution, ((ISerializor)fulfillmentMetric).ID, stateName, ((ISerializor)channel).Name, count, DateTime.UtcNow, isAddAsIncrement, allowCountDecrease, elemBreakdown);
+                PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults(dataContext, channelExecution, fulfillmentMetric.ID, stateName, channel.Name, count, DateTime.UtcNow, isAddAsIncrement, allowCountDecrease, elemBreakdown);
             }
         }
 
@@ -1195,7 +1195,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
             var fulfillmentMetric = channel.ChannelFulfillmentMetrics.GetState(stateName);
             if (fulfillmentMetric != null)
             {
-                PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults(dataContext, channelExecution, ((ISerializor)fulfillmentMetric).ID, stateName, ((ISerializor)channel).Name, count, DateTime.UtcNow, isAddAsIncrement, allowCountDecrease);
+                PelneRex.Resonance.Planning.PlanFulfillmentHelper.UpdateStateResults(dataContext, channelExecution, fulfillmentMetric.ID, stateName, channel.Name, count, DateTime.UtcNow, isAddAsIncrement, allowCountDecrease);
             }
         }
 
