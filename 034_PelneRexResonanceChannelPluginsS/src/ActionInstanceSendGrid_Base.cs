@@ -98,7 +98,7 @@ public partial class ActionInstanceSendGrid : ActionInstanceChannelExecutionTemp
 
         return string.Format(message,
             count,
-            ((ISerializor)dataflowAction.Channel).Name,
+            dataflowAction.Channel.Name,
             dataflowAction.OfferName,
             dataflowAction.ActivityName,
             ((IProcessInstanceDataflow)ProcessInstance).InteractionName);

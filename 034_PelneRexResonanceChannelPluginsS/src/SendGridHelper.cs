@@ -456,7 +456,7 @@ public static class SendGridHelper
         }
 
         executionContext.InsertIntoCollection(collectionName, documents);
-        ((IPluginTrace)channel).TraceVerboseInformation($"{documents.Count} SendGrid events stored in {collectionName}");
+        channel.TraceVerboseInformation($"{documents.Count} SendGrid events stored in {collectionName}");
     }
 
     /// <summary>
@@ -471,7 +471,7 @@ public static class SendGridHelper
 
         EnsureEventsTable(databaseObjects, tableName);
         databaseObjects.DatabaseAccess.PerformBulkInsert(databaseObjects.QueryGenerator.WriteSchema, tableName, table);
-        ((IPluginTrace)channel).TraceVerboseInformation($"{table.Rows.Count} SendGrid events stored in {tableName}");
+        channel.TraceVerboseInformation($"{table.Rows.Count} SendGrid events stored in {tableName}");
     }
 
     /// <summary>
@@ -607,7 +607,7 @@ public static class SendGridHelper
         var fulfillmentState = channel.ChannelFulfillmentStates.GetState(stateName);
         if (fulfillmentState != null)
         {
-            PlanFulfillmentHelper.UpdateStateResults(dataContext, channelExecution, ((ISerializor)fulfillmentState).ID, stateName, channel.Name, count, DateTime.UtcNow, true);
+            PlanFulfillmentHelper.UpdateStateResults(dataContext, channelExecution, fulfillmentState.ID, stateName, channel.Name, count, DateTime.UtcNow, true);
         }
     }
 
@@ -651,7 +651,7 @@ public static class SendGridHelper
     private static void EnsureEventsTable(DatabaseAdapterObjects databaseObjects, string tableName)
     {
         var queries = new List<string>();
-        databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(queries, CreateSendGridEventDatabaseTable(databaseObjects.QueryGenerator, tableName), (PrimaryKeyIndex?)null!, string.Empty, true);
+        databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(queries, CreateSendGridEventDatabaseTable(databaseObjects.QueryGenerator, tableName), null!, string.Empty, true);
         databaseObjects.DatabaseAccess.Execute(queries);
     }
 

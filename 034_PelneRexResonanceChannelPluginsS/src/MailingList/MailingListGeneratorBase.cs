@@ -53,7 +53,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid.MailingList
         {
             try
             {
-                string channelName = SendGridHelper.ReformatAttributeName(((SerializorBase)Channel).Name);
+                string channelName = SendGridHelper.ReformatAttributeName(Channel.Name);
                 // Only five characters of the channel name are kept, which keeps the file name
                 // short.
                 if (channelName.Length > 5)

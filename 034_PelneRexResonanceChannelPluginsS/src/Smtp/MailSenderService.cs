@@ -159,7 +159,7 @@ public sealed class MailSenderService
 
             if (client.EnableSsl)
             {
-                ((IPluginTrace)channel).TraceVerboseInformation("Creating SendGrid SMTP client instance (SSL enabled)");
+                channel.TraceVerboseInformation("Creating SendGrid SMTP client instance (SSL enabled)");
             }
 
             if (!channel.UseSMTPRelay)
