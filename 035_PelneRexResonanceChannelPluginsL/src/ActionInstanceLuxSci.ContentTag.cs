@@ -199,11 +199,11 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 var link = (PersonalizedLink)embeddedObject;
                 if (!isHtml)
                 {
-                    return ((TextContentBase)link.GenerateText(false)).GetChannelContent(this, false, isTestFulfillment);
+                    return link.GenerateText(false).GetChannelContent(this, false, isTestFulfillment);
                 }
                 else
                 {
-                    return ((TextContentBase)link.GenerateHTML(false, false)).GetChannelContent(this, false, isTestFulfillment);
+                    return link.GenerateHTML(false, false).GetChannelContent(this, false, isTestFulfillment);
                 }
             }
 

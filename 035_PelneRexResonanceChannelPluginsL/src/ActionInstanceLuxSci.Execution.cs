@@ -43,9 +43,9 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 : Shared.EmailsHaveBeenSentViaChannelAsPartOfOfferByActivity;
             return string.Format(mcSentOrSent,
                                  recordsSend,
-                                 ((ISerializor)ae.Channel).Name,
+                                 ae.Channel.Name,
                                  ae.OfferName,
-                                 ((ActionDataflowsBase)ae).ActivityName,
+                                 ae.ActivityName,
                                  ((IProcessInstanceDataflow)(object)base.ProcessInstance).InteractionName,
                                  ((IProcessInstanceDataflow)(object)base.ProcessInstance).WorkflowType.ToLower());
         }
@@ -55,7 +55,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
             get
             {
                 var details = base.ExecutionRecordDetails;
-                details.SetAttributeValue("sendDate", (object)this.SendDateTime);
+                details.SetAttributeValue("sendDate", this.SendDateTime);
 
                 return details;
             }

@@ -108,7 +108,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                 IContentFormat? embeddedObject = null;
 
-                foreach (EmbeddedObject item in ((ITextContent)currentObjectText).GetAllEmbeddedObjects())
+                foreach (EmbeddedObject item in currentObjectText.GetAllEmbeddedObjects())
                 {
                     // A direct match on the attribute ID returns that embed's format. Any other
                     // linked object is searched recursively, and the first non-null result ends
@@ -189,10 +189,10 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 mailMergeArgs.UpdateLog?.Report(Plugins.Globalization.Shared.AboutToBuildLuxSciContacts);
 
                 // Create an email template object
-                EmailTemplate emailTemplate = (EmailTemplate)mailMergeArgs.EmailOfferEmailTemplate;
+                EmailTemplate emailTemplate = mailMergeArgs.EmailOfferEmailTemplate;
 
                 // Channel object for accessing SmartSender info
-                var emailChannel = (ChannelLuxSci)mailMergeArgs.Channel;
+                var emailChannel = mailMergeArgs.Channel;
 
                 // Rows are read in RPContactID order.
                 datasampler.OrderByRPContactID = true;
