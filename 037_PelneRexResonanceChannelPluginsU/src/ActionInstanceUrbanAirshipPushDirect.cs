@@ -1419,7 +1419,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                 // template as strings or null.
                 foreach (var cacheField in data.Where(cacheField => !dict.ContainsKey(cacheField.FieldName)))
                 {
-                    dict.Add(cacheField.FieldName, ((object)cacheField.FieldValue)?.ToString());
+                    dict.Add(cacheField.FieldName, cacheField.FieldValue?.ToString());
                 }
 
                 return dict;
