@@ -152,7 +152,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                         // file; otherwise the assigned template is used as is.
                         if (dbContext.Files.Where(file => file.ID == channelDataExtract.ExportTemplate.ID).Any())
                         {
-                            ISerializor expTemplate = dbContext.GetSerializationObject(channelDataExtract.ExportTemplate.ID, true, (SessionObjects)null, false, (Guid?)null);
+                            ISerializor expTemplate = dbContext.GetSerializationObject(channelDataExtract.ExportTemplate.ID, true, null, false, null);
                             // The assignment happens only when the loaded object is an
                             // ExportTemplate.
                             if (expTemplate is ExportTemplate exportTemplate)

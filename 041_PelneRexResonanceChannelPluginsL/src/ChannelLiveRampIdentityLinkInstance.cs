@@ -122,7 +122,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                 // Each part goes through CleanFolderName, so activity and offer-channel names
                 // become usable path segments.
                 return Path.Combine(
-                    CleanFolderName((string)$"WFAI{WorkflowAssociationInstanceID}"),
+                    CleanFolderName($"WFAI{WorkflowAssociationInstanceID}"),
                     CleanFolderName(this.ActivityName),
                     CleanFolderName(this.OfferChannelSubName));
             }
