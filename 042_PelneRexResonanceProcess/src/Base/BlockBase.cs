@@ -303,7 +303,7 @@ public abstract class BlockBase : CommonObjectBase, IBlock
         {
             base.PropogateEditStatus();
             if (Process != null) {
-                ((IPersistanceObject)Process).PropogateEditStatus();
+            Process.PropogateEditStatus();
             }
         }
 

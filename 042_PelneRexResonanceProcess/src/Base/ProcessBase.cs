@@ -47,13 +47,13 @@ namespace PelneRex.Resonance.Process.Base
             // handlers keep edit status, outputs and validation in step with every add, remove or
             // clear.
             this.IntialProcessBlocks = new OrderedCollection<IBlock>();
-            ((System.Collections.ObjectModel.ObservableCollection<IBlock>)this.IntialProcessBlocks)
+            this.IntialProcessBlocks
                 .CollectionChanged += new NotifyCollectionChangedEventHandler(this._IntialProcessBlocks_CollectionChanged);
             // Only the collection created here is hooked; a collection assigned later through the
             // Actions setter raises no change events, so ActionCollectionChanged stops firing for
             // it.
             this._Actions = new OrderedCollection<IAction>();
-            ((System.Collections.ObjectModel.ObservableCollection<IAction>)this._Actions)
+            this._Actions
                 .CollectionChanged += new NotifyCollectionChangedEventHandler(this._Actions_CollectionChanged);
         }
 
@@ -84,7 +84,7 @@ namespace PelneRex.Resonance.Process.Base
         /// <param name="e">The collection change arguments.</param>
         private void _IntialProcessBlocks_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            ((PersistanceObjectBase)this).PropogateEditStatus();
+            this.PropogateEditStatus();
             // Outputs are refreshed before validation so validation sees the new outputs.
             this.ProcessOutputsChanged();
             this.ValidationStateChanged();
@@ -676,7 +676,7 @@ namespace PelneRex.Resonance.Process.Base
             }
 
             // The cast throws if the item does not implement IParameter.
-            this._UserParameters.Add((IParameter)parameter);
+            this._UserParameters.Add(parameter);
         }
 
         /// <summary>
@@ -685,7 +685,7 @@ namespace PelneRex.Resonance.Process.Base
         /// <param name="parameter">The parameter definition to remove.</param>
         public void RemoveParameter(PelneRex.Resonance.Interactions.IMetaItem parameter)
         {
-            this._UserParameters.Remove((IParameter)parameter);
+            this._UserParameters.Remove(parameter);
         }
 
         /// <summary>
@@ -941,13 +941,13 @@ namespace PelneRex.Resonance.Process.Base
             {
                 // The cast assumes every block implements IValidateDatabaseObjects; one that does
                 // not throws.
-                result.AddRange(((IValidateDatabaseObjects)block).RuntimeSessionIssues_Internal(sessionObjects));
+                result.AddRange(block.RuntimeSessionIssues_Internal(sessionObjects));
             }
 
             // check actions
             foreach (IAction action in this.Actions)
             {
-                result.AddRange(((IValidateDatabaseObjects)action).RuntimeSessionIssues_Internal(sessionObjects));
+                result.AddRange(action.RuntimeSessionIssues_Internal(sessionObjects));
             }
 
             // return results

@@ -136,13 +136,13 @@ namespace PelneRex.Resonance.Process.ClientJobs
                                 throw PelneRex.Shared.Exceptions.FilePermissionUserException.YouDoNotHavePermissionToSaveToThisFolder(folder.Name);
                             }
                             PelneRex.Shared.Storage.FolderStorageItem folderItem = context.GetFolderItem(folder);
-                            PelneRex.Shared.Storage.FileStorageItem fileItem = new PelneRex.Shared.Storage.FileStorageItem(((PelneRex.Shared.Serialization.ISerializor)(asset)));
+                            PelneRex.Shared.Storage.FileStorageItem fileItem = new PelneRex.Shared.Storage.FileStorageItem(asset);
                             fileItem.ParentFolder = folderItem;
                             fileItem = context.SaveNewFile(fileItem, userName, this.Definition.DestinationFolderID);
                             // Changes are submitted first so the new file has a committed ID
                             // before any attachment is stored against it.
                             context.SubmitChanges();
-                            if ((((PelneRex.Shared.Serialization.ISerializor)(asset)).SubTypeName == "File"))
+                            if ((asset.SubTypeName == "File"))
                             {
                                 // For generic files the buffered stream itself becomes the
                                 // attachment. That stream is still open here because the default
@@ -150,7 +150,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                                 context.StoreFileAttachment(fileItem.ID, ms, false);
                                 context.SubmitChanges();
                             }
-                            else if ((((PelneRex.Shared.Serialization.ISerializor)(asset)).SubTypeName == "Image"))
+                            else if ((asset.SubTypeName == "Image"))
                             {
                                 PelneRex.Resonance.Process.Interactions.Offers.ImageContentFile imageContent = (asset as PelneRex.Resonance.Process.Interactions.Offers.ImageContentFile);
                                 if (((imageContent != null) 

@@ -46,7 +46,7 @@ public class SelectionRuleWaterfallDefinition : PelneRex.Shared.Serialization.Se
         }
         set
         {
-            if ((object)_selection == (object)value)
+            if (_selection == value)
             {
                 return;
             }
@@ -64,7 +64,7 @@ public class SelectionRuleWaterfallDefinition : PelneRex.Shared.Serialization.Se
         }
         set
         {
-            if ((object)_testMetaitems == (object)value)
+            if (_testMetaitems == value)
             {
                 return;
             }
@@ -82,7 +82,7 @@ public class SelectionRuleWaterfallDefinition : PelneRex.Shared.Serialization.Se
         return new SelectionRuleWaterfallJob
         {
             Selection = _selection,
-            DatabaseID = ((PelneRex.Shared.DatabaseAccess.IDatabaseObject)_selection).DatabaseID,
+            DatabaseID = _selection.DatabaseID,
             TestMetaitems = _testMetaitems
         };
     }
@@ -105,7 +105,7 @@ public class SelectionRuleWaterfallDefinition : PelneRex.Shared.Serialization.Se
         {
             if (_selection != null)
             {
-                return $"Provides drop-off counts for database rule '{((PelneRex.Shared.Serialization.ISerializor)_selection).Name}'";
+                return $"Provides drop-off counts for database rule '{_selection.Name}'";
             }
             return "";
         }
@@ -249,9 +249,9 @@ public class SelectionRuleWaterfallJob : PelneRex.Resonance.ClientJobs.ClientJob
             // if the criteria A, B and C leave 1000, 400 and 150 records, the total is 150. If
             // that criterion has no result, the total stays null.
             long? count = null;
-            if (blockInstanceSelectionWaterfall.CriterionResults.Any() && ((IEnumerable<CriterionAssociation>)rule).Any())
+            if (blockInstanceSelectionWaterfall.CriterionResults.Any() && rule.Any())
             {
-                WaterfallCriterionResult waterfallCriterionResult = blockInstanceSelectionWaterfall.CriterionResults.Where((WaterfallCriterionResult cc) => cc.CriterionID == ((IEnumerable<CriterionAssociation>)rule).Last().Criterion!.ID).FirstOrDefault();
+                WaterfallCriterionResult waterfallCriterionResult = blockInstanceSelectionWaterfall.CriterionResults.Where((WaterfallCriterionResult cc) => cc.CriterionID == rule.Last().Criterion!.ID).FirstOrDefault();
                 if (waterfallCriterionResult != null)
                 {
                     count = waterfallCriterionResult.Count;
@@ -354,7 +354,7 @@ public class SelectionRuleWaterfallResults : PelneRex.Shared.Serialization.Seria
         }
         set
         {
-            if ((object)_selection == (object)value)
+            if (_selection == value)
             {
                 return;
             }
@@ -394,7 +394,7 @@ public class SelectionRuleWaterfallResults : PelneRex.Shared.Serialization.Seria
         }
         set
         {
-            if ((object)_criterionCounts == (object)value)
+            if (_criterionCounts == value)
             {
                 return;
             }

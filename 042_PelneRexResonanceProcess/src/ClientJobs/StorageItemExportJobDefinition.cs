@@ -56,7 +56,7 @@ public class StorageItemExportJobDefinition : PelneRex.Shared.Serialization.Seri
         }
         set
         {
-            if ((object)_StorageItemIDs == (object)value)
+            if (_StorageItemIDs == value)
             {
                 return;
             }
@@ -173,7 +173,7 @@ public class StorageItemExportResults : PelneRex.Shared.Serialization.Serializor
         }
         set
         {
-            if ((object)_StorageItemIDs == (object)value)
+            if (_StorageItemIDs == value)
             {
                 return;
             }
@@ -209,7 +209,7 @@ public class StorageItemExportResults : PelneRex.Shared.Serialization.Serializor
         }
         set
         {
-            if ((object)_ExportedServerFileNames == (object)value)
+            if (_ExportedServerFileNames == value)
             {
                 return;
             }

@@ -63,7 +63,7 @@ public class StorageItemExternalCopyJobDefinition : PelneRex.Shared.Serializatio
         }
         set
         {
-            if ((object)_storageItemIDs == (object)value)
+            if (_storageItemIDs == value)
             {
                 return;
             }
@@ -81,7 +81,7 @@ public class StorageItemExternalCopyJobDefinition : PelneRex.Shared.Serializatio
         }
         set
         {
-            if ((object)_destinationClientIDs == (object)value)
+            if (_destinationClientIDs == value)
             {
                 return;
             }

@@ -73,7 +73,7 @@ public class QueueActivityContentMonitorTask : TaskProcessorBase
             var offer = obj as Offer;
             // SingleOrDefault throws if the offer holds more than one template with the activity's
             // template ID; none found means no restage.
-            var template = offer.OfferTemplateList.SingleOrDefault(temp => ((ISerializor)temp).ID.Equals(currentActivity.OfferTemplateID));
+            var template = offer.OfferTemplateList.SingleOrDefault(temp => temp.ID.Equals(currentActivity.OfferTemplateID));
             if (template != null && currentActivity.ChannelExecutionID > 0)
             {
                 InteractionWorkflowDataContext interactionWorkflowDataContext = new InteractionWorkflowDataContext(_connectionStrings.OperationDatabase, false);
@@ -148,7 +148,7 @@ public class QueueActivityContentMonitorTask : TaskProcessorBase
             OfferID = obj.ID,
             VersionMajor = obj.StorageItem.VersionMajor,
             VersionMinor = obj.StorageItem.VersionMinor,
-            TemplateID = ((ISerializor)template).ID,
+            TemplateID = template.ID,
             IsLatest = true,
             Initialized = DateTime.UtcNow,
             LastModifiedDate = lastModifiedDate

@@ -357,11 +357,11 @@ namespace PelneRex.Resonance.Process.Dataflow
                                 // than "Targeted" is matched as either in one of the earlier
                                 // states or in the exclude state itself. Otherwise only the
                                 // exclude state itself is compared.
-                                if (((IFulfillmentMetric)item.FulfillmentState).PreviousState != null && ((IFulfillmentMetric)item.FulfillmentState).PreviousState.Name != "Targeted")
+                                if (item.FulfillmentState.PreviousState != null && item.FulfillmentState.PreviousState.Name != "Targeted")
                                 {
                                     // we filter should be IN all these states
                                     var previousStateCriteria = new CriterionAttributeInList(fulfillmentStateColumn);
-                                    var previousState = ((IFulfillmentMetric)item.FulfillmentState).PreviousState;
+                                    var previousState = item.FulfillmentState.PreviousState;
                                     // Walks back through the chain of earlier states, stopping at
                                     // "Targeted", at a null, or at the first state that is not a
                                     // channel state; each state passed is added to the IN list.

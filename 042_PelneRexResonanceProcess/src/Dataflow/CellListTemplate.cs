@@ -752,7 +752,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 ICellCodeDimension dim;
                 if (dimensionObject is SelectionRule)
                 {
-                    dim = new CellCodeDimensionFilter((IDatabaseRule)(SelectionRule)dimensionObject);
+                    dim = new CellCodeDimensionFilter((SelectionRule)dimensionObject);
                 }
                 else if (dimensionObject is IAttribute)
                 {

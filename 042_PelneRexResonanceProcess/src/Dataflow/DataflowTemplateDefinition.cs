@@ -2280,7 +2280,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                     item.ValueListLoadState == eValueListLoadState.Loaded &&
                     item.ValueList != null)
                 {
-                    values = item.ValueList.Where(v => v.Value != null).Select(v => (object)v.Value).ToList();
+                    values = item.ValueList.Where(v => v.Value != null).Select(v => v.Value).ToList();
                 }
 
                 if (values == null)
@@ -2337,7 +2337,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                             {
                                 values = miBasic.ConstrainedValueList
                                     .Where(v => v.Value is string)
-                                    .Select(v => (object)v.Value)
+                                    .Select(v => v.Value)
                                     .ToList();
                             }
                         }
@@ -2611,7 +2611,7 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                 item.ValueListLoadState == eValueListLoadState.Loaded &&
                 item.ValueList != null)
             {
-                element.Values = item.ValueList.Where(v => v.Value != null).Select(v => (object)v.Value).ToList();
+                element.Values = item.ValueList.Where(v => v.Value != null).Select(v => v.Value).ToList();
             }
 
             topDoc.Elements.Add(element);

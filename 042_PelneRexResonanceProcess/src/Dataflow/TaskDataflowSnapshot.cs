@@ -146,7 +146,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 // The query generator fills commands with the create-table statements, and the
                 // same list is then returned holding those statements as well as the keys.
                 databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(
-                    commands, dataflowLastUpdateTable, (PrimaryKeyIndex)null, null, true);
+                    commands, dataflowLastUpdateTable, null, null, true);
                 databaseObjects.DatabaseAccess.Execute(commands);
 
                 DateTime? lastUpdateDate = null;

@@ -76,7 +76,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 // A join is described only when the rule's document differs from the offer history
                 // document; the as-casts give null when Audience is not a DocumentAudience, and
                 // the property access then throws.
-                if (_filter.DocumentDefinition != null && (Audience as DocumentAudience).OfferHistoryDefinition != null && (Audience as DocumentAudience).OfferHistoryDefinition.DocumentDefinition != null && ((ISerializor)_filter.DocumentDefinition).ID != ((DocumentAudience)Audience).OfferHistoryDefinition.DocumentDefinition.ID)
+                if (_filter.DocumentDefinition != null && (Audience as DocumentAudience).OfferHistoryDefinition != null && (Audience as DocumentAudience).OfferHistoryDefinition.DocumentDefinition != null && _filter.DocumentDefinition.ID != ((DocumentAudience)Audience).OfferHistoryDefinition.DocumentDefinition.ID)
                 {
                     if (_evaluationMode == DecisionRuleEvaluation.RuleIsPassed)
                     {

@@ -94,7 +94,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
 
                 // if this filter is the global filter for the audience generation, log the number of records
                 // in the audience
-                if (((ISerializor)ProcessBlock).ID == ((DocumentAudienceInstance)ProcessInstance).GlobalFilterID)
+                if (ProcessBlock.ID == ((DocumentAudienceInstance)ProcessInstance).GlobalFilterID)
                 {
                     long allAvailableRecords = 0;
                     var portResultSet = this.Results.GetResultSet("Output counts");

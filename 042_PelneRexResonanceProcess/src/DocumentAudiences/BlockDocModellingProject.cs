@@ -117,12 +117,12 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                 // ObservableCollection.
                 if (_Bands != null)
                 {
-                    ((ObservableCollection<BlockOutputDataProcessing>)_Bands).CollectionChanged -= new NotifyCollectionChangedEventHandler(_Bands_CollectionChanged);
+                    _Bands.CollectionChanged -= new NotifyCollectionChangedEventHandler(_Bands_CollectionChanged);
                 }
                 _Bands = value;
                 if (_Bands != null)
                 {
-                    ((ObservableCollection<BlockOutputDataProcessing>)_Bands).CollectionChanged += new NotifyCollectionChangedEventHandler(_Bands_CollectionChanged);
+                    _Bands.CollectionChanged += new NotifyCollectionChangedEventHandler(_Bands_CollectionChanged);
                 }
                 RaisePropertyChanged("Bands");
             }

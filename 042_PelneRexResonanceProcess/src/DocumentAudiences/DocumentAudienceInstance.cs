@@ -385,8 +385,8 @@ public class DocumentAudienceInstance : AudienceInstanceBase
 
                     if (inheritedInstance != null)
                     {
-                        var inheritedOutputResult = (
-                            inheritedInstance as IInstance).Results.GetResultSet("Output counts");
+                        var inheritedOutputResult = 
+                            inheritedInstance.Results.GetResultSet("Output counts");
                         if (inheritedOutputResult != null)
                         {
                             var distantNode = inheritedOutputResult.GetRow(sampleName);
@@ -404,8 +404,8 @@ public class DocumentAudienceInstance : AudienceInstanceBase
 
                 if (inheritedInstance != null)
                 {
-                    var inheritedMetadata = (
-                        inheritedInstance as IInstance).Results.GetResultSet("Metadata Summary");
+                    var inheritedMetadata = 
+                        inheritedInstance.Results.GetResultSet("Metadata Summary");
                     if (inheritedMetadata != null)
                     {
                         // The earlier run's metadata summary is copied across because this path

@@ -590,7 +590,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                             el.Values = new List<object>();
                             foreach (var item in (metaItem as MetaItemConstrainedList).ConstrainedList)
                             {
-                                ((List<object>)el.Values).Add(item);
+                                el.Values.Add(item);
                             }
                         }
                         else if (metaItem is MetaItemBasic && (metaItem as MetaItemBasic).ConstrainedValueList != null)
@@ -598,7 +598,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                             el.Values = new List<object>();
                             foreach (ContrainedValueItem item in (metaItem as MetaItemBasic).ConstrainedValueList)
                             {
-                                ((List<object>)el.Values).Add(item.Value);
+                                el.Values.Add(item.Value);
                             }
                         }
                         else if (metaItem.DefaultValue != null)

@@ -378,8 +378,8 @@ namespace PelneRex.Resonance.Process.Helpers
             using (var clientJobs = new ClientJobsDataContext(connectionStrings.OperationDatabase))
             {
                 var definition = clientJobs.LoadDefinition(jobID);
-                ((IPersistanceObject)definition).PropogateSaveStatus();
-                return ((ISerializor)definition).GetXML();
+                definition.PropogateSaveStatus();
+                return definition.GetXML();
             }
         }
 
@@ -410,8 +410,8 @@ namespace PelneRex.Resonance.Process.Helpers
                     return null;
                 }
 
-                ((IPersistanceObject)results).PropogateSaveStatus();
-                return ((ISerializor)results).GetXML();
+                results.PropogateSaveStatus();
+                return results.GetXML();
             }
         }
 
@@ -442,7 +442,7 @@ namespace PelneRex.Resonance.Process.Helpers
                     return default(TClientJobResults);
                 }
 
-                ((IPersistanceObject)results).PropogateSaveStatus();
+                results.PropogateSaveStatus();
                 // `as` yields null when the stored results are not TClientJobResults, so a null
                 // return can mean either "no results" or "wrong type".
                 return results as TClientJobResults;

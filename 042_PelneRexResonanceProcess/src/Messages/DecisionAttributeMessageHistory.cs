@@ -457,7 +457,7 @@ namespace PelneRex.Resonance.Process.Messages
         {
             try
             {
-                var currentParentList = parentListDetails as MessageList;
+                var currentParentList = parentListDetails;
                 // When using the inherited list the caller's parentListDetails is used as is;
                 // otherwise the latest activated version of the source list is loaded by its
                 // StaticID, or null when there is no source list.
@@ -708,7 +708,7 @@ namespace PelneRex.Resonance.Process.Messages
                     {
                         Name = " and the impression count",
                         Operator = _impressionsOperator,
-                        Value = (double)_numberOfImpressions
+                        Value = _numberOfImpressions
                     }.CriterionDescription);
                 }
 

@@ -64,16 +64,16 @@ namespace PelneRex.Resonance.Process.Messages
                     // is unsubscribed the same way it was subscribed.
                     if (_defaultContent.IsDynamic)
                     {
-                        (_defaultContent as ISerializor).OnSave -= _DefaultContent_OnSave;
+                        _defaultContent.OnSave -= _DefaultContent_OnSave;
                     }
                     else
                     {
-                        UnmonitorChildObjectEditStatusEvents(_defaultContent as IPersistanceObject);
-                        UnmonitorChildObjectValidationStatusEvents(_defaultContent as IPersistanceObject);
+                        UnmonitorChildObjectEditStatusEvents(_defaultContent);
+                        UnmonitorChildObjectValidationStatusEvents(_defaultContent);
                     }
                     if (_defaultContent is IContentContainer)
                     {
-                        ((_defaultContent as IContentContainer) as IChangeableContent).OnContentChange -= DynamicContentItem_OnContentChange;
+                        (_defaultContent as IContentContainer).OnContentChange -= DynamicContentItem_OnContentChange;
                     }
                 }
                 _defaultContent = value;
@@ -81,16 +81,16 @@ namespace PelneRex.Resonance.Process.Messages
                 {
                     if (_defaultContent.IsDynamic)
                     {
-                        (_defaultContent as ISerializor).OnSave += _DefaultContent_OnSave;
+                        _defaultContent.OnSave += _DefaultContent_OnSave;
                     }
                     else
                     {
-                        MonitorChildObjectEditStatusEvents(_defaultContent as IPersistanceObject);
-                        MonitorChildObjectValidationStatusEvents(_defaultContent as IPersistanceObject);
+                        MonitorChildObjectEditStatusEvents(_defaultContent);
+                        MonitorChildObjectValidationStatusEvents(_defaultContent);
                     }
                     if (_defaultContent is IContentContainer)
                     {
-                        ((_defaultContent as IContentContainer) as IChangeableContent).OnContentChange += DynamicContentItem_OnContentChange;
+                        (_defaultContent as IContentContainer).OnContentChange += DynamicContentItem_OnContentChange;
                     }
                 }
                 // Listeners are told in order: the property change, then revalidation, then the

@@ -428,7 +428,7 @@ namespace PelneRex.Resonance.Process.Messages
                         // Decimal ceiling rounds a partial last page up. For example, 41 rows at a
                         // PageSize of 20 gives 3 pages. When PageSize is zero or negative, the
                         // division is skipped and the page count stays at 1.
-                        pageCount = (int)decimal.Ceiling((decimal)totalCount / (decimal)searchParameters.PageSize);
+                        pageCount = (int)decimal.Ceiling(totalCount / (decimal)searchParameters.PageSize);
                     }
 
                     return new MessageListSearchResults

@@ -396,7 +396,7 @@ namespace PelneRex.Resonance.Process.Planning
                 // by SetUserAdminCollectionPermissions, or its current value is used.
                 var lstWthIssue = sharedObjects.Where(obj =>
                 {
-                    if ((obj as SharedSerializedObject) is SharedSerializedObject o)
+                    if (obj is SharedSerializedObject o)
                     {
                         if (o.Object is IConfigurationCollectionItem cfgCollItm) return !cfgCollItm.IsEnabledForCurrentUser;
                     }

@@ -617,7 +617,7 @@ namespace PelneRex.Resonance.Process.Planning
                 var queries = new List<string>();
                 // The trailing argument is passed on every call, so the create statement must
                 // tolerate an existing table for repeated collection calls.
-                queryGenerator.GetQueryStrings_CreateTable(queries, _resultsTable, (PrimaryKeyIndex?)null, string.Empty, true);
+                queryGenerator.GetQueryStrings_CreateTable(queries, _resultsTable, null, string.Empty, true);
                 var indexName = _isAddressKeyMatch ? "AddressKey" : "RPContactID";
                 var dbIndex = new DatabaseIndex($"{indexName}_CEID",
                     [indexName, "ChannelExecutionID"]);
@@ -826,7 +826,7 @@ namespace PelneRex.Resonance.Process.Planning
                         if (_channel.PersistStateImportData && !string.IsNullOrWhiteSpace(_channel.StateImportDataTableName))
                         {
                             var persistentTable = CreateStateTable(_channel.StateImportDataTableName);
-                            queryGenerator.GetQueryStrings_CreateTable(queries, persistentTable, (PrimaryKeyIndex?)null, string.Empty, true);
+                            queryGenerator.GetQueryStrings_CreateTable(queries, persistentTable, null, string.Empty, true);
                             queryGenerator.GetQueryStrings_IndexColumn(queries,
                                 queryGenerator.WriteSchema,
                                 persistentTable.TableName,

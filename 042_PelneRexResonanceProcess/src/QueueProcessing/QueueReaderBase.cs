@@ -128,7 +128,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing
 
         public IProcessingCache GetCache()
         {
-            return (IProcessingCache)Cache;
+            return Cache;
         }
 
         public IQueueServiceCache GetQueueServiceCache()
@@ -180,7 +180,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing
                     // The cast assumes the connectors collection derives from
                     // BaseSerializationCollection. Its LastUpdated tells the drainers when the
                     // connector set last changed.
-                    this._drainers = GetMessageDrainers(messageQueue, ((BaseSerializationCollection<IQueueConnector>)queueConnectors).LastUpdated);
+                    this._drainers = GetMessageDrainers(messageQueue, queueConnectors.LastUpdated);
                     foreach (var drainer in this._drainers)
                     {
                         // Each drainer is initialised before its read loop starts. A failure here

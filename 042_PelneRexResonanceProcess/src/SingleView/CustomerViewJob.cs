@@ -544,7 +544,7 @@ namespace PelneRex.Resonance.Process.SingleView
                                                 var pageInstanceId = attr.Value;
                                                 if (pageInstanceId is int intValue)
                                                 {
-                                                    cEvent.PublishHistoryID = (int)intValue;
+                                                    cEvent.PublishHistoryID = intValue;
                                                 }
                                                 else if (pageInstanceId is long longValue)
                                                 {
@@ -743,7 +743,7 @@ namespace PelneRex.Resonance.Process.SingleView
                             // only the copy and leaves the shared connectionDetails pointing at
                             // the main database. If the clone is not an IDatabaseAccess, the main
                             // connection is kept.
-                            if (((ICloneable)locDatabaseAccess).Clone() is IDatabaseAccess alternativeConnection)
+                            if (locDatabaseAccess.Clone() is IDatabaseAccess alternativeConnection)
                             {
                                 locDatabaseAccess = alternativeConnection;
                                 locDatabaseAccess.ResetConnectionString(alternativeConnectionString);

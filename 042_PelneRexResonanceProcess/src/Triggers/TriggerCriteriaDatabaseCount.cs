@@ -172,7 +172,7 @@ namespace PelneRex.Resonance.Process.Triggers
                 {
                     // The SQL rule must yield an IDatabaseRule from GetSelectionRule or the cast
                     // throws and the criteria reports failure.
-                    string q = QueryGenerator.GetCountQueryString((SelectionRules.IDatabaseRule)SelectionRule.GetSelectionRule(), true);
+                    string q = QueryGenerator.GetCountQueryString(SelectionRule.GetSelectionRule(), true);
                     count = DBAccess.GetCount(q);
                 }
 

@@ -83,7 +83,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 }
                 fulfillmentState.InitialStates = fulfillmentStates;
 
-                return ((SerializorBase)fulfillmentState).GetXML().ToString(SaveOptions.None);
+                return fulfillmentState.GetXML().ToString(SaveOptions.None);
             }
             set
             {

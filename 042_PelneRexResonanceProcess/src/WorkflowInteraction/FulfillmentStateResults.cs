@@ -33,7 +33,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
 
                 // Assumes every assigned metric also implements ISerializor; any other
                 // implementation throws an invalid cast while serializing.
-                return ((ISerializor)FulfillmentMetric).GetXML().ToString(SaveOptions.None);
+                return FulfillmentMetric.GetXML().ToString(SaveOptions.None);
             }
             set
             {

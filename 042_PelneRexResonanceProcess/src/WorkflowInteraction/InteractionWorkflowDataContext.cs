@@ -263,7 +263,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
 
                 // Requires the context to be an NORTALIAContext, otherwise an invalid cast is raised,
                 // logged and rethrown.
-                return ContextHelper.ExecuteStoreProcedure<DbAudienceResults>(this.Context.AudienceResults, ((NORTALIAContext)this.Context).OpsDatabaseContextHelper, "op_DataWorkflows_GetAudienceResults", parameters);
+                return ContextHelper.ExecuteStoreProcedure<DbAudienceResults>(this.Context.AudienceResults, this.Context.OpsDatabaseContextHelper, "op_DataWorkflows_GetAudienceResults", parameters);
             }
             catch (System.Exception ex)
             {
@@ -282,7 +282,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     {"maxDate", maxDate}
                 };
 
-                return ContextHelper.ExecuteStoreProcedure<DbOfferResults>(this.Context.OfferResults, ((NORTALIAContext)this.Context).OpsDatabaseContextHelper, "op_ChannelExecution_GetOfferResults", parameters);
+                return ContextHelper.ExecuteStoreProcedure<DbOfferResults>(this.Context.OfferResults, this.Context.OpsDatabaseContextHelper, "op_ChannelExecution_GetOfferResults", parameters);
             }
             catch (System.Exception ex)
             {
@@ -310,7 +310,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 };
 
                 // ToList forces execution inside the try block, so errors here are logged.
-                return ContextHelper.ExecuteStoreProcedure<op_InteractionWorkflow>(this.Context.InteractionWorkflows, ((NORTALIAContext)this.Context).OpsDatabaseContextHelper, "op_WorkflowAssociations_GetLatest", parameters).ToList();
+                return ContextHelper.ExecuteStoreProcedure<op_InteractionWorkflow>(this.Context.InteractionWorkflows, this.Context.OpsDatabaseContextHelper, "op_WorkflowAssociations_GetLatest", parameters).ToList();
             }
             catch (System.Exception ex)
             {
@@ -333,7 +333,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     {"userName", userName}
                 };
 
-                return ContextHelper.ExecuteStoreProcedure<WorkflowAssociationDetail>(this.Context.WorkflowAssociationDetails, ((NORTALIAContext)this.Context).OpsDatabaseContextHelper, "op_WorkflowAssociations_GetDetails", parameters);
+                return ContextHelper.ExecuteStoreProcedure<WorkflowAssociationDetail>(this.Context.WorkflowAssociationDetails, this.Context.OpsDatabaseContextHelper, "op_WorkflowAssociations_GetDetails", parameters);
             }
             catch (System.Exception ex)
             {

@@ -413,7 +413,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             ChannelExecution chEx = GetChannelExecutionFromWhiteboard(whiteboard, ceDataContext, aiChannEx.ChannelExecutionID);
             if (chEx != null)
             {
-                ResultRow row = offerResults.GetRow(((ISerializor)((IActionInstance)aiChannEx).ProcessAction).Name);
+                ResultRow row = offerResults.GetRow(aiChannEx.ProcessAction.Name);
                 GetChannelExecutionResults(chEx, row);
             }
         }
@@ -711,14 +711,14 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             {
                 if (BlockInstance.ID == BlockInstanceID)
                 {
-                    return ((IInstance)BlockInstance).Results;
+                    return BlockInstance.Results;
                 }
             }
             foreach (IActionInstance actionInstance in processInstance.ActionInstances)
             {
                 if (actionInstance.ID == BlockInstanceID)
                 {
-                    return ((IInstance)actionInstance).Results;
+                    return actionInstance.Results;
                 }
             }
             return null;
@@ -742,24 +742,24 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
 
             foreach (IBlockInstance BlockInstance in processInstance.BlockInstances)
             {
-                if(((IInstance)BlockInstance).Results != null)
+                if(BlockInstance.Results != null)
                 {
                     results.Add(new BlockInstanceResults()
                     {
                         BlockInstanceID = BlockInstance.ID,
-                        Results = ((IInstance)BlockInstance).Results
+                        Results = BlockInstance.Results
                     });
 
                 }
             }
             foreach (IActionInstance actionInstance in processInstance.ActionInstances)
             {
-                if (((IInstance)actionInstance).Results != null)
+                if (actionInstance.Results != null)
                 {
                     results.Add(new BlockInstanceResults()
                     {
                         BlockInstanceID = actionInstance.ID,
-                        Results = ((IInstance)actionInstance).Results
+                        Results = actionInstance.Results
                     });
                 }
             }

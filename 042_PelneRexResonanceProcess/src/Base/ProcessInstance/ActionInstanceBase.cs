@@ -77,7 +77,7 @@ namespace PelneRex.Resonance.Process.Base.ProcessInstance
         {
             if (ProcessInstance != null)
             {
-                ((IInstance)ProcessInstance).SetSQLLoggingContext(context);
+                ProcessInstance.SetSQLLoggingContext(context);
             }
         }
 

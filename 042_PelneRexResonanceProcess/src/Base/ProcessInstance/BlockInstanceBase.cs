@@ -42,7 +42,7 @@ namespace PelneRex.Resonance.Process.Base.ProcessInstance
         {
             if ( ProcessInstance != null )
             {
-                ((IInstance)ProcessInstance).SetSQLLoggingContext( context );
+                ProcessInstance.SetSQLLoggingContext( context );
             }
         }
 
@@ -318,7 +318,7 @@ namespace PelneRex.Resonance.Process.Base.ProcessInstance
             {
                 base.LoadXML( elemRoot, param, sharedObjects );
                 ProcessInstance = (IProcessInstance)param[ "processInstance" ];
-                ProcessBlock = (IBlock)ProcessInstance.Process.GetChildBlock( new Guid( elemRoot.Attribute( "blockID" ).Value ) );
+                ProcessBlock = ProcessInstance.Process.GetChildBlock(new Guid(elemRoot.Attribute("blockID").Value));
                 if ( ProcessBlock.Parent != null )
                 {
                     // The parent instance is looked up by the parent template's ID, so a root

@@ -313,12 +313,12 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
 
                 if (_Options.Is2003Excel == false)
                 {
-                    ExtensionConnectionString = (string)ConfigurationHelper.GetValue(connectionDetails.ConnectionStrings.OperationDatabase, "OpenXMLConnectionString", false).Value.ToString();
+                    ExtensionConnectionString = ConfigurationHelper.GetValue(connectionDetails.ConnectionStrings.OperationDatabase, "OpenXMLConnectionString", false).Value.ToString();
                     connect.ConnectionString = ExtensionConnectionString.Replace(ReplaceString,fullPath);
                 }
                 else
                 {
-                    ExtensionConnectionString = (string)ConfigurationHelper.GetValue(connectionDetails.ConnectionStrings.OperationDatabase, "NonOpenXMLConnectionString", false).Value.ToString();
+                    ExtensionConnectionString = ConfigurationHelper.GetValue(connectionDetails.ConnectionStrings.OperationDatabase, "NonOpenXMLConnectionString", false).Value.ToString();
                     connect.ConnectionString = ExtensionConnectionString.Replace(ReplaceString, fullPath);
                 }
                 
@@ -722,7 +722,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                     }
                     else
                     {
-                        ConnectionString = (string)ConfigurationHelper.GetValue(connectionString, "OpenXMLConnectionString", false).Value.ToString();
+                        ConnectionString = ConfigurationHelper.GetValue(connectionString, "OpenXMLConnectionString", false).Value.ToString();
                         connect.ConnectionString = ConnectionString.Replace(ReplaceString, fullPath);
                     }
                     // Writes the format flag into the options, so _Options must already be set on
@@ -731,7 +731,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                 }
                 else
                 {
-                    ConnectionString = (string)ConfigurationHelper.GetValue(connectionString, "NonOpenXMLConnectionString", false).Value.ToString();
+                    ConnectionString = ConfigurationHelper.GetValue(connectionString, "NonOpenXMLConnectionString", false).Value.ToString();
                     connect.ConnectionString = ConnectionString.Replace(ReplaceString, fullPath);
                     _Options.Is2003Excel = true;
                 }
@@ -924,12 +924,12 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
 
                     if (_Options.Is2003Excel == false)
                     {
-                        ConnectionString = (string)ConfigurationHelper.GetValue(connectionString, "OpenXMLConnectionString", false).Value.ToString();
+                        ConnectionString = ConfigurationHelper.GetValue(connectionString, "OpenXMLConnectionString", false).Value.ToString();
                         connect.ConnectionString = ConnectionString.Replace(ReplaceString, fullPath);
                     }
                     else
                     {
-                        ConnectionString = (string)ConfigurationHelper.GetValue(connectionString, "NonOpenXMLConnectionString", false).Value.ToString();
+                        ConnectionString = ConfigurationHelper.GetValue(connectionString, "NonOpenXMLConnectionString", false).Value.ToString();
                         connect.ConnectionString = ConnectionString.Replace(ReplaceString, fullPath);
                     }
 

@@ -410,7 +410,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                                 // bytes and 5,000 bytes summed gives an average of 50, so the
                                 // estimate is 20,000. GetBytes leaves out line terminators, so the
                                 // average is smaller and the estimate larger than the true count.
-                                estimateLineCount = (long)Math.Round((decimal)size / ((decimal)eachLinesByteCount / (decimal)required));
+                                estimateLineCount = (long)Math.Round(size / (eachLinesByteCount / (decimal)required));
                                 break;
                             }
                         }
@@ -901,7 +901,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                                 // above the percentage of lines analyzed. Example: minimum 5, 10%
                                 // and 100 lines needs more than 10 failures.
                                 if ((analyzer.Failures > minFailures) &&
-                                    (((double)analyzer.Failures > ((double)numAnalyzedLines * failurePercentage))))
+                                    ((analyzer.Failures > (numAnalyzedLines * failurePercentage))))
                                 {   //When we get to max failures, and it wasn't the first or second line, let's chop this analyzer
                                     analyzer.Confidence = AnalyzerConfidence.None;
                                     analyzers.Remove(analyzer);
@@ -995,7 +995,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                                     continue;
                                 }
                                 else if ((analyzer.Failures > minFailures) &&
-                                         (((double)analyzer.Failures > ((double)dummyLineCount * failurePercentage))))
+                                         ((analyzer.Failures > (dummyLineCount * failurePercentage))))
                                 {   //When we get to max failures, and it wasn't the first or second line, let's chop this analyzer
                                     analyzer.Confidence = AnalyzerConfidence.None;
                                     analyzers.Remove(analyzer);

@@ -60,7 +60,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Execution
             // A PostgreSQL ops helper selects the PostgreSQL variant, and every other helper falls
             // back to SQL Server.
             return dataContextWithHelper.OpsDatabaseContextHelper is OpsDatabaseContextHelperPostgreSQL
-                ? (IDataProjectOpsDatabaseContextHelper)
+                ?
                       new DataProjectOpsDatabaseContextHelperPostgreSQL(dataContextWithHelper)
                 : new DataProjectOpsDatabaseContextHelperSQLServer(dataContextWithHelper);
         }

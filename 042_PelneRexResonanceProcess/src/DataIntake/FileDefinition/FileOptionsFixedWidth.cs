@@ -243,7 +243,7 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
         obj.RecordSize += field.Width;
 
       }
-      return (BlockInput)obj;
+      return obj;
     }
   }
 }

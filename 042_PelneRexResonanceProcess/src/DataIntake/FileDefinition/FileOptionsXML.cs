@@ -215,13 +215,13 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
     {
       FileAnalyzerXML fileAnalyzerXml = new FileAnalyzerXML();
       fileAnalyzerXml.Initialize(this);
-      return (IFileAnalyzer)fileAnalyzerXml;
+      return fileAnalyzerXml;
     }
 
     public override BlockInput GetDataSourceBlock(string fileName, FileSchema schema)
     {
       // This options type yields no data source block; callers receive null.
-      return (BlockInput)null;
+      return null;
     }
 
   }

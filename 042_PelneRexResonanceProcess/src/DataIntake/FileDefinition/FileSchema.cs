@@ -584,17 +584,17 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
           switch (result)
           {
             case CompareResults.Incompatible:
-              issues.Add((string)ValidationIssue.FieldModificationIsIncompatibleWithFormat((object)schema.Fields[i].DatabaseName));
+              issues.Add((string)ValidationIssue.FieldModificationIsIncompatibleWithFormat(schema.Fields[i].DatabaseName));
               break;
             // Both size-related results are reported as a disallowed size decrease.
             case CompareResults.LargeEnoughTypeConversions:
-              issues.Add((string)ValidationIssue.FieldDecreasingOfFieldSizeIsNotAllowedWithFormat((object)schema.Fields[i].DatabaseName));
+              issues.Add((string)ValidationIssue.FieldDecreasingOfFieldSizeIsNotAllowedWithFormat(schema.Fields[i].DatabaseName));
               break;
             case CompareResults.LargeEnoughNoTypeConversions:
-              issues.Add((string)ValidationIssue.FieldDecreasingOfFieldSizeIsNotAllowedWithFormat((object)schema.Fields[i].DatabaseName));
+              issues.Add((string)ValidationIssue.FieldDecreasingOfFieldSizeIsNotAllowedWithFormat(schema.Fields[i].DatabaseName));
               break;
             case CompareResults.PrimaryKeyNotAllowed:
-              issues.Add((string)ValidationIssue.FieldTheDataTypeAndSizeOfPrimaryKeyFieldCannotBeChangedWithFormat((object)schema.Fields[i].DatabaseName));
+              issues.Add((string)ValidationIssue.FieldTheDataTypeAndSizeOfPrimaryKeyFieldCannotBeChangedWithFormat(schema.Fields[i].DatabaseName));
               break;
           }
         }

@@ -796,7 +796,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                     issues.Add(ValidationIssue.CappingWillResultInLastOutputHavingACountOfZero(blockName));
                 }
 
-                if (upSample > (decimal)100)
+                if (upSample > 100)
                 {
                     issues.Add(ValidationIssue.CappingValuesAreSelectingMoreThan100(blockName));
                 }

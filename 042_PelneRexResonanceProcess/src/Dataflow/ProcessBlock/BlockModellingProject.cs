@@ -136,12 +136,12 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                 // ObservableCollection.
                 if (_Bands != null)
                 {
-                    ((ObservableCollection<BlockOutputDataProcessing>)_Bands).CollectionChanged -= new NotifyCollectionChangedEventHandler(_Bands_CollectionChanged);
+                    _Bands.CollectionChanged -= new NotifyCollectionChangedEventHandler(_Bands_CollectionChanged);
                 }
                 _Bands = value;
                 if (_Bands != null)
                 {
-                    ((ObservableCollection<BlockOutputDataProcessing>)_Bands).CollectionChanged += new NotifyCollectionChangedEventHandler(_Bands_CollectionChanged);
+                    _Bands.CollectionChanged += new NotifyCollectionChangedEventHandler(_Bands_CollectionChanged);
                 }
                 RaisePropertyChanged("Bands");
             }
@@ -372,7 +372,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                         var definition = new SampleDefinition()
                         {
                             SampleName = bodp.SampleName,
-                            Value = bodp.Value.HasValue ? Convert.ToDouble(bodp.Value.Value) : (double?)null,
+                            Value = bodp.Value.HasValue ? Convert.ToDouble(bodp.Value.Value) : null,
                             SamplePercentVolume = bodp.SamplePercentVolume
                         };
 

@@ -169,7 +169,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
             {
                 SamplePercentVolume = sampDef.SamplePercentVolume,
                 Filter = sampDef.Filter,
-                Value = sampDef.Value.HasValue ? Convert.ToDecimal(sampDef.Value.Value) : (decimal?)null,
+                Value = sampDef.Value.HasValue ? Convert.ToDecimal(sampDef.Value.Value) : null,
             });
         }
 
@@ -222,7 +222,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                     {
                         SampleName = output.SampleName,
                         SamplePercentVolume = output.SamplePercentVolume,
-                        Value = output.Value.HasValue ? Convert.ToDouble(output.Value.Value) : (double?)null,
+                        Value = output.Value.HasValue ? Convert.ToDouble(output.Value.Value) : null,
                     };
 
                     if (output.Filter != null)

@@ -623,7 +623,7 @@ public abstract partial class ActionInstanceChannelExecutionBase
     {
         // The share of exported rows against _rowCount. Before Play returns, _rowCount holds the
         // expected count, for example 500 of 1000 gives 0.5.
-        decimal pct = ((decimal)args.ExportedRows / (decimal)_rowCount);
+        decimal pct = (args.ExportedRows / (decimal)_rowCount);
         this.UpdateProgress("Export contact list", ProgressStatus.InProgress, $"Exported {args.ExportedRows.ToString()} records of {_rowCount.ToString()}", pct);
         // A failed progress check sets Cancel so the export can stop mid-run.
         if (!this.PerformProgressCheck())

@@ -129,7 +129,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     attributes.Add(new AttributeConstant(outputDefinition.WorkflowIDField, ProcessInstance.WorkflowAssociationInstanceID, ColumnDataType.Decimal));
                     attributes.Add(new AttributeConstant(outputDefinition.OfferNameField, currentAction.OfferName, ColumnDataType.String));
                     attributes.Add(new AttributeConstant(outputDefinition.OfferChannelSubNameField, OfferHistoryChannelSubName, ColumnDataType.String));
-                    attributes.Add(new AttributeConstant(outputDefinition.ChannelNameField, ((ISerializor)currentAction.Channel).Name, ColumnDataType.String));
+                    attributes.Add(new AttributeConstant(outputDefinition.ChannelNameField, currentAction.Channel.Name, ColumnDataType.String));
                     attributes.Add(new AttributeConstant(outputDefinition.ActivityNameField, OfferHistoryActivityName, ColumnDataType.String));
                     attributes.Add(new AttributeConstant(outputDefinition.TimestampField, ActionTimestamp, ColumnDataType.DateTime));
                     attributes.Add(new AttributeConstant(outputDefinition.SelectedField, 1, ColumnDataType.Bool));
@@ -190,7 +190,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     attributes.Add(new AttributeConstant(outputDefinition.OfferTemplateInstanceField, OfferTemplateInstanceID, ColumnDataType.Decimal));
                     attributes.Add(new AttributeConstant(outputDefinition.OfferNameField, currentAction.OfferName, ColumnDataType.String));
                     attributes.Add(new AttributeConstant(outputDefinition.OfferChannelSubNameField, OfferHistoryChannelSubName, ColumnDataType.String));
-                    attributes.Add(new AttributeConstant(outputDefinition.ChannelNameField, ((ISerializor)currentAction.Channel).Name, ColumnDataType.String));
+                    attributes.Add(new AttributeConstant(outputDefinition.ChannelNameField, currentAction.Channel.Name, ColumnDataType.String));
                     attributes.Add(new AttributeConstant(outputDefinition.ActivityNameField, OfferHistoryActivityName, ColumnDataType.String));
                     attributes.Add(new AttributeConstant(outputDefinition.TimestampField, ActionTimestamp, ColumnDataType.DateTime));
                     attributes.Add(new AttributeConstant(outputDefinition.SelectedField, 1, ColumnDataType.Bool));
@@ -255,7 +255,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     if (addressKeyDeduplicationRequired &&
                         !(this.InstanceContactKey is AttributeColumn))
                     {
-                        throw DataflowException.ChannelContactKeyShouldBeAnAttributeColumn(((ISerializor)channel).Name);
+                        throw DataflowException.ChannelContactKeyShouldBeAnAttributeColumn(channel.Name);
                     }
 
                     UpdateProgress("Deduplicating contacts", ProgressStatus.InProgress, "", 0);
@@ -341,7 +341,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         constraintColumn = GetCustomPreOHInsertDedupeAttribute(sampleTable);
                     }
 
-                    var dedupeAttributes = new AttributeGroup(new ResolutionLevel(((AttributeBase)constraintColumn).DatabaseTable, constraintColumn.Column))
+                    var dedupeAttributes = new AttributeGroup(new ResolutionLevel(constraintColumn.DatabaseTable, constraintColumn.Column))
                     {
                         AreDuplicateAttributesAllowed = true
                     }; // Represents the fields in the output table
@@ -378,15 +378,15 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         return queries;
                     }
 
-                    if (((AttributeBase)constraintColumn).DatabaseTable.TableName != sampleTable.TableName)
+                    if (constraintColumn.DatabaseTable.TableName != sampleTable.TableName)
                     {
                         // Ensure joins are being injected.
                         var tableJoin = this.ProcessInstance.QueryGenerator.JoinList.GetJoin(
-                        ((AttributeBase)constraintColumn).DatabaseTable.TableName, outputDefinition.OfferTable.TableName);
+                        constraintColumn.DatabaseTable.TableName, outputDefinition.OfferTable.TableName);
                         this.ProcessInstance.QueryGenerator.AddTemporaryJoin(tableJoin.SwapTables(outputDefinition.OfferTable, sampleTable));
                     }
 
-                    var dedupedName = this.ProcessInstance.QueryGenerator.GetDBLimitedFieldName(((SerializorBase)currentAction).Name);
+                    var dedupedName = this.ProcessInstance.QueryGenerator.GetDBLimitedFieldName(currentAction.Name);
                     var dedupedTable = new DataSamplerTable(dedupeAttributes, QueryGeneratorHelper.RemoveIllegalCharacters($"{dedupedName}_Dedupe_{Guid.NewGuid().ToString().Substring(0, 8)}"), true)
                     {
                         OutputMode = eOutputMode.CreateNew
@@ -450,7 +450,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         dataflow.QueryGenerator.WriteSchema,
                         dedupedTable2.TableName);
 
-                    var context = ((IDatabaseAccessTrace)this.ProcessInstance.MainDatabase).Context;
+                    var context = this.ProcessInstance.MainDatabase.Context;
                     try
                     {
                         this.SetSQLLoggingContext("De-duplicate channel data");

@@ -388,7 +388,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     var dataflow = (IProcessInstanceDataflow)this.ProcessInstance;
 
                     // ok, create the channel execution record
-                    var audience = (dataflow as IProcessInstanceDataflow).Audience;
+                    var audience = dataflow.Audience;
                     // The offer execution ID is only stored on a newly created record. A reused
                     // record keeps the ID it already has.
                     int executionID = WorkflowHelper.GetExecutionID(new InteractionWorkflowDataContext(dataContext), action.ActivityID, dataflow.WorkflowAssociationID, "Offer");

@@ -58,7 +58,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                     // Sandbox runs read a copy of the definition with "_test" appended to the
                     // collection name. The copy keeps the shared audience definition from being
                     // renamed.
-                    dR.DocumentDefinition = (DocumentOfferHistoryDefinition)((DocumentOfferHistoryDefinition)documentAudience.OfferHistoryDefinition).CopySerializorObject(false, true, false);
+                    dR.DocumentDefinition = (DocumentOfferHistoryDefinition)documentAudience.OfferHistoryDefinition.CopySerializorObject(false, true, false);
                     ((DocumentOfferHistoryDefinition)dR.DocumentDefinition).OfferHistoryCollectionName = ((DocumentOfferHistoryDefinition)dR.DocumentDefinition).OfferHistoryCollectionName
                         + "_test";
                 }

@@ -263,7 +263,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 								// execution ID and timestamp so their history matches the parent.
 								if (this.IsTaskRequired("EmbAction_" + embeddedChannel.Name))
 								{
-									IActionInstanceChannelExecution embeddedAction = ((ActionChannelExecution)embeddedChannel).GetInstance(this.ProcessInstance) as IActionInstanceChannelExecution;
+									IActionInstanceChannelExecution embeddedAction = embeddedChannel.GetInstance(this.ProcessInstance) as IActionInstanceChannelExecution;
 									embeddedAction.ChannelExecutionID = _ChannelExecutionID;
 									embeddedAction.ActionTimestamp = _actionTimestamp;
 									embeddedAction.PlayEmbeddedInstance();

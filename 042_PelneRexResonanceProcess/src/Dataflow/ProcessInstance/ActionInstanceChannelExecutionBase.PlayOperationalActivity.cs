@@ -372,16 +372,16 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                                 }
                                             }
                                         }
-                                        else if (((AttributeConstant)attr).Value is not null)
+                                        else if (attr.Value is not null)
                                         {
                                             if (c is null) // c is null PreviewParameter, so add null. pValue is funtion parameter
                                             {
-                                                if (((AttributeConstant)attr).Value is not string || !string.IsNullOrWhiteSpace(((AttributeConstant)attr).Value as string))
+                                                if (attr.Value is not string || !string.IsNullOrWhiteSpace(attr.Value as string))
                                                 {
                                                     sendDef.PreviewParameters.Parameters.Add(new PreviewParameter(attr));
                                                 }
                                             }
-                                            pValue = ((AttributeConstant)attr).Value.ToString()!;
+                                            pValue = attr.Value.ToString()!;
                                         }
 
                                         // A null result from parsing means the attribute is not
@@ -428,9 +428,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                                     {
                                                         pValue = ((AttributeConstant?)ap)?.Value!.ToString()!;
                                                     }
-                                                    else if (((AttributeConstant)attr).Value is not null)
+                                                    else if (attr.Value is not null)
                                                     {
-                                                        pValue = ((AttributeConstant)attr).Value!.ToString()!;
+                                                        pValue = attr.Value!.ToString()!;
                                                     }
                                                     AttributeConstant? repeaterParsedAttribute = ParseListenerAttribute(attr, pValue);
                                                     if (repeaterParsedAttribute != null)
@@ -881,7 +881,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                             }
                                             else
                                             {
-                                                newParam.PreviewValue = ((AttributeConstant)ap).Value;
+                                                newParam.PreviewValue = ap.Value;
                                             }
                                         }
                                         else if (triggerMessages.DataflowDefinition?.ResolutionAttribute != null && attr.Attribute?.DatabaseColumnName == triggerMessages.DataflowDefinition?.ResolutionAttribute.DatabaseColumnName) // resolution attribute

@@ -232,7 +232,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
             }
 
             // Storing the export here switches ExportedAttributes over to this export's template.
-            _dataExport = new DataExport(exportTemplate, ExportFileName, this.RelativeExportFilePath, (CommandInvokerContext)null);
+            _dataExport = new DataExport(exportTemplate, ExportFileName, this.RelativeExportFilePath, null);
 
             this._rowCount = _dataExport.ExportSeedsOnly(this.ProcessInstance.OutputWriter, seeds);
 
@@ -632,7 +632,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
             // Sandbox runs never write realtime control rows.
             if (this.ProcessInstance is IProcessInstanceDataflow processInstance && !processInstance.IsSandBox)
             {
-                var audience = (this as ActionInstanceChannelExecutionBase).ProcessInstance as IProcessInstanceDataflow;
+                var audience = this.ProcessInstance as IProcessInstanceDataflow;
 
                 if (audience.Audience is DataflowTemplate template)
                 {

@@ -169,7 +169,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                         }
                         else
                         {
-                            sf.AddDecisionItem(this.InstanceContactKey.DatabaseColumnName, (Guid?)null, string.Empty, DecisionAttributeNumericOperator.IsNotEqualTo);
+                            sf.AddDecisionItem(this.InstanceContactKey.DatabaseColumnName, null, string.Empty, DecisionAttributeNumericOperator.IsNotEqualTo);
                         }
                     }
 
@@ -296,7 +296,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
             var key = this.InstanceContactKey;
             // The key is only imported for relational audiences and only when it lives outside the
             // main database; main-database keys can be joined directly and need no copy.
-            if (key != null && this.IsDocumentDatabase == false && ((key as IDatabaseObject).DatabaseID != DatabaseAdapterFactory.MainDatabaseID))
+            if (key != null && this.IsDocumentDatabase == false && (key.DatabaseID != DatabaseAdapterFactory.MainDatabaseID))
             {
                 var context = this.ProcessInstance;
                 var ip = ((IProcessInstanceDataflow)context);
@@ -316,7 +316,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
                 };
                 // The input filter is copied before it is added, so the sampler never shares the
                 // filter object used elsewhere in this instance.
-                sTable.Filters.Add((SelectionRule)(this.GetInputFilter() as SelectionRule).CopySerializorObject());
+                sTable.Filters.Add((SelectionRule)this.GetInputFilter().CopySerializorObject());
                 var cmdContext = this.ProcessInstance.GetCommandInvokerContext();
                 var context2 = new DataSamplerContext(this.ProcessInstance.ConnectionStrings, this.ProcessInstance.DatabaseObjects, sTable, new DocumentAudienceDefinitionLoader(this.ProcessInstance.ConnectionStrings.OperationDatabase), dfld.ResolutionLevel.ResolutionKey, cmdContext);
                 // The logging handler is removed and the command invoker context is released in

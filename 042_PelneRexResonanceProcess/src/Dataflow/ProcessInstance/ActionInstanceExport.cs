@@ -84,7 +84,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             expTable.ExecutionDate = DateTime.Now;
                             expTable.ExpiryDate = DateTime.Now.AddDays(_tempTablePersisted);
                             expTable.TempTableName = DataExport.PersistedTempTableName;
-                            expTable.WorkflowAssociationID = ((Base.ProcessInstance.IProcessInstance)(IProcessInstanceDataflow)ProcessInstance).WorkflowAssociationInstanceID;
+                            expTable.WorkflowAssociationID = ((IProcessInstanceDataflow)ProcessInstance).WorkflowAssociationInstanceID;
                             dbAudit.SaveChanges();
 
                             LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.ExportDataHasBeenPersistedForAuditingInTableWithFormat, DataExport.PersistedTempTableName));                            

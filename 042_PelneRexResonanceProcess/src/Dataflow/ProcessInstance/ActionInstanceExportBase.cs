@@ -159,7 +159,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
 
                                 if (refreshedSelectedColumn == null)
                                 {
-                                    refreshedSelectedColumn = ((Resonance.DatabaseObjects.DatabaseColumn)channel.ExportTemplate.Resolution.ResolutionKey);
+                                    refreshedSelectedColumn = channel.ExportTemplate.Resolution.ResolutionKey;
                                 }
 
                                 return new Resonance.Attribute.AttributeColumn(refreshedSelectedColumn);
@@ -1325,7 +1325,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                     assetUrlFilePass = ftpLocation.UserName;
                     assetPassword = ftpLocation.Password;
                     assetUseBasicFtp = ftpLocation.UseBasicFTP;
-                    assetFtpPort = ftpLocation.PortNumber == null ? (int?)null : Convert.ToInt32(ftpLocation.PortNumber);
+                    assetFtpPort = ftpLocation.PortNumber == null ? null : Convert.ToInt32(ftpLocation.PortNumber);
                     // The root folder is added last, so the earlier uniqueness checks and uploads
                     // used the path without the root, while the recorded asset path includes it.
                     exportPath = ftpLocation.AddRootFolder(exportPath);
@@ -1765,7 +1765,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                         urlUser = ftpLocation.UserName;
                         urlPass = ftpLocation.Password;
                         useBasicFtp = ftpLocation.UseBasicFTP;
-                        port = ftpLocation.PortNumber == null ? (int?)null : Convert.ToInt32(ftpLocation.PortNumber);
+                        port = ftpLocation.PortNumber == null ? null : Convert.ToInt32(ftpLocation.PortNumber);
                         if (!string.IsNullOrEmpty(url))
                         {
                             // The existence check is attempted only with basic FTP, or with both a

@@ -92,7 +92,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 }
 
                 // Ensure the criteria list is fully writable
-                SelectionRule offerHistorySelectionRule = offerHistoryTable.GetAsEmptySelection("Campaign Filter") as SelectionRule;
+                SelectionRule offerHistorySelectionRule = offerHistoryTable.GetAsEmptySelection("Campaign Filter");
                 // The filters go into their own list, added to the empty "Campaign Filter" rule,
                 // so later criteria can be appended to it.
                 CriteriaList selectionFilters = new CriteriaList("filters", offerHistorySelectionRule.ResolutionLevel);

@@ -113,7 +113,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 ProcessInstance.QueryGenerator.GetDatabaseObjectIndentifier(cascadeRuleDetail.SlotLookuptable), // 1
                                 ProcessInstance.QueryGenerator.GetDatabaseObjectIndentifier(definition.ProcessIDField), // 2
                                 ProcessInstance.QueryGenerator.GetDatabaseObjectIndentifier(definition.WorkflowIDField), // 3
-                                ((IProcessInstance)(IProcessInstanceDataflow)ProcessInstance).WorkflowAssociationInstanceID, // 4
+                                ((IProcessInstanceDataflow)ProcessInstance).WorkflowAssociationInstanceID, // 4
                                 ProcessInstance.QueryGenerator.GetDatabaseObjectIndentifier("SlotName"), // 5
                                 ProcessInstance.QueryGenerator.GetDatabaseObjectIndentifier("SlotValue"), // 6
                                 ProcessInstance.QueryGenerator.RenameSelectReturnValue(ProcessInstance.QueryGenerator.StandardCountSyntax + "(*)", "TotalCount"), // 7

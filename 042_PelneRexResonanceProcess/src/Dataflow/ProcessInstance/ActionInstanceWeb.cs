@@ -123,7 +123,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     for (int i = 1; i <= webOffer.WebSlots.Count; i++)
                         attGroup.Add(new AttributeConstant(String.Format("Slot{0}", i.ToString()), 0, ColumnDataType.Integer));
 
-                    SelectionRule filter = this.GetOfferFilter() as SelectionRule;
+                    SelectionRule filter = this.GetOfferFilter();
 
                     // The ChannelExecutionID in the temp table name keeps each execution's table
                     // separate.
@@ -149,7 +149,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     AttributeColumn attKey = new AttributeColumn(tempTable.GetColumn(keyColumn.ColumnName));
                     // The ContentID column and its value come from the published content ID, not
                     // from the sample.
-                    AttributeConstant attWCID = new AttributeConstant("ContentID", (int)wcID, ColumnDataType.Integer);
+                    AttributeConstant attWCID = new AttributeConstant("ContentID", wcID, ColumnDataType.Integer);
 
                     {
                         List<IAttribute> setColAtts = new List<IAttribute>();
@@ -325,7 +325,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 AttributeColumn contentIDCol = new AttributeColumn(assocTable.AddColumn("ContentID", ColumnDataType.Integer, 0));
                 CriterionAttributeComparison crit = new CriterionAttributeComparison(contentIDCol, new AttributeConstant(wcid, ColumnDataType.Integer));
 
-                SelectionRule assocSelection = assocTable.GetAsEmptySelection("") as SelectionRule;
+                SelectionRule assocSelection = assocTable.GetAsEmptySelection("");
                 assocSelection.AddCriterion(crit);
 
                 return this.ProcessInstance.QueryGenerator.GetQueryString_DeleteRows(assocTable, assocSelection);

@@ -1005,7 +1005,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     IBlockInstanceDataflow instance = (IBlockInstanceDataflow)this.GetInstanceByTemplateID(this.Audience.IntialProcessBlock.ID);
                     if (instance != null)
                     {
-                        ((IBlockInstanceAudience)instance).PopulateReportTables(repActivity);
+                        instance.PopulateReportTables(repActivity);
                     }
                 }
             }

@@ -253,7 +253,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     }
                 }
 
-                foreach (IBlock childBlock in ((IBlock)abl).Children)
+                foreach (IBlock childBlock in abl.Children)
                 {
                     // Recurses into child blocks; each child instance must implement
                     // IBlockInstanceAudience or the call throws on a null reference.

@@ -55,7 +55,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     {
                         auxFilterCtx = new AuxFilterImportContext(
                                 ProcessInstance.ConnectionDetails,
-                                DatabaseAdapterFactory.CreateDatabaseObjects(pi.ConnectionDetails.ConnectionStrings, 0, block.DecisionRule.DatabaseID, false, (DatabaseConnectionContext)null),
+                                DatabaseAdapterFactory.CreateDatabaseObjects(pi.ConnectionDetails.ConnectionStrings, 0, block.DecisionRule.DatabaseID, false, null),
                                 block.DecisionRule,
                                 selectionLevel.ResolutionKey,
                                 ProcessBlock.SubTypeName,
@@ -65,7 +65,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     {
                         auxFilterCtx = new AuxFilterImportContext(
                                 ProcessInstance.ConnectionDetails,
-                                DatabaseAdapterFactory.CreateDatabaseObjects(pi.ConnectionDetails.ConnectionStrings, 0, block.Filter.DatabaseID, false, (DatabaseConnectionContext)null),
+                                DatabaseAdapterFactory.CreateDatabaseObjects(pi.ConnectionDetails.ConnectionStrings, 0, block.Filter.DatabaseID, false, null),
                                 block.Filter,
                                 selectionLevel.ResolutionKey,
                                 ProcessBlock.SubTypeName,

@@ -947,7 +947,7 @@ public class BlockInstanceCellList : BlockInstanceDataflowBase
                     else if (row.SamplingRule == eCellCodeSamplingRule.Volume)
                     {
                         sampleDefinition.SamplePercentVolume = ePercentVolume.Volume;
-                        sampleDefinition.Value = (double)row.VolumeSample;
+                        sampleDefinition.Value = row.VolumeSample;
                     }
                     else if (row.SamplingRule == eCellCodeSamplingRule.TakeAll)
                     {

@@ -158,7 +158,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // Null cap means sampling is not capped overall.
                     this.DataSampler.CumulativeSamplingCappingLimit = PBlock.MaxVolumeCap.HasValue
                         ? Convert.ToInt64(PBlock.MaxVolumeCap)
-                        : (long?)null;
+                        : null;
                     this.DataSampler.ApplyDedupePostSampling = false;
                     this.DataSampler.SampleLabelField = PTemplate.OutputDefinition.SampleNameField;
                     if (PBlock.SamplingRule == eSamplingRule.CapOnAttributeOrder

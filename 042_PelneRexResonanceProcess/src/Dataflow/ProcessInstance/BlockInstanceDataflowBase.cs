@@ -52,7 +52,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             this.NonLocalAttributes = new List<NonLocalAttribute>();
         }
         protected BlockInstanceDataflowBase(IBlock newProcessBlock, DataflowInstance procInst)
-            : base(newProcessBlock, (IProcessInstance)procInst)
+            : base(newProcessBlock, procInst)
         {
             this.DedupeApplied = false;
             this.ExclusionsApplied = new BlockOutputList((IBlockDataflow)this.ProcessBlock);
@@ -763,7 +763,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 var dataflowInstance = this.ProcessInstance as DataflowInstance;
 
                 ObservableCollection<IBlockOutput> endOutputs = new ObservableCollection<IBlockOutput>();
-                (block as IBlockDataflow).GetEndOutputs(endOutputs, null);
+                block.GetEndOutputs(endOutputs, null);
                 // If this block produces any end output, every dataflow non-local attribute must
                 // be carried into its table.
                 bool requireAllAttributes = false;
@@ -1914,7 +1914,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         dataflowInstance.DataflowTemplate.OutputDefinition.IsPersistTempTablesEnabled)
                     {
                         var auditHelper = new DataflowAuditHelper(this.ProcessInstance.ConnectionStrings.AuditDatabase);
-                        auditHelper.AddTempTableLookupRecord(dataflowInstance, ((ISerializor)this.ProcessBlock).Name, this.OutputTableName);
+                        auditHelper.AddTempTableLookupRecord(dataflowInstance, this.ProcessBlock.Name, this.OutputTableName);
                     }
                     else
                     {
@@ -2038,7 +2038,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
         private string GetWorksheetName(int sheetCount)
         {
-            string name = ((ISerializor)this.ProcessBlock).Name;
+            string name = this.ProcessBlock.Name;
             // Removes characters that cannot appear in Excel sheet names or file paths.
             var rg = new Regex("[\\\\/:*?\"<>|]");
             name = rg.Replace(name, "");
@@ -2093,7 +2093,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     }
                     catch (Exception ex)
                     {
-                        LoggerHelper.Log(string.Format("Error creating waterfall report for {0}", ((ISerializor)this.ProcessBlock).Name), TraceEventType.Error, "Business Error");
+                        LoggerHelper.Log(string.Format("Error creating waterfall report for {0}", this.ProcessBlock.Name), TraceEventType.Error, "Business Error");
                         LoggerHelper.HandleException(ex, "Business Error");
                     }
                 }
@@ -2178,18 +2178,18 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     { "processID", processID },
                     { "eventName", "Audience Waterfall Report Failure"},
                     { "exceptionMessage", exception.Message},
-                    { "audiencename", ((ISerializor)pibc.Audience).Name},
+                    { "audiencename", pibc.Audience.Name},
                     { "username", pibc.UserName}
                 };
                     DataflowExecutionHelper.NewEventNotifications(connectionDetails.ConnectionStrings, additionalReplacementValues);
-                    LoggerHelper.Log(string.Format("Error creating waterfall report for {0}", ((ISerializor)this.ProcessBlock).Name), TraceEventType.Error, "Business Error");
+                    LoggerHelper.Log(string.Format("Error creating waterfall report for {0}", this.ProcessBlock.Name), TraceEventType.Error, "Business Error");
                     LoggerHelper.HandleException(exception, "Business Error");
                     return null;
                 }
             }
             catch (Exception ex)
             {
-                LoggerHelper.Log(string.Format("Error creating waterfall report for {0}", ((ISerializor)this.ProcessBlock).Name), TraceEventType.Error, "Business Error");
+                LoggerHelper.Log(string.Format("Error creating waterfall report for {0}", this.ProcessBlock.Name), TraceEventType.Error, "Business Error");
                 LoggerHelper.HandleException(ex, "Business Error");
                 throw;
             }

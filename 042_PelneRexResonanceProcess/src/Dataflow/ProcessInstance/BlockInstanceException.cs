@@ -28,7 +28,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
         }
 
         public BlockInstanceException(BlockException block, DataflowInstance procInst)
-          : base((IBlock)block, procInst)
+          : base(block, procInst)
         {
             _OKToProceed = "OK to proceed";
         }
@@ -96,7 +96,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             try
             {
                 IBlockInstanceDataflow parentBlockInstance = (IBlockInstanceDataflow)this.ParentInstanceBlock;
-                return parentBlockInstance == null ? (PelneRex.Resonance.SelectionRules.SelectionRule)null : parentBlockInstance.GetOutputFilter();
+                return parentBlockInstance == null ? null : parentBlockInstance.GetOutputFilter();
             }
             catch (Exception ex)
             {
@@ -115,8 +115,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             get
             {
                 XElement propertiesXml = base.PropertiesXML;
-                propertiesXml.SetAttributeValue((XName)"i", (object)this.i.ToString());
-                propertiesXml.SetAttributeValue((XName)"r", (object)this._OKToProceed);
+                propertiesXml.SetAttributeValue((XName)"i", this.i.ToString());
+                propertiesXml.SetAttributeValue((XName)"r", this._OKToProceed);
                 return propertiesXml;
             }
             set

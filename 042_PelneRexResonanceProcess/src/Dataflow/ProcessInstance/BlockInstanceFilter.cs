@@ -26,7 +26,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
         }
 
         public BlockInstanceFilter(BlockFilter block, DataflowInstance procInst)
-          : base((IBlock)block, procInst)
+          : base(block, procInst)
         {
         }
 
@@ -53,7 +53,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
         {
             try
             {
-                LogCurrentActivity("Applying filter " + ((ISerializor)this.ProcessBlock).Name);
+                LogCurrentActivity("Applying filter " + this.ProcessBlock.Name);
                 GetDataSampler();
                 BlockFilter filterBlock = this.ProcessBlock as BlockFilter;
                 ExecuteDataSampler();
@@ -73,19 +73,19 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         // own rule.
                         SelectionRule copySerializorObject = (SelectionRule)resolvedFilter.GetSelectionRule().CopySerializorObject();
                         this.ApplyFilterParameterOverrides(copySerializorObject, filterBlock.BlockOutputs.First<IBlockOutput>());
-                        SelectionRule root = (SelectionRule)null;
+                        SelectionRule root = null;
                         // A rule on a table other than the default resolution level is wrapped in
                         // a "Filter" rule at that level. This lets it combine with the waterfall
                         // base selection.
                         if (copySerializorObject.DatabaseTable.TableName == processTemplate.DefaultResolutionLevel.DefaultTable.TableName)
                             root = copySerializorObject;
                         else
-                            ((PelneRex.Resonance.SelectionRules.CriteriaList)(root = new SelectionRule("Filter", processTemplate.DefaultResolutionLevel))).AddCriteria((ICriteria)copySerializorObject);
-                        ((PelneRex.Resonance.SelectionRules.CriteriaList)waterfallBaseSelection).AddCriteria((ICriteria)root);
-                        this.AddWaterfallSelection(waterfallBaseSelection, string.Format("Waterfall for {0}", (object)filterBlock.Name), ((ISerializor)this.ProcessBlock).Name, 1, "");
+                            (root = new SelectionRule("Filter", processTemplate.DefaultResolutionLevel)).AddCriteria(copySerializorObject);
+                        waterfallBaseSelection.AddCriteria(root);
+                        this.AddWaterfallSelection(waterfallBaseSelection, string.Format("Waterfall for {0}", filterBlock.Name), this.ProcessBlock.Name, 1, "");
                     }
                     else
-                        this.AddWaterfallSelection(waterfallBaseSelection, string.Format("Waterfall for {0}", (object)filterBlock.Name), ((ISerializor)this.ProcessBlock).Name, 1, "");
+                        this.AddWaterfallSelection(waterfallBaseSelection, string.Format("Waterfall for {0}", filterBlock.Name), this.ProcessBlock.Name, 1, "");
                 }
                 catch (Exception ex)
                 {
@@ -115,11 +115,11 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // input. SQL rules are merged into the input filter instead.
                 if (!resolvedFilter.IsSQLRule || filterBlock.IsAuxBlock)
                 {
-                    ((DataSamplerBase)dataSamplerBase).Filters.Add((IDatabaseRule)this.GetInputFilter((SelectionRule)null, false));
-                    ((DataSamplerBase)dataSamplerBase).AuxDecisionRules.Add(resolvedFilter);
+                    dataSamplerBase.Filters.Add(this.GetInputFilter(null, false));
+                    dataSamplerBase.AuxDecisionRules.Add(resolvedFilter);
                 }
                 else
-                    ((DataSamplerBase)dataSamplerBase).Filters.Add((IDatabaseRule)this.GetInputFilter(resolvedFilter.GetSelectionRule(), false));
+                    dataSamplerBase.Filters.Add(this.GetInputFilter(resolvedFilter.GetSelectionRule(), false));
                 this.DataSampler = dataSamplerBase;
                 return dataSamplerBase;
             }
@@ -159,7 +159,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 if (!processBlock.IsMultiRuleBlock && processBlock.Filter.IsSQLRule)
                 {
                     SelectionRule selectionRule = processBlock.Filter.GetSelectionRule();
-                    if (process.OutputDefinition.IsTransactionalDataflow && ((SerializorBase)selectionRule.ResolutionLevel).Name == ((SerializorBase)process.OutputDefinition.TransactionalResolutionLevel).Name)
+                    if (process.OutputDefinition.IsTransactionalDataflow && selectionRule.ResolutionLevel.Name == process.OutputDefinition.TransactionalResolutionLevel.Name)
                         filters.Add(selectionRule);
                 }
                 base.AddTransactionFilters(filters);
@@ -182,7 +182,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 BlockFilter processBlock = this.ProcessBlock as BlockFilter;
                 IDatabaseRule resolvedFilter = processBlock.GetResolvedFilter();
                 if (!resolvedFilter.IsSQLRule || processBlock.IsAuxBlock)
-                    return this.GetInputFilter((SelectionRule)null, true);
+                    return this.GetInputFilter(null, true);
                 return this.GetInputFilter(resolvedFilter.GetSelectionRule(), true);
             }
             catch (Exception ex)
@@ -202,7 +202,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 if (processBlock.IsAuxBlock && processBlock.GetResolvedFilter() != null && this.DataSampler == null)
                 {
                     IBlockInstanceDataflow parentBlockInstance = (IBlockInstanceDataflow)this.ParentInstanceBlock;
-                    parentBlockInstance?.AddAllCollectionAuxilliaryOutputFilters(((DataSamplerBase)dst).AuxDecisionRules, processBlock.BlockDatabaseCollectionID, processBlock.BlockInput);
+                    parentBlockInstance?.AddAllCollectionAuxilliaryOutputFilters(dst.AuxDecisionRules, processBlock.BlockDatabaseCollectionID, processBlock.BlockInput);
                 }
             }
             catch (Exception ex)
@@ -236,7 +236,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             {
                 base.GenerateReports();
                 BlockFilter processBlock = this.ProcessBlock as BlockFilter;
-                if (((SerializorBase)processBlock).ID != ((DataflowInstance)this.ProcessInstance).GlobalFilterID)
+                if (processBlock.ID != ((DataflowInstance)this.ProcessInstance).GlobalFilterID)
                     return;
                 long counter = 0;
                 // An existing output count is taken first. After that comes the cached count for a
@@ -249,7 +249,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 else
                 {
                     long? nullable = new long?();
-                    if (((ISerializor)this.ProcessBlock).Description == "Cached")
+                    if (this.ProcessBlock.Description == "Cached")
                         nullable = ((DataflowInstance)this.ProcessInstance).GetCachedGlobalAudienceCount();
                     if (nullable.HasValue)
                     {
@@ -264,14 +264,14 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             // Auxiliary rules count against their own database, and only when a
                             // DatabaseID is set. Otherwise counter stays 0.
                             if (!processBlock.IsAuxBlock)
-                                counter = this.ProcessInstance.MainDatabase.GetCount(this.ProcessInstance.QueryGenerator.GetCountQueryString((IDatabaseRule)selectionRule, true));
+                                counter = this.ProcessInstance.MainDatabase.GetCount(this.ProcessInstance.QueryGenerator.GetCountQueryString(selectionRule, true));
                             else if (((IDatabaseObject)selectionRule).DatabaseID.HasValue)
-                                counter = DatabaseAdapterFactory.CreateDatabaseObjects(this.ProcessInstance.ConnectionStrings, new int?(0), new Guid?(((IDatabaseObject)selectionRule).DatabaseID.Value), false, this.ProcessInstance.DatabaseObjects?.ConnectionContext?.Clone(((IDatabaseObject)selectionRule).DatabaseID)).DatabaseAccess.GetCount(this.ProcessInstance.QueryGenerator.GetCountQueryString((IDatabaseRule)selectionRule, true));
+                                counter = DatabaseAdapterFactory.CreateDatabaseObjects(this.ProcessInstance.ConnectionStrings, new int?(0), new Guid?(((IDatabaseObject)selectionRule).DatabaseID.Value), false, this.ProcessInstance.DatabaseObjects?.ConnectionContext?.Clone(((IDatabaseObject)selectionRule).DatabaseID)).DatabaseAccess.GetCount(this.ProcessInstance.QueryGenerator.GetCountQueryString(selectionRule, true));
                         }
                         else if (resolvedFilter is DocumentDatabaseDecision)
                         {
-                            if (((IDatabaseObject)resolvedFilter).DatabaseID.HasValue)
-                                counter = DatabaseAdapterFactory.CreateDatabaseObjects(this.ProcessInstance.ConnectionStrings, new int?(0), new Guid?(((IDatabaseObject)resolvedFilter).DatabaseID.Value), false, this.ProcessInstance.DatabaseObjects?.ConnectionContext?.Clone(((IDatabaseObject)resolvedFilter).DatabaseID)).DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContext((resolvedFilter as DocumentDatabaseDecision).DocumentDefinition).GetCount((object)resolvedFilter as DocumentDatabaseDecision);
+                            if (resolvedFilter.DatabaseID.HasValue)
+                                counter = DatabaseAdapterFactory.CreateDatabaseObjects(this.ProcessInstance.ConnectionStrings, new int?(0), new Guid?(resolvedFilter.DatabaseID.Value), false, this.ProcessInstance.DatabaseObjects?.ConnectionContext?.Clone(resolvedFilter.DatabaseID)).DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContext((resolvedFilter as DocumentDatabaseDecision).DocumentDefinition).GetCount((object)resolvedFilter as DocumentDatabaseDecision);
                         }
                     }
                 }
@@ -279,7 +279,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             }
             catch (Exception ex)
             {
-                LoggerHelper.Log(string.Format("Unable to generate result count for filter, {0}", (object)ex.Message), TraceEventType.Information, "Business Error");
+                LoggerHelper.Log(string.Format("Unable to generate result count for filter, {0}", ex.Message), TraceEventType.Information, "Business Error");
             }
         }
     }

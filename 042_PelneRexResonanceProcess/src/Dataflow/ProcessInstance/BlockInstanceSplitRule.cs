@@ -263,7 +263,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         continue;
                     }
 
-                    var outputDatabaseId = ((IDatabaseObject)splitOutput.Filter).DatabaseID;
+                    var outputDatabaseId = splitOutput.Filter.DatabaseID;
                     // Outputs whose filter lives in the audience database are skipped, as are
                     // outputs with no database id. Only filters held in other databases need their
                     // keys imported.
@@ -522,7 +522,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // cumulative limit.
                 dataSampler.CumulativeSamplingCappingLimit = block.MaxVolumeCap.HasValue
                     ? Convert.ToInt64(block.MaxVolumeCap.Value)
-                    : (long?)null;
+                    : null;
                 dataSampler.ApplyDedupePostSampling = block.DeduplicateAfterFiltering;
 
                 foreach (var definition in dataSampler.SampleDefinitions)
@@ -601,9 +601,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             var firstFilter = definition.AuxilliaryFilters.First();
                             // Relational auxiliary filters are collected by database id. The
                             // continue skips the document check below.
-                            if (firstFilter is SelectionRule && ((IDatabaseObject)firstFilter).DatabaseID.HasValue)
+                            if (firstFilter is SelectionRule && firstFilter.DatabaseID.HasValue)
                             {
-                                parentBlock.AddAllCollectionAuxilliaryOutputFilters(definition.AuxilliaryFilters, ((IDatabaseObject)firstFilter).DatabaseID.Value, block.BlockInput);
+                                parentBlock.AddAllCollectionAuxilliaryOutputFilters(definition.AuxilliaryFilters, firstFilter.DatabaseID.Value, block.BlockInput);
                                 continue;
                             }
 
@@ -611,7 +611,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             // instead.
                             if (firstFilter is DocumentDatabaseDecision && ((DocumentDatabaseDecision)firstFilter).DocumentDefinition != null)
                             {
-                                parentBlock.AddAllCollectionAuxilliaryOutputFilters(definition.AuxilliaryFilters, ((ISerializor)((DocumentDatabaseDecision)firstFilter).DocumentDefinition).ID, block.BlockInput);
+                                parentBlock.AddAllCollectionAuxilliaryOutputFilters(definition.AuxilliaryFilters, ((DocumentDatabaseDecision)firstFilter).DocumentDefinition.ID, block.BlockInput);
                             }
                         }
                     }
@@ -666,14 +666,14 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // ID. All other filters match on their database id.
                     if (documentDecision != null && !splitOutput.Filter.IsSQLRule)
                     {
-                        if (documentDecision.DocumentDefinition != null && ((ISerializor)documentDecision.DocumentDefinition).ID == databaseCollectionID)
+                        if (documentDecision.DocumentDefinition != null && documentDecision.DocumentDefinition.ID == databaseCollectionID)
                         {
                             rules.Add(documentDecision);
                         }
                     }
-                    else if (((IDatabaseObject)splitOutput.Filter).DatabaseID.HasValue)
+                    else if (splitOutput.Filter.DatabaseID.HasValue)
                     {
-                        if (((IDatabaseObject)splitOutput.Filter).DatabaseID.Value == databaseCollectionID)
+                        if (splitOutput.Filter.DatabaseID.Value == databaseCollectionID)
                         {
                             rules.Add(splitOutput.Filter);
                         }

@@ -88,7 +88,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // to the count.
                     if (instance != null)
                     {
-                        long _outputCount = ((IBlockInstanceAudience)instance).GetOutputCount(blockOutput.SampleName);
+                        long _outputCount = instance.GetOutputCount(blockOutput.SampleName);
                         if (_outputCount > 0)
                         {
                             totalCount += _outputCount;
@@ -297,25 +297,25 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         };
 
                         // Apply filter criteria needed to generate the dedupe transactional table
-                        ((DataSamplerBase)transactionalDataSampler).Filters.Add(filterTransactional);
-                        ((DataSamplerBase)transactionalDataSampler).DeduplicationRule = DataflowTemplate.OutputDefinition.TransactionalDeduplicationRule;
+                        transactionalDataSampler.Filters.Add(filterTransactional);
+                        transactionalDataSampler.DeduplicationRule = DataflowTemplate.OutputDefinition.TransactionalDeduplicationRule;
                         // A priority attribute is set only for the two time-ordered dedupe rules;
                         // the null check is on the transactional attributes, not on the priority
                         // field that is read.
-                        if (((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.DescendingPriorityField ||
-                            ((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.AscendingPriorityField)
+                        if (transactionalDataSampler.DeduplicationRule == eDeduplicationRule.DescendingPriorityField ||
+                            transactionalDataSampler.DeduplicationRule == eDeduplicationRule.AscendingPriorityField)
                         {
                             if (DataflowTemplate.OutputDefinition.TransactionalAttributes != null)
                             {
-                                ((DataSamplerBase)transactionalDataSampler).DeduplicationPriorityAttribute = attributeGroup.GetAttributeonDatabaseColumnName(DataflowTemplate.OutputDefinition.TransactionalDeduplicationPriorityField.DatabaseColumnName);
+                                transactionalDataSampler.DeduplicationPriorityAttribute = attributeGroup.GetAttributeonDatabaseColumnName(DataflowTemplate.OutputDefinition.TransactionalDeduplicationPriorityField.DatabaseColumnName);
                             }
                         }
 
                         // The view is always deduplicated; when no rule is set it falls back to
                         // deduplication by key fields.
-                        if (((DataSamplerBase)transactionalDataSampler).DeduplicationRule == eDeduplicationRule.NoDeduplication)
+                        if (transactionalDataSampler.DeduplicationRule == eDeduplicationRule.NoDeduplication)
                         {
-                            ((DataSamplerBase)transactionalDataSampler).DeduplicationRule = eDeduplicationRule.DedupeByKeyFields;
+                            transactionalDataSampler.DeduplicationRule = eDeduplicationRule.DedupeByKeyFields;
                         }
 
                         // The dedupe view queries come before the insert queries for this table in
@@ -507,7 +507,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // history are inserted; when the block does not exclude all previous outputs,
                     // the unique key lists are emptied and that check is turned off.
                     bool onlyFilterOnUniqueKeyFields = true;
-                    if (BlockInstance != null && !((IAudienceBlock)((IBlockDataflow)BlockInstance.ProcessBlock)).ExcludeAllPreviousOutputs)
+                    if (BlockInstance != null && !((IBlockDataflow)BlockInstance.ProcessBlock).ExcludeAllPreviousOutputs)
                     {
                         uniqueKeyColumn = new List<string>();
                         uniqueKeyAttribute = new List<IAttribute>();

@@ -660,7 +660,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             ftpUserName = ftpLocation.UserName;
                             ftpPassword = ftpLocation.Password;
                             ftpUseBasicProtocol = ftpLocation.UseBasicFTP;
-                            ftpPort = ftpLocation.PortNumber.HasValue ? Convert.ToInt32(ftpLocation.PortNumber.Value) : (int?)null;
+                            ftpPort = ftpLocation.PortNumber.HasValue ? Convert.ToInt32(ftpLocation.PortNumber.Value) : null;
                             // The root folder is added only after the file has been sent, so the
                             // asset's path includes the FTP root while the upload call used the
                             // path relative to it.

@@ -129,8 +129,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                 // Wave and iteration are recorded only when contact-table run tracking is on.
                 // Otherwise both stay null.
-                ContactTableWave = IsContactTableRunTracked ? (int?)Wave : null;
-                ContactTableIteration = IsContactTableRunTracked ? (int?)IterationNumber : null;
+                ContactTableWave = IsContactTableRunTracked ? Wave : null;
+                ContactTableIteration = IsContactTableRunTracked ? IterationNumber : null;
             }
             catch(Exception e)
             {
@@ -363,7 +363,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         }
                         else
                         {
-                            testSample.Value = (double)SampleParameters.Value;
+                            testSample.Value = SampleParameters.Value;
                         }
                         testSample.SampleName = "Sampled Output";
                         testSample.Filter = outputCriteria;
@@ -503,7 +503,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         }
                         else
                         {
-                            testSample.Value = (double)SampleParameters.Value;
+                            testSample.Value = SampleParameters.Value;
                         }
                         testSample.SampleName = "Sampled Output";
 
@@ -635,20 +635,20 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 var suffix = string.IsNullOrEmpty(def.ControlGroupSuffix) ? "_CTRL" : def.ControlGroupSuffix;
 
                 var endPointInformationList = new ObservableCollection<IBlockOutput>();
-                ((IAudienceBlock)(IBlockDataflow)DataflowTemplate.IntialProcessBlock).GetEndOutputs(endPointInformationList);
+                ((IBlockDataflow)DataflowTemplate.IntialProcessBlock).GetEndOutputs(endPointInformationList);
                 // The end outputs are copied to a list first, because children are added to blocks
                 // during the loop.
                 var endPointList = endPointInformationList.ToList();
                 foreach (var data in endPointList)
                 {
-                    var audienceBlock = data.ProcessBlock as IAudienceBlock;
+                    var audienceBlock = data.ProcessBlock;
                     if (audienceBlock != null)
                     {
                         var globalControlGroup = new BlockSplitRule(string.Format("{0} global control group", data.SampleName))
                         {
                             Process = Process
                         };
-                        ((BlockSplitRule)globalControlGroup).BlockInput = data;
+                        globalControlGroup.BlockInput = data;
 
                         var globalControlGroupSubSet = new BlockOutputSplitRule(data.SampleName + suffix, globalControlGroup);
                         if (def.GlobalControlGroupMethod == eControlGroupMethod.Rule)
@@ -675,7 +675,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         // The split takes its input from the original sample name of the output it
                         // was built for.
                         globalControlGroup.SetInput(data.SampleName);
-                        globalControlGroup.Parent = (IBlock)audienceBlock;
+                        globalControlGroup.Parent = audienceBlock;
                     }
                 }
             }

@@ -230,7 +230,7 @@ public partial class DataflowInstance : AudienceInstanceBase
 				{
 					// find input count
 					string inputName = string.Empty;
-					IBlockOutput? input = ((IBlockDataflow)processBlock).BlockInput;
+					IBlockOutput? input = processBlock.BlockInput;
 					long? inputCount = null;
 					// A block with no input reads from the whole contact universe. If the universe
 					// is unknown, the input count stays null.

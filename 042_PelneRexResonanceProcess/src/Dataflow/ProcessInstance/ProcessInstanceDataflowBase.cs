@@ -196,7 +196,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     return DatabaseAdapterFactory.MainDatabaseID;
                 }
 
-                return ((IAudienceCommonDefinition)Audience.AudienceDefinition).DatabaseID;
+                return Audience.AudienceDefinition.DatabaseID;
             }
         }
 
@@ -844,7 +844,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
         /// <summary>
         /// If IsSandBox = true, whether to override the behaviour of the input database's Content Selection columns to evaluate true during test mode.
         /// </summary>
-        public bool IsTestQueriesInSandBoxEnabled => Audience != null && Audience.AudienceDefinition != null && ((IAudienceCommonDefinition)Audience.AudienceDefinition).ExecuteContentSelectionInTestMode;
+        public bool IsTestQueriesInSandBoxEnabled => Audience != null && Audience.AudienceDefinition != null && Audience.AudienceDefinition.ExecuteContentSelectionInTestMode;
 
         /// <summary>
         /// Returns true if the Execution Database is a Document Database type

@@ -214,7 +214,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                 // The returned attributes decide which query parameters are added; an empty list
                 // leaves the link unchanged apart from shortening.
                 var urlAttributes = Channel.GetURLAttributesForLink(ConnectionStrings.OperationDatabase,
-                    ExecutionObject, linkAddress, (IAttribute)null, (OfferContext)null, ClientID, false);
+                    ExecutionObject, linkAddress, null, null, ClientID, false);
 
                 var personalizedURL = linkOriginalAddress;
 

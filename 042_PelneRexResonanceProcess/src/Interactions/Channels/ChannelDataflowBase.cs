@@ -966,7 +966,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                         // channel that imports files is compared on import table
                                         // name whether or not it persists state.
                                         if (this.DataManagementImportFileEnabled &&
-                                            ((ISerializor)oChannel).ID != this.ID &&
+                                            oChannel.ID != this.ID &&
                                             !hasErrored)
                                         {
                                             //reminder: this happens when 2 empty strings are present. 
@@ -1029,7 +1029,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                         this.PersistanceState == ePersistanceState.Added)
                                     {
                                         if (this.DataManagementImportFileEnabled &&
-                                            ((ISerializor)oChannel).ID != this.ID &&
+                                            oChannel.ID != this.ID &&
                                             !hasErrored)
                                         {
                                             //reminder: this happens when 2 empty strings are present. 
@@ -1074,7 +1074,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                         this.PersistanceState == ePersistanceState.Added)
                                     {
                                         if (this.DataManagementImportFileEnabled &&
-                                            ((ISerializor)oChannel).ID != this.ID && 
+                                            oChannel.ID != this.ID && 
                                             !hasErrored)
                                         {
                                             //reminder: this happens when 2 empty strings are present. 
@@ -1139,7 +1139,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                     this.PersistanceState == ePersistanceState.Added)
                                 {
                                     if (this.PersistStateImportData &&
-                                        ((ISerializor)oChannel).ID != this.ID &&
+                                        oChannel.ID != this.ID &&
                                         !hasErrored)
                                     {
                                         //reminder: this happens when 2 empty strings are present. 

@@ -262,9 +262,9 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                     throw PelneRexException.NotSupportedException("GetMessageContent");
                 }
                 DataSamplerSelect dataSamplerSelect = (dataSampler as DataSamplerSelect)!;
-                List<string> queries = ((IProcessInstance)(dflowInstance)).QueryGenerator.GetDataSampleQueries(dataSamplerSelect);
-                tidyUpQueries = ((IProcessInstance)(dflowInstance)).MainDatabase.GetTidyUpQueries(queries);
-                List<string> workableQueries = ((IProcessInstance)(dflowInstance)).MainDatabase.GetNonTidyUpQueries(queries);
+                List<string> queries = dflowInstance.QueryGenerator.GetDataSampleQueries(dataSamplerSelect);
+                tidyUpQueries = dflowInstance.MainDatabase.GetTidyUpQueries(queries);
+                List<string> workableQueries = dflowInstance.MainDatabase.GetNonTidyUpQueries(queries);
                 Dictionary<string, string> result = new Dictionary<string, string>();
                 invalidCount = 0;
 
@@ -276,7 +276,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                     // If we're planning to attempt send all messages, get the count beforehand.
                     // It really, really should not be zero, or there's no point trying this;
                     actionInstance.LogCurrentActivity(PelneRex.Shared.Globalization.Shared.DeduplicatingOnContactKey);
-                    initialCount = ((IProcessInstance)(dflowInstance)).MainDatabase.GetCount(((IProcessInstance)(dflowInstance)).QueryGenerator.GetCountQueryString(dataSamplerSelect.Filters[0], false, true));
+                    initialCount = dflowInstance.MainDatabase.GetCount(dflowInstance.QueryGenerator.GetCountQueryString(dataSamplerSelect.Filters[0], false, true));
                     actionInstance.LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.CountBeforeDeduplicationWithFormat, initialCount.ToString()));
                 }
 
@@ -288,7 +288,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                     return result;
                 }
 
-                connection = ((IProcessInstance)(dflowInstance)).MainDatabase.GetConnection();
+                connection = dflowInstance.MainDatabase.GetConnection();
                 foreach (string query in workableQueries)
                 {
                     // Only the last workable query is opened as a reader; every earlier one runs
@@ -298,13 +298,13 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                     if (query != workableQueries.Last())
                     {
                         // execute non-readers;
-                        ((IProcessInstance)(dflowInstance)).MainDatabase.Execute(query, connection);
+                        dflowInstance.MainDatabase.Execute(query, connection);
                     }
                     else
                     {
                         // data reader;
                         DatabaseReaderArguments args = new DatabaseReaderArguments(query, connection);
-                        dataReader = ((IProcessInstance)(dflowInstance)).MainDatabase.OpenDataReader(args);
+                        dataReader = dflowInstance.MainDatabase.OpenDataReader(args);
                         // The reader call may hand back a different connection, and the later
                         // tidy-up and close must use that one.
                         connection = args.Connection;
@@ -373,7 +373,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
 
                 dataReader.Close();
                 // Tidy-up runs before closing because TidyUp only executes on an open connection.
-                TidyUp(tidyUpQueries, ((IProcessInstance)(dflowInstance)).MainDatabase, connection);
+                TidyUp(tidyUpQueries, dflowInstance.MainDatabase, connection);
                 connection!.Close();
                 // DedupeCount is the rows counted before deduplication minus the rows read, for
                 // example 1,200 counted and 1,150 read gives 50.
@@ -397,7 +397,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                     // ignored;
                 }
 
-                TidyUp(tidyUpQueries, ((IProcessInstance)(dflowInstance)).MainDatabase, connection);
+                TidyUp(tidyUpQueries, dflowInstance.MainDatabase, connection);
 
                 try
                 {
@@ -454,8 +454,8 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                 Dictionary<string, string> result = new Dictionary<string, string>();
 
                 //// Get seed;
-                List<Seed> allSeeds = SeedsHelper.GetLatestSeeds((
-                    (IProcessInstance)(dflowInstance)).OperationalDatabase.ConnectionString,
+                List<Seed> allSeeds = SeedsHelper.GetLatestSeeds(
+                    dflowInstance.OperationalDatabase.ConnectionString,
                     action.SeedGroups);
 
                 seedCount = allSeeds.Count;

@@ -26,7 +26,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
         /// <summary>
         /// Converted to the server's local time zone on every read; null stays null.
         /// </summary>
-        public Nullable<DateTime> PublishedDate { get { return PublishedUniversal != null ? PublishedUniversal.Value.ToLocalTime() : (Nullable<DateTime>)null; } }
+        public Nullable<DateTime> PublishedDate { get { return PublishedUniversal != null ? PublishedUniversal.Value.ToLocalTime() : null; } }
 
         [DataMember]
         public string PublishFolderPath { get; set; }

@@ -238,7 +238,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
 
         public void UpdateValidationIssues()
         {
-            this.RaisePropertyChanged((object)this, "ValidationIssues", false);
+            this.RaisePropertyChanged(this, "ValidationIssues", false);
         }
 
         /// <summary>

@@ -359,7 +359,7 @@ public class AudienceCommandObject : DataflowCommandBase
                 var dataflow = runFlow as IAudience;
                 if (dataflow.AudienceDefinition != null)
                 {
-                    var definition = session.GetLatestObject(dataflow.AudienceDefinition as ISerializor) as IAudienceDefinition;
+                    var definition = session.GetLatestObject(dataflow.AudienceDefinition) as IAudienceDefinition;
                     if (definition != null && definition.GlobalRule != null)
                     {
                         // The global rule is reloaded from storage by ID, then refreshed from the

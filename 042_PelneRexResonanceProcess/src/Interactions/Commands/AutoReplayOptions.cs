@@ -103,7 +103,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
         /// </summary>
         public int RetryDelay(int retryCount)
         {
-            long delay = (long)Math.Max(0, RetryDelaySeconds) * 1000L << Math.Min(Math.Max(retryCount - 1, 0), 20);
+            long delay = Math.Max(0, RetryDelaySeconds) * 1000L << Math.Min(Math.Max(retryCount - 1, 0), 20);
             return (int)Math.Min(delay, int.MaxValue);
         }
 

@@ -171,7 +171,7 @@ public class RollBackCommand : CommandObjectBase
 
                     try
                     {
-                        ((ISerializor)procInstance).UpdateFromSessionObjects(sessionObjects);
+                        procInstance.UpdateFromSessionObjects(sessionObjects);
                     }
                     catch (Exception)
                     {
@@ -183,7 +183,7 @@ public class RollBackCommand : CommandObjectBase
                         ExecutionType = "Rollback",
                         FileID = wfl.InteractionID,
                         FileName = wflow.InteractionName,
-                        Name = ((ISerializor)procInstance.Process).Name,
+                        Name = procInstance.Process.Name,
                         WorkflowAssociationInstanceID = wfl.WorkflowAssociationInstanceID,
                         LongQueryLimit = args.Session.LongRunningQueryLimit
                     };
@@ -255,7 +255,7 @@ public class RollBackCommand : CommandObjectBase
 
                             try
                             {
-                                ((ISerializor)procInstance).UpdateFromSessionObjects(sessionObjects);
+                                procInstance.UpdateFromSessionObjects(sessionObjects);
                             }
                             catch (Exception)
                             {
@@ -267,7 +267,7 @@ public class RollBackCommand : CommandObjectBase
                                 ExecutionType = "Rollback",
                                 FileID = lProc.InteractionID,
                                 FileName = wflow.InteractionName,
-                                Name = ((ISerializor)procInstance.Process).Name,
+                                Name = procInstance.Process.Name,
                                 WorkflowAssociationInstanceID = lProc.WorkflowAssoicationInstanceID,
                                 LongQueryLimit = args.Session.LongRunningQueryLimit
                             };

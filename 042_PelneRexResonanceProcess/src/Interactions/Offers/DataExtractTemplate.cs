@@ -255,7 +255,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 {
                     if (_attributes != null)
                     {
-                        ((ObservableCollection<ExportAttribute>)_attributes).CollectionChanged -= new System.Collections.Specialized.NotifyCollectionChangedEventHandler(_Attributes_CollectionChanged);
+                        _attributes.CollectionChanged -= new System.Collections.Specialized.NotifyCollectionChangedEventHandler(_Attributes_CollectionChanged);
                         foreach (ExportAttribute attribute in _attributes)
                         {
                             attribute.PropertyChanged -= new PropertyChangedEventHandler(item_PropertyChanged);
@@ -268,7 +268,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
 
                     if (_attributes != null)
                     {
-                        ((ObservableCollection<ExportAttribute>)_attributes).CollectionChanged += new System.Collections.Specialized.NotifyCollectionChangedEventHandler(_Attributes_CollectionChanged);
+                        _attributes.CollectionChanged += new System.Collections.Specialized.NotifyCollectionChangedEventHandler(_Attributes_CollectionChanged);
                         foreach (ExportAttribute attribute in _attributes)
                         {
                             attribute.PropertyChanged += new PropertyChangedEventHandler(item_PropertyChanged);

@@ -98,13 +98,13 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         {
             if (code >= '0' && code < ':')
             {
-                return (int)code - '0';
+                return code - '0';
             }
             else if (code >= 'A' && code < '[')
             {
-                return (int)code - 'A' + 10;
+                return code - 'A' + 10;
             }
-            return (int)code - 'a' + 36;
+            return code - 'a' + 36;
         }
 
         #endregion
@@ -292,16 +292,16 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             }
 
             // Make copy to work on
-            version = (IDigitalContent)((ISerializor)version).CopySerializorObject(false, false, false);
+            version = (IDigitalContent)version.CopySerializorObject(false, false, false);
             // Gives the copy an empty variant list so it carries no nested variants.
             version.LocalizedAssets = new ObservableCollection<LocalizedAsset>();
 
             version.SetRegionLanguageVariant(regionLanguageCode);
 
             // Finalize copy to set status
-            if (this.PersistanceState == ePersistanceState.Unchanged && ((IPersistanceObject)version).PersistanceState != ePersistanceState.Unchanged)
+            if (this.PersistanceState == ePersistanceState.Unchanged && version.PersistanceState != ePersistanceState.Unchanged)
             {
-                ((IPersistanceObject)version).PropogateSaveStatus();
+                version.PropogateSaveStatus();
             }
 
             return version;

@@ -1718,7 +1718,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                         ret.Add(ValidationIssue.EmailSubjectShouldBeAMaximumOf256Characters(sender));
                     }
 
-                    var subjectIssues = ((SerializorBase)_subject).ValidationIssues;
+                    var subjectIssues = _subject.ValidationIssues;
 
 
                     foreach (var issue in subjectIssues)

@@ -186,7 +186,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     if (cell.Content != null)
                     {
                         if (cell.Content is HTMLContent 
-                            && ((ISerializor)cell.Content).IsDynamic == false)
+                            && cell.Content.IsDynamic == false)
                         {
                             var subContent = cell.Content as HTMLContent;
                             var subContentTags = TextContentBase.ParamatizeContent(subContent!.Content);
@@ -1074,12 +1074,12 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     {
                         continue;
                     }
-                    if (((ISerializor)cell.Content!).IsDynamic == false && cell.Content is ITextContent)
+                    if (cell.Content!.IsDynamic == false && cell.Content is ITextContent)
                     {
                         // If the cell contains a text content, get all its embedded objects
                         embeddedObjects.AddRange((cell.Content as ITextContent)!.GetAllEmbeddedObjects());
                     }
-                    else if (((ISerializor)cell.Content!).IsDynamic || cell.Content is WebSlot || cell.Content is ExternalFileObject)
+                    else if (cell.Content!.IsDynamic || cell.Content is WebSlot || cell.Content is ExternalFileObject)
                     {
                         // Dynamic, web slot and external file cells become a single entry with key
                         // 1 that points to the cell itself.

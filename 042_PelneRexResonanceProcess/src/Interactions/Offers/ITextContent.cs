@@ -82,7 +82,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         /// </summary>
         List<PreviewParameter> GetPreviewParameters(IDatabaseResolution defaultResolutionLevel, bool includeDynamicContent)
         {
-            var parameters = ((IParameterContainer)this).GetPreviewParameters(defaultResolutionLevel, null, false);
+            var parameters = this.GetPreviewParameters(defaultResolutionLevel, null, false);
             if (includeDynamicContent)
             {
                 return parameters;

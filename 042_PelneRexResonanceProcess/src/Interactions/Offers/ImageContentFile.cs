@@ -263,7 +263,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         public override IContentFormat GetContentFormatOptions()
         {
             // Works on a copy, so filling in defaults does not change the stored format.
-            ImageContentFormat format = ((ImageContentFormat)ImageContentFormat ?? new ImageContentFormat()).CopySerializorObject(true) as ImageContentFormat;
+            ImageContentFormat format = (ImageContentFormat ?? new ImageContentFormat()).CopySerializorObject(true) as ImageContentFormat;
             if (string.IsNullOrEmpty(format.AltText))
             {
                 format.AltText = Name;

@@ -77,7 +77,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 {
                     // Keeps the first attribute seen for each Attribute value across templates, in
                     // template order; later duplicates are dropped.
-                    foreach (DatabaseDecisionAttribute item in ((ICachedAttributeContainer)(template as ICachedAttributeContainer)).GetAttributes())
+                    foreach (DatabaseDecisionAttribute item in (template as ICachedAttributeContainer).GetAttributes())
                     {
                         if (!ret.Where(exItem => exItem.Attribute == item.Attribute).Any())
                         {

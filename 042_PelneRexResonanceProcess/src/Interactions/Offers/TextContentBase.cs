@@ -2292,7 +2292,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                             }
                         }
 
-                        foreach (var issue in (embObj.LinkedObject as IValidation).ValidationIssues)
+                        foreach (var issue in embObj.LinkedObject.ValidationIssues)
                         {
                             // Child issues are prefixed with the child's tag so the user can see
                             // which embed they belong to. Issues that already start with a tag are
@@ -2876,7 +2876,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                         }
                         else
                         {
-                            (tc as IContentContainer).SetLocalizableTextContentForRealtime();
+                            tc.SetLocalizableTextContentForRealtime();
                         }
                     }
                 }

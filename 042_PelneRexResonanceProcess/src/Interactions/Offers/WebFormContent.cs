@@ -1244,7 +1244,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     {
                         // Every element is cast to IValidation, so an element that does not
                         // implement it throws here.
-                        issues.AddRange(((IValidation)element).ValidationIssues);
+                        issues.AddRange(element.ValidationIssues);
                     }
                 }
 

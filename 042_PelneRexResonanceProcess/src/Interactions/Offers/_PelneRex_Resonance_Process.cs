@@ -38,8 +38,8 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         public PreviewParameter(global::PelneRex.Resonance.Attribute.IAttribute attribute)
         {
             this.Attribute = attribute;
-            PreviewValue = string.Format("[{0}]", ((global::PelneRex.Shared.Serialization.ISerializor)attribute).Name);
-            AttributeName = ((global::PelneRex.Shared.Serialization.ISerializor)attribute).Name;
+            PreviewValue = string.Format("[{0}]", attribute.Name);
+            AttributeName = attribute.Name;
             IsDynamicDecisionParameter = false;
         }
 
@@ -270,7 +270,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 bool exists = combined.Parameters.Where(ppExisting =>
                     ppExisting.Attribute != null &&
                     ppNew.Attribute != null &&
-                    ((global::PelneRex.Shared.Serialization.ISerializor)ppNew.Attribute).ID == ((global::PelneRex.Shared.Serialization.ISerializor)ppExisting.Attribute).ID).Any();
+                    ppNew.Attribute.ID == ppExisting.Attribute.ID).Any();
                 if (!exists)
                 {
                     combined.Parameters.Add(ppNew);

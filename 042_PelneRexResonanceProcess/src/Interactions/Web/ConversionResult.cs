@@ -24,7 +24,7 @@ class ConversionResult
             {
                 return 0;
             }
-            return (double)GoalCount / (double)Total;
+            return GoalCount / (double)Total;
         }
     }
 }

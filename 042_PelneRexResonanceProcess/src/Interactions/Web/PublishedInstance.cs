@@ -109,7 +109,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         {
             get
             {
-                return (_UTCUnpublishedDate == null ? null : (DateTime?)_UTCUnpublishedDate.Value.ToLocalTime());
+                return (_UTCUnpublishedDate == null ? null : _UTCUnpublishedDate.Value.ToLocalTime());
             }
             set
             {

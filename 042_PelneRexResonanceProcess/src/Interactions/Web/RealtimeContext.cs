@@ -923,7 +923,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     .Replace("{clientID}", clientID.ToString())
                     .Replace("{contextpath}", this.ContextPath)
                     .Replace("{nortaLiaServer}", InteractionAPIService.GetAPIServiceAddress(realtimeAPIAddress))
-                    .Replace("{utcoffset}", ((double)-1 * TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).TotalMinutes).ToString());
+                    .Replace("{utcoffset}", (-1 * TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).TotalMinutes).ToString());
 
                 return script;
             }

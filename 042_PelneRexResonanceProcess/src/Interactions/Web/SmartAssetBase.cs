@@ -864,9 +864,9 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         // With no explicit override, "<Use default>" is shown only when the config
                         // has a default item and the user has not chosen "no plugin" over it.
                         // Otherwise the list falls back to "<Apply no plugin>".
-                        return this.AvailablePluginItems.Where(item => (string)item.Name == "<Use default>").FirstOrDefault();
+                        return this.AvailablePluginItems.Where(item => item.Name == "<Use default>").FirstOrDefault();
                     }
-                    return this.AvailablePluginItems.Where(item => (string)item.Name == "<Apply no plugin>").FirstOrDefault();
+                    return this.AvailablePluginItems.Where(item => item.Name == "<Apply no plugin>").FirstOrDefault();
                 }
                 else
                 {

@@ -148,7 +148,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     // reached a form is counted both as a request and as a result.
                     foreach (var form in cache.WebForms)
                     {
-                        res.RequestCount += (long)form.Submissions.Count;
+                        res.RequestCount += form.Submissions.Count;
                         res.ResultCount = res.RequestCount;
                     }
                     if (cache.WebForms.Any() == false)

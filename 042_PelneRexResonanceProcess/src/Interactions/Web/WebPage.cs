@@ -748,7 +748,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     // When dynamic content tracking is on, the end-of-body insert from the "Web
                     // Events adapter" tracker is skipped. Its start insert and header scripts are
                     // still emitted. The type name comparison is exact and case-sensitive.
-                    if (aa != null && (((ISerializor)aa).TypeName == "Web Events adapter" && isDynamicContentTrackingEnabled))
+                    if (aa != null && (aa.TypeName == "Web Events adapter" && isDynamicContentTrackingEnabled))
                     {
                         continue;
                     }
@@ -946,7 +946,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     IWebAdaptor aa = webAdaptors.GetObject(tracker.TrackingCodeInsert.WebAdaptorID);
                     // This applies the same skip of the "Web Events adapter" end insert as
                     // GetHTML, so both paths emit the same tracker set.
-                    if (aa != null && (((ISerializor)aa).TypeName == "Web Events adapter" && isDynamicContentTrackingEnabled))
+                    if (aa != null && (aa.TypeName == "Web Events adapter" && isDynamicContentTrackingEnabled))
                     {
                         continue;
                     }
@@ -2072,7 +2072,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         // already reports, are not listed twice.
                         if (obj.ID != this.ID)
                         {
-                            var md = ((IFileMetaAssociation)obj).CustomMetaData;
+                            var md = obj.CustomMetaData;
                             if (md != null)
                             {
                                 foreach (var issue in md.MetadataExecutionIssues)

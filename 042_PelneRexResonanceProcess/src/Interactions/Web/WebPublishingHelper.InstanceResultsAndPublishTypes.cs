@@ -246,10 +246,10 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         /// </summary>
         public DateTime? MinPublishDate
         {
-            get { return MinPublishDateUTC.HasValue ? MinPublishDateUTC.Value.ToLocalTime() : (DateTime?)null; }
+            get { return MinPublishDateUTC.HasValue ? MinPublishDateUTC.Value.ToLocalTime() : null; }
             // An Unspecified kind is treated as local by ToUniversalTime, so a value meant as UTC
             // but not marked as such gets shifted.
-            set { MinPublishDateUTC = value.HasValue ? value.Value.ToUniversalTime() : (DateTime?)null; }
+            set { MinPublishDateUTC = value.HasValue ? value.Value.ToUniversalTime() : null; }
         }
 
         /// <summary>
@@ -257,8 +257,8 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         /// </summary>
         public DateTime? MaxPublishDate
         {
-            get { return MaxPublishDateUTC.HasValue ? MaxPublishDateUTC.Value.ToLocalTime() : (DateTime?)null; }
-            set { MaxPublishDateUTC = value.HasValue ? value.Value.ToUniversalTime() : (DateTime?)null; }
+            get { return MaxPublishDateUTC.HasValue ? MaxPublishDateUTC.Value.ToLocalTime() : null; }
+            set { MaxPublishDateUTC = value.HasValue ? value.Value.ToUniversalTime() : null; }
         }
 
         [DataMember]

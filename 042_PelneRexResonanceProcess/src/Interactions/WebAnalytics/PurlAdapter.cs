@@ -104,7 +104,7 @@ namespace PelneRex.Resonance.Process.Interactions.WebAnalytics
                     // Attributes without a document database ID are matched by name and table
                     // name. Those with one are matched by name and document path, so the same
                     // column is exported only once.
-                    if (!attrParameter.DocumentDatabaseID.HasValue && !attributes.Where(chA => ((ISerializor)chA.Attribute).Name == ((ISerializor)urlAttr.Attribute).Name && chA.Attribute.DatabaseTable.TableName == urlAttr.Attribute.DatabaseTable.TableName).Any())
+                    if (!attrParameter.DocumentDatabaseID.HasValue && !attributes.Where(chA => chA.Attribute.Name == urlAttr.Attribute.Name && chA.Attribute.DatabaseTable.TableName == urlAttr.Attribute.DatabaseTable.TableName).Any())
                     {
                         addAttribute = true;
                     }
@@ -123,7 +123,7 @@ namespace PelneRex.Resonance.Process.Interactions.WebAnalytics
                     // collection are skipped.
                     if (urlAttr != null)
                     {
-                        if (!attributes.Where(chA => ((ISerializor)chA.Attribute).Name == ((ISerializor)urlAttr.Attribute).Name && chA.Attribute.DatabaseTable.TableName == urlAttr.Attribute.DatabaseTable.TableName).Any())
+                        if (!attributes.Where(chA => chA.Attribute.Name == urlAttr.Attribute.Name && chA.Attribute.DatabaseTable.TableName == urlAttr.Attribute.DatabaseTable.TableName).Any())
                             ExportTemplate.AddNewExportAttribute(attributes, urlAttr.Attribute, false);
                     }
                 }
@@ -144,7 +144,7 @@ namespace PelneRex.Resonance.Process.Interactions.WebAnalytics
                     // reference. Only later ones from another table are renamed.
                     if (dbAttributesNames.TryGetValue(attrColumn.DatabaseColumnName.ToLower(), out AttributeColumn duplicateDatabaseNameColumn))
                     {
-                        if (!((AttributeBase)duplicateDatabaseNameColumn).DatabaseTable.TableName.Equals(attrColumn.DatabaseTable.TableName, StringComparison.InvariantCultureIgnoreCase))
+                        if (!duplicateDatabaseNameColumn.DatabaseTable.TableName.Equals(attrColumn.DatabaseTable.TableName, StringComparison.InvariantCultureIgnoreCase))
                         {
                             attrColumn.UseDBNaming = false;
                             if (attrColumn.Name != null)

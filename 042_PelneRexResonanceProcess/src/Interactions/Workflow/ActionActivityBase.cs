@@ -786,7 +786,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                     return new List<ICustomList>();
                 // Managed lists come from the audience template and not from this activity.
                 // Without an audience definition, the result is empty.
-                return ((ISerializor)audience).GetManagedListsForRefresh();
+                return audience.GetManagedListsForRefresh();
             }
             catch (Exception ex)
             {

@@ -78,14 +78,14 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 // Limits are stored as double but sent as long. Convert.ToInt64 rounds half to
                 // even, so 2.5 becomes 2 and 3.5 becomes 4. NaN or values outside the long range
                 // throw OverflowException.
-                returnValue.MinBatchLimit = this._minBatchLimit.HasValue ? Convert.ToInt64(this._minBatchLimit.Value) : (Nullable<long>)null;
-                returnValue.MaxBatchLimit = this._maxBatchLimit.HasValue ? Convert.ToInt64(this._maxBatchLimit.Value) : (Nullable<long>)null;
+                returnValue.MinBatchLimit = this._minBatchLimit.HasValue ? Convert.ToInt64(this._minBatchLimit.Value) : null;
+                returnValue.MaxBatchLimit = this._maxBatchLimit.HasValue ? Convert.ToInt64(this._maxBatchLimit.Value) : null;
                 returnValue.SupportsUseTestData = this.SupportsUseTestData;
                 // The recurring limit is sent only for single-instance recurring workflows.
                 // Otherwise the base object's value is left untouched.
                 if (this.IsSingleInstanceRecurringWorkflow)
                 {
-                    returnValue.MaxRecurringLimit = this._maxRecurringLimit.HasValue ? Convert.ToInt64(this._maxRecurringLimit.Value) : (Nullable<long>)null;
+                    returnValue.MaxRecurringLimit = this._maxRecurringLimit.HasValue ? Convert.ToInt64(this._maxRecurringLimit.Value) : null;
                 }
                 // A null action leaves any AdditionalAction set by the base unchanged.
                 if (this._additionalAction != null)
@@ -231,8 +231,8 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 // Undo stores rounded long values. Undoing a change away from 2.6 therefore
                 // restores 3, not 2.6.
                 this.AddUndoRedoAction<long?>("target limit", x => MaxRecurringLimit = x,
-                    this._maxRecurringLimit.HasValue ? Convert.ToInt64(this._maxRecurringLimit.Value) : (long?)null,
-                    value.HasValue ? Convert.ToInt64(value.Value) : (long?)null);
+                    this._maxRecurringLimit.HasValue ? Convert.ToInt64(this._maxRecurringLimit.Value) : null,
+                    value.HasValue ? Convert.ToInt64(value.Value) : null);
                 this._maxRecurringLimit = value;
                 this.RaisePropertyChanged(nameof(MaxRecurringLimit));
                 this.ValidationStateChanged();

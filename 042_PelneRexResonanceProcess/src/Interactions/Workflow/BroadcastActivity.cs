@@ -100,9 +100,9 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
             this.BroadcastChannelList = new UndoRedoCollection<BroadcastChannelItem>();
             // Only channels that are both default and broadcast are taken; each item is named
             // after its channel.
-            foreach (IChannel channel in channels.Where(channel => ((IChannel)channel).IsDefault && (channel is IChannelBroadcast)))
+            foreach (IChannel channel in channels.Where(channel => channel.IsDefault && (channel is IChannelBroadcast)))
             {
-                this.BroadcastChannelList.Add(new BroadcastChannelItem() { Channel = (IChannelBroadcast)channel, Name = ((ISerializor)channel).Name });
+                this.BroadcastChannelList.Add(new BroadcastChannelItem() { Channel = (IChannelBroadcast)channel, Name = channel.Name });
             }
         }
 
@@ -124,7 +124,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
         {
             // Setting the same offer again (same ID) returns early, so the channel list is left as
             // it is and defaults are not appended a second time.
-            if (this.Offer != null && ((SerializorBase)this.Offer).ID == ((SerializorBase)offer).ID)
+            if (this.Offer != null && this.Offer.ID == offer.ID)
             {
                 return;
             }
@@ -155,7 +155,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 {
                     return;
                 }
-                List<string> deliveryMethods = channels.Where(channel => channel is IChannelBroadcast).Select(channel => ((IChannel)channel).DeliveryMethod).ToList();
+                List<string> deliveryMethods = channels.Where(channel => channel is IChannelBroadcast).Select(channel => channel.DeliveryMethod).ToList();
                 foreach (IOfferTemplate offerTemplate in this.Offer.OfferTemplateList)
                 {
                     // Templates whose delivery method no broadcast channel in the set offers are
@@ -169,7 +169,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                             // channel in the given set; otherwise the search falls back to a
                             // default channel for the same delivery method, then to any channel
                             // for it.
-                            ocd = (IChannelBroadcast)channels.Where(chnl => { if (chnl is IChannelBroadcast) { return (((ISerializor)chnl).ID == offerTemplate.DefaultChannelID); } return false; }).FirstOrDefault();
+                            ocd = (IChannelBroadcast)channels.Where(chnl => { if (chnl is IChannelBroadcast) { return (chnl.ID == offerTemplate.DefaultChannelID); } return false; }).FirstOrDefault();
                         }
                         if (ocd == null)
                         {
@@ -179,9 +179,9 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                         {
                             ocd = (IChannelBroadcast)channels.Where(chnl => chnl is IChannelBroadcast && (chnl.DeliveryMethod == offerTemplate.DeliveryMethod)).FirstOrDefault();
                         }
-                        if (ocd != null && !this.BroadcastChannelList.Any(bci => bci.Channel != null && ((ISerializor)bci.Channel).ID == ((ISerializor)ocd).ID))
+                        if (ocd != null && !this.BroadcastChannelList.Any(bci => bci.Channel != null && bci.Channel.ID == ocd.ID))
                         {
-                            BroadcastChannelItem ch = new BroadcastChannelItem() { Channel = ocd, Name = ((ISerializor)ocd).Name };
+                            BroadcastChannelItem ch = new BroadcastChannelItem() { Channel = ocd, Name = ocd.Name };
                             // A channel already in the list (matched by ID) is not added again,
                             // so templates that resolve to the same channel give one item.
                             // AddBroadcastChannel is the path that skips names already present.
@@ -301,9 +301,9 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
             {
                 // Uniqueness is by channel name, not ID, so two different channels with the same
                 // name cannot both be added this way.
-                if (!this._BroadcastChannelList.Where(oCH => oCH.Name == ((ISerializor)channel).Name).Any())
+                if (!this._BroadcastChannelList.Where(oCH => oCH.Name == channel.Name).Any())
                 {
-                    BroadcastChannelItem ch = new BroadcastChannelItem() { Channel = (IChannelBroadcast)channel, Name = ((ISerializor)channel).Name };
+                    BroadcastChannelItem ch = new BroadcastChannelItem() { Channel = (IChannelBroadcast)channel, Name = channel.Name };
                     this.BroadcastChannelList.Add(ch);
                 }
             }
@@ -313,7 +313,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
         {
             // Removal matches by channel ID and takes only the first match, so a channel listed
             // twice needs two calls.
-            BroadcastChannelItem toRemove = this.BroadcastChannelList.Where(bci => ((ISerializor)bci.Channel).ID == ((ISerializor)channel).ID).FirstOrDefault();
+            BroadcastChannelItem toRemove = this.BroadcastChannelList.Where(bci => bci.Channel.ID == channel.ID).FirstOrDefault();
             if (toRemove != null)
             {
                 this.BroadcastChannelList.Remove(toRemove);
@@ -338,7 +338,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 XElement child = new XElement("c");
                 // This dereferences ci.Channel, so an item with no channel throws while the
                 // command is being built.
-                child.SetAttributeValue("cID", ((ISerializor)ci.Channel).ID.ToString());
+                child.SetAttributeValue("cID", ci.Channel.ID.ToString());
                 child.SetAttributeValue("n", ci.Name);
                 root.Add(child);
             }
@@ -420,7 +420,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 // the command always carries a value.
                 if (this.Offer != null)
                 {
-                    returnObject.OfferID = ((SerializorBase)this.Offer).ID;
+                    returnObject.OfferID = this.Offer.ID;
                 }
                 else
                 {
@@ -456,7 +456,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 base.Interaction = value;
                 if (this.Interaction != null)
                 {
-                    this._InteractionID = ((ISerializor)this.Interaction).ID;
+                    this._InteractionID = this.Interaction.ID;
                 }
             }
         }
@@ -489,8 +489,8 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 // the cache.
                 if (this.Interaction != null)
                 {
-                    root.SetAttributeValue("iID", ((ISerializor)this.Interaction).ID.ToString());
-                    this._InteractionID = ((ISerializor)this.Interaction).ID;
+                    root.SetAttributeValue("iID", this.Interaction.ID.ToString());
+                    this._InteractionID = this.Interaction.ID;
                 }
                 else if (this._InteractionID != null)
                 {
@@ -590,7 +590,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
             }
             if (this.ParentActivity != null)
             {
-                repNew.ParentActivityID = ((ISerializor)this.ParentActivity).ID;
+                repNew.ParentActivityID = this.ParentActivity.ID;
             }
             repWflow.WorkflowActivities.Add(repNew);
             
@@ -734,7 +734,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                         // Built-in channel states are grouped under the channel's name, custom
                         // states under the custom state set's name; metrics that are not
                         // IFulfillmentState are left out.
-                        states.Add(new FulfillmentStateItem() { FulfillmentState = fs, Category = ((ISerializor)this.FulfillmentChannel).Name });
+                        states.Add(new FulfillmentStateItem() { FulfillmentState = fs, Category = this.FulfillmentChannel.Name });
                     }
                 }
                 if (this.FulfillmentChannel.CustomStates != null)

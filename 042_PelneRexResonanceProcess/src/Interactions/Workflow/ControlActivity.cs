@@ -162,7 +162,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 newAction.SeedGroups = groups;
             }
 
-            return new List<IActionDataflow> { (IActionDataflow)newAction };
+            return new List<IActionDataflow> { newAction };
         }
 
         public override List<string> ActivityOnlyValidationIssues

@@ -121,7 +121,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                     {
                         // The old template is unhooked before replacement so that its saves and
                         // validation changes no longer reach this activity.
-                        this.UnmonitorChildObjectValidationStatusEvents(_dataflowTemplate as IPersistanceObject);
+                        this.UnmonitorChildObjectValidationStatusEvents(_dataflowTemplate);
                         _dataflowTemplate.OnSave -= (_DataflowTemplate_OnSave);
                         originalGuid = _dataflowTemplate.ID;
                     }
@@ -133,7 +133,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
 
                     if (_dataflowTemplate != null)
                     {
-                        this.MonitorChildObjectValidationStatusEvents(_dataflowTemplate as IPersistanceObject);
+                        this.MonitorChildObjectValidationStatusEvents(_dataflowTemplate);
                         _dataflowTemplate.OnSave += (_DataflowTemplate_OnSave);
                     }
 
@@ -2148,7 +2148,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                     {
                         try
                         {
-                            template = (_dataflowTemplate as ISerializor).CopySerializorObject(false, true, true) as IAudience;
+                            template = _dataflowTemplate.CopySerializorObject(false, true, true) as IAudience;
                         }
                         catch (Exception ex)
                         {
@@ -2198,7 +2198,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                                 };
                                 sessionObjects.AddSerializationCollection(definitions);
                             }
-                            (template as PelneRex.Shared.Serialization.ISerializor).UpdateFromSessionObjects(sessionObjects);
+                            template.UpdateFromSessionObjects(sessionObjects);
                             if (_MetadataOverides != null)
                             {
                                 _MetadataOverides.UpdateFromSessionObjects(sessionObjects);

@@ -1302,7 +1302,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 {
                     // Assumes the parent dataflow also implements IDataflowInputs; a cast failure
                     // would throw here.
-                    ActivityInputSource iSource = ((IDataflowInputs)ParentDataflow).ActivityInput;
+                    ActivityInputSource iSource = ParentDataflow.ActivityInput;
                     var sourceInputAct = iSource != null && iSource.ActivityInputSourceType != InputSourceType.UpstreamActivity
                         && iSource.InputActivityID.HasValue;
                     // The parent has inputs if it has a template or its own chosen non-upstream

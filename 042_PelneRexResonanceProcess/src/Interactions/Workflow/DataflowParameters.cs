@@ -390,8 +390,8 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                         {
                             csState = (IChannelFulfillmentState)csState.PreviousState;
                             XElement newEle = new XElement("pfs");
-                            newEle.SetAttributeValue("n", ((IFulfillmentState)csState).Name);
-                            newEle.SetAttributeValue("f", ((IFulfillmentState)csState).DBFieldName);
+                            newEle.SetAttributeValue("n", csState.Name);
+                            newEle.SetAttributeValue("f", csState.DBFieldName);
                             currentEle.Add(newEle);
                             currentEle = newEle;
                         }
@@ -508,7 +508,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                             {
                                 nextState.DBFieldName = currentEle.Attribute("f").Value;
                             }
-                            nextState.FollowingStates.Add((IFulfillmentMetric)csState);
+                            nextState.FollowingStates.Add(csState);
 
                             csState = nextState;
                         }

@@ -380,9 +380,9 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                             }
                             // A channel state is looked up under its own channel when it has one,
                             // and with a null channel ID otherwise.
-                            if (serverState == null && state.FulfillmentState is ChannelFulfillmentState && channels != null && (state.FulfillmentState as IFulfillmentMetric).Channel != null)
+                            if (serverState == null && state.FulfillmentState is ChannelFulfillmentState && channels != null && state.FulfillmentState.Channel != null)
                             {
-                                serverState = channels.GetFulfillmentState(state.FulfillmentState.ID, (state.FulfillmentState as IFulfillmentMetric).Channel.ID);
+                                serverState = channels.GetFulfillmentState(state.FulfillmentState.ID, state.FulfillmentState.Channel.ID);
                             }
                             else if (serverState == null && state.FulfillmentState is ChannelFulfillmentState && channels != null)
                             {

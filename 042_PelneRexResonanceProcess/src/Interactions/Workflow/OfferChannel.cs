@@ -146,11 +146,11 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                                 part.Equals(_Channel.Name, StringComparison.InvariantCultureIgnoreCase))
                             {
                                 int i = 1;
-                                string nextName = $"{(value as ISerializor).Name} {i}";
+                                string nextName = $"{value.Name} {i}";
                                 while (ParentActivity.OfferChannelList.Where(oc => oc.Name == nextName).Any())
                                 {
                                     i++;
-                                    nextName = $"{(value as ISerializor).Name} {i}";
+                                    nextName = $"{value.Name} {i}";
                                 }
                                 _Name = nextName;
                                 // The backing field is set directly, so the Name setter and its

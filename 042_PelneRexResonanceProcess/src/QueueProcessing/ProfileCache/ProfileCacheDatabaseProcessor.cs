@@ -1412,7 +1412,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     if (!String.IsNullOrWhiteSpace(offer.RPContactID))
                                     {
                                         // As with decision tracking, parse numeric contact IDs as actual numbers instea of strings so indexes are better-formed.
-                                        dtWebOffersRow["RPContactID"] = queryGenerator.IsIncrementingIntSupported ? (Int64.TryParse(offer.RPContactID, out Int64 rpContactIdInt) ? (Object)rpContactIdInt : (Object)DBNull.Value) : (Object)offer.RPContactID;
+                                        dtWebOffersRow["RPContactID"] = queryGenerator.IsIncrementingIntSupported ? (Int64.TryParse(offer.RPContactID, out Int64 rpContactIdInt) ? rpContactIdInt : DBNull.Value) : offer.RPContactID;
                                     }
                                     dtWebOffersRow["VisitDate"] = offer.TS;
                                     dtWebOffersRow["ChannelType"] = offer.ChannelType;

@@ -2408,7 +2408,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                                         // Load the catalog
                                         foreach (DatabaseObjects.Database database in databasesCollection)
                                         {
-                                            DatabaseTableCollection dbTables = (DatabaseTableCollection)connection.GetTableCollection(database).CopySerializorObject();
+                                            DatabaseTableCollection dbTables = connection.GetTableCollection(database).CopySerializorObject();
                                             foreach (var t in dbTables)
                                             {
                                                 t.SourceDatabase = database;
@@ -2503,7 +2503,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                         {
                             foreach (DatabaseObjects.Database database in databasesCollection)
                             {
-                                DatabaseTableCollection dbTables = (DatabaseTableCollection)connection.GetTableCollection(database).CopySerializorObject();
+                                DatabaseTableCollection dbTables = connection.GetTableCollection(database).CopySerializorObject();
 
                                 /*
                                  * Set the source database here to avoid serializing it with the db col

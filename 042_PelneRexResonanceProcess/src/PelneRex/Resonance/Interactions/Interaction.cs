@@ -315,7 +315,7 @@ namespace PelneRex.Resonance.Interactions
                     // The cast assumes that every IActionActivity also implements
                     // IFulfillmentActivityContainer. An orphan that does not would throw
                     // InvalidCastException here.
-                    fulfillments.AddRange(((IFulfillmentActivityContainer)actionChild).FulfillmentActvities);
+                    fulfillments.AddRange(actionChild.FulfillmentActvities);
                 }
                 foreach (var broadcastChild in broadcastActivities)
                 {
@@ -346,7 +346,7 @@ namespace PelneRex.Resonance.Interactions
                         {
                             if (dataFlow.DataflowTemplate != null)
                             {
-                                foreach (ICustomList list in ((ISerializor)dataFlow.DataflowTemplate).GetManagedListsForRefresh())
+                                foreach (ICustomList list in dataFlow.DataflowTemplate.GetManagedListsForRefresh())
                                 {
                                     if (!lists.Where(ml => ml.ID == list.ID).Any())
                                     {

@@ -363,26 +363,26 @@ namespace PelneRex.Resonance.Interactions
                         // to be valid.
                         if (!ConstrainedValueList.Where(vI => vI.Value != null && vI.Value.ToString() == String.Empty).Any())
                         {
-                            result.Add(ValidationIssue.DefaultValueDoesNotAppearInTheConstrainedValueList((object)name));
+                            result.Add(ValidationIssue.DefaultValueDoesNotAppearInTheConstrainedValueList(name));
                         }
                     }
                     if (this.DefaultValue != null)
                     {
                         if (!ConstrainedValueList.Where(vI => vI.Value != null && vI.Value.ToString() == this.DefaultValue.ToString()).Any())
                         {
-                            result.Add(ValidationIssue.DefaultValueDoesNotAppearInTheConstrainedValueList((object)name));
+                            result.Add(ValidationIssue.DefaultValueDoesNotAppearInTheConstrainedValueList(name));
                         }
                     }
                     // Only string entries are checked against the 100 character limit.
                     if (this._ConstrainedValueList.Where(cvl => cvl.Value != null && cvl.Value is string && ((string)cvl.Value).Length > 100).Any())
                     {
-                        result.Add(ValidationIssue.ConstrainedValueCanBeAMaximumOf100Characters((object)name));
+                        result.Add(ValidationIssue.ConstrainedValueCanBeAMaximumOf100Characters(name));
                     }
                     // Entries are grouped by their text form, so values that render the same count
                     // as duplicates. Each repeated value is reported once.
                     foreach (string duplicate in _ConstrainedValueList.Where(val => val.Value != null).GroupBy(val => val.Value.ToString()!).Where(valG => valG.Count() > 1).Select(valG => valG.Key).ToList())
                     {
-                        result.Add(ValidationIssue.TheConstrainedValueAppearsMoreThanOnce((object)name, (object)duplicate));
+                        result.Add(ValidationIssue.TheConstrainedValueAppearsMoreThanOnce(name, duplicate));
                     }
                 }
                 if (this.UseSystemVariable)

@@ -187,7 +187,7 @@ namespace PelneRex.Resonance.Interactions
                 if (oItem == null)
                 {
                     var newItem = item.Copy(true);
-                    ((IMetadataListItem)newItem).IsOverridden = false;
+                    newItem.IsOverridden = false;
                     outMeta.Add(newItem);
                 }
                 else
@@ -201,7 +201,7 @@ namespace PelneRex.Resonance.Interactions
                         newItem.Name = item.Name;
                     }
 
-                    ((IMetadataListItem)newItem).IsOverridden = true;
+                    newItem.IsOverridden = true;
                     // The base key name wins over the override's unless the base has none, so the
                     // database column stays fixed.
                     if (!String.IsNullOrWhiteSpace(item.DBFieldName))
@@ -335,7 +335,7 @@ namespace PelneRex.Resonance.Interactions
                 var oItem = GetMetaItem(mdi);
                 if (oItem != null)
                 {
-                    ((IMetadataListItem)oItem).IsOverridden = true;
+                    oItem.IsOverridden = true;
                     oItem.Value = mdi.Value;
                 }
             }

@@ -45,7 +45,7 @@ namespace PelneRex.Resonance.Interactions
                     // The value is read through the IMetadataListItem view, and the serialized
                     // value, default flag and override flag are captured alongside it so all four
                     // can be put back together.
-                    values.Add(new CapturedValue(item, ((IMetadataListItem)item).Value, item.SerializorValue, item.UseDefaultValue, item.IsOverridden));
+                    values.Add(new CapturedValue(item, item.Value, item.SerializorValue, item.UseDefaultValue, item.IsOverridden));
                 }
             }
 
@@ -76,9 +76,9 @@ namespace PelneRex.Resonance.Interactions
                     // The value setter is called only when the value actually differs, so
                     // unchanged placeholders are not reassigned; the other three fields are always
                     // written back.
-                    if (!Equals(((IMetadataListItem)item).Value, captured.Value))
+                    if (!Equals(item.Value, captured.Value))
                     {
-                        ((IMetadataListItem)item).Value = captured.Value;
+                        item.Value = captured.Value;
                     }
 
                     item.SerializorValue = captured.StoredValue;

@@ -388,7 +388,7 @@ public class WebEventsAdaptor : WebAdaptorBase
 			}
 			if (_webStateFlow != null && _webStateFlow.InitialStates.Count > 0)
 			{
-				validationIssues.AddRange((IEnumerable<string>)_webStateFlow.ValidationIssues);
+				validationIssues.AddRange(_webStateFlow.ValidationIssues);
 			}
 			return validationIssues;
 		}
