@@ -55,7 +55,7 @@ namespace PelneRex.Shared.Exceptions
         {
             // The "as" cast yields null if AddMetadata returns anything other than this type;
             // every factory in this class relies on AddMetadata returning the same instance.
-            return new InteractionsUserException(message).AddMetadata() as InteractionsUserException;
+            return new InteractionsUserException(message).AddMetadata();
         }
         /// <summary>
         /// Same as the single-argument overload but keeps the causing exception. It has no
@@ -64,7 +64,7 @@ namespace PelneRex.Shared.Exceptions
         /// </summary>
         public static InteractionsUserException WithMessage(string message, global::System.Exception exception)
         {
-            return new InteractionsUserException(message, exception).AddMetadata() as InteractionsUserException;
+            return new InteractionsUserException(message, exception).AddMetadata();
         }
         /// <summary>
         /// Each ExceptionDisplay attribute repeats the full code, its suffix, group, file, key and
@@ -92,7 +92,7 @@ namespace PelneRex.Shared.Exceptions
             }
             // AddMetadata runs last, after code, key and invariant text are set, so any metadata
             // it records sees the final values.
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-62679CCE", @"62679CCE", @"Shared", @"Interactions", @"AnObjectCannotBeEmbeddedInItself", @"InteractionsUserException")]
         public static InteractionsUserException AnObjectCannotBeEmbeddedInItself()
@@ -107,7 +107,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"AnObjectCannotBeEmbeddedInItself", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-6A993988", @"6A993988", @"Shared", @"Interactions", @"AttributeIsNotOfAValidTypeToAddToOffer", @"InteractionsUserException")]
         public static InteractionsUserException AttributeIsNotOfAValidTypeToAddToOffer()
@@ -122,7 +122,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"AttributeIsNotOfAValidTypeToAddToOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-B6289603", @"B6289603", @"Shared", @"Interactions", @"BroadcastWasUnableToStartAfterConnectionValidationTestsFailed", @"InteractionsUserException")]
         public static InteractionsUserException BroadcastWasUnableToStartAfterConnectionValidationTestsFailed()
@@ -137,7 +137,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"BroadcastWasUnableToStartAfterConnectionValidationTestsFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         /// <summary>
         /// Two-argument factory. The same arguments are formatted into both the localized and the
@@ -164,7 +164,7 @@ namespace PelneRex.Shared.Exceptions
                 // localized message.
                 exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"CannotBeAddedAsAChildActivityOf", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         /// <summary>
         /// Factory that takes one argument. Passing null for arg0 is allowed: string.Format renders
@@ -186,7 +186,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"ConfigSettingIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         /// <summary>
         /// Separate code from ConfigSettingIsMissing so callers can tell a setting that is absent
@@ -205,7 +205,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"ConfigSettingIsMissingValue", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-7DC1427B", @"7DC1427B", @"Shared", @"Interactions", @"ContentIsNotFileImage", @"InteractionsUserException")]
         public static InteractionsUserException ContentIsNotFileImage()
@@ -220,7 +220,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"ContentIsNotFileImage", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         /// <summary>
         /// Embedded content and embedded image get separate codes and keys although both take one
@@ -239,7 +239,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"ContentManagementConnectorMissingForEmbeddedContent", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-25134B1B", @"25134B1B", @"Shared", @"Interactions", @"ContentManagementConnectorMissingForEmbeddedImage", @"InteractionsUserException")]
         public static InteractionsUserException ContentManagementConnectorMissingForEmbeddedImage(object arg0)
@@ -254,7 +254,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"ContentManagementConnectorMissingForEmbeddedImage", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-2EAD14C5", @"2EAD14C5", @"Shared", @"Interactions", @"DataflowNotFound", @"InteractionsUserException")]
         public static InteractionsUserException DataflowNotFound()
@@ -269,7 +269,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"DataflowNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-59B2204F", @"59B2204F", @"Shared", @"Interactions", @"EmbeddedMessageHasNotBeenEnabled", @"InteractionsUserException")]
         public static InteractionsUserException EmbeddedMessageHasNotBeenEnabled()
@@ -284,7 +284,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"EmbeddedMessageHasNotBeenEnabled", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         /// <summary>
         /// Content and link embedding each have their own circular-reference code, distinct from
@@ -304,7 +304,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"EmbeddingThisContentWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-FF659F38", @"FF659F38", @"Shared", @"Interactions", @"EmbeddingThisLinkWillCauseCircularReference", @"InteractionsUserException")]
         public static InteractionsUserException EmbeddingThisLinkWillCauseCircularReference()
@@ -319,7 +319,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"EmbeddingThisLinkWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         /// <summary>
         /// arg0 is formatted into the message as given; its ToString result decides what the user
@@ -338,7 +338,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"FileNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-2E3BCC8D", @"2E3BCC8D", @"Shared", @"Interactions", @"ImageContentNotFoundInFileSystem", @"InteractionsUserException")]
         public static InteractionsUserException ImageContentNotFoundInFileSystem()
@@ -353,7 +353,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"ImageContentNotFoundInFileSystem", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         /// <summary>
         /// The code and key are long, but the attribute, ExceptionCode, ResourceKey and both
@@ -373,7 +373,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"LandingPageContainsDynamicContentThatIsNotSupportedForUseWithRealtimeAndNoSQLDatabases", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-55DC9B44", @"55DC9B44", @"Shared", @"Interactions", @"MachineLearningIsNotCurrentlyEnabledForGoalDrivenAssets", @"InteractionsUserException")]
         public static InteractionsUserException MachineLearningIsNotCurrentlyEnabledForGoalDrivenAssets()
@@ -388,7 +388,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"MachineLearningIsNotCurrentlyEnabledForGoalDrivenAssets", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         /// <summary>
         /// Takes one argument that fills the {0} placeholder of the resource template, unlike
@@ -407,7 +407,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"MessageListHasNotBeenEnabled", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-448B91D2", @"448B91D2", @"Shared", @"Interactions", @"NoInboundMembershipFilterHasBeenConfigured", @"InteractionsUserException")]
         public static InteractionsUserException NoInboundMembershipFilterHasBeenConfigured()
@@ -422,7 +422,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"NoInboundMembershipFilterHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-17DE2CAF", @"17DE2CAF", @"Shared", @"Interactions", @"NoPublishLocationHasBeenConfigured", @"InteractionsUserException")]
         public static InteractionsUserException NoPublishLocationHasBeenConfigured()
@@ -437,7 +437,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"NoPublishLocationHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-799C4E71", @"799C4E71", @"Shared", @"Interactions", @"OfferDoesNotContainEmailContent", @"InteractionsUserException")]
         public static InteractionsUserException OfferDoesNotContainEmailContent()
@@ -452,7 +452,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"OfferDoesNotContainEmailContent", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-259ED495", @"259ED495", @"Shared", @"Interactions", @"OnlyBroadcastChannelsCanBeUsedWithBroadcastActivities", @"InteractionsUserException")]
         public static InteractionsUserException OnlyBroadcastChannelsCanBeUsedWithBroadcastActivities()
@@ -467,7 +467,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"OnlyBroadcastChannelsCanBeUsedWithBroadcastActivities", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-E2D0F6B9", @"E2D0F6B9", @"Shared", @"Interactions", @"PleaseSetConfigurationSettingForWebProcessorServerAddressRealtimeAPIAddress", @"InteractionsUserException")]
         public static InteractionsUserException PleaseSetConfigurationSettingForWebProcessorServerAddressRealtimeAPIAddress()
@@ -482,7 +482,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"PleaseSetConfigurationSettingForWebProcessorServerAddressRealtimeAPIAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         [ExceptionDisplay(@"Shared-Interactions-5C5B4DA4", @"5C5B4DA4", @"Shared", @"Interactions", @"SubscriptionGroupActivationWasUnableToStartAfterConnectionValidationTestsFailed", @"InteractionsUserException")]
         public static InteractionsUserException SubscriptionGroupActivationWasUnableToStartAfterConnectionValidationTestsFailed()
@@ -497,7 +497,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"SubscriptionGroupActivationWasUnableToStartAfterConnectionValidationTestsFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         /// <summary>
         /// The argument is placed into the message by the resource template, and the same template
@@ -516,7 +516,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"SuppressionTableConfigurationParameterIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         /// <summary>
         /// The template name given as arg0 appears in both the localized and the invariant message,
@@ -535,7 +535,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"TemplateNamedAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
         /// <summary>
         /// Parameterless factory. The message is taken from resources with no formatting step, so
@@ -555,7 +555,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"ValueListsCanOnlyBeUsedWithStringDataType", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exception.AddMetadata() as InteractionsUserException;
+            return exception.AddMetadata();
         }
     }
 }
