@@ -135,16 +135,16 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 // switch.
                 if (oldTemplate != null && _eventsRegistered)
                 {
-                    if (oldTemplate.MarketingTemplate.Campaign != null) ((PersistanceObjectBase)oldTemplate.MarketingTemplate.Campaign).PropertyChanged -= Campaign_PropertyChanged;
-                    if (oldTemplate.MarketingTemplate.AdSet != null) ((PersistanceObjectBase)oldTemplate.MarketingTemplate.AdSet).PropertyChanged -= AdSet_PropertyChanged;
-                    ((PersistanceObjectBase)oldTemplate.MarketingTemplate.AdPlacement).PropertyChanged -= AdPlacement_PropertyChanged;
-                    if (oldTemplate.MarketingTemplate.CarouselAd?.AdPlacement != null) ((PersistanceObjectBase)oldTemplate.MarketingTemplate.CarouselAd.AdPlacement).PropertyChanged -= CarouselAdPlacement_PropertyChanged;
-                    if (oldTemplate.MarketingTemplate.SlideshowAd?.AdPlacement != null) ((PersistanceObjectBase)oldTemplate.MarketingTemplate.SlideshowAd.AdPlacement).PropertyChanged -= SlideshowAdPlacement_PropertyChanged;
-                    if (oldTemplate.MarketingTemplate.Event != null) ((PersistanceObjectBase)oldTemplate.MarketingTemplate.Event).PropertyChanged -= Event_PropertyChanged;
-                    if (oldTemplate.MarketingTemplate.Offer != null) ((PersistanceObjectBase)oldTemplate.MarketingTemplate.Offer).PropertyChanged -= Offer_PropertyChanged;
-                    if (oldTemplate.MarketingTemplate.PagePost != null) ((PersistanceObjectBase)oldTemplate.MarketingTemplate.PagePost).PropertyChanged -= PagePost_PropertyChanged;
-                    if (oldTemplate.MarketingTemplate.CarouselAd != null) ((PersistanceObjectBase)oldTemplate.MarketingTemplate.CarouselAd).PropertyChanged -= CarouselAd_PropertyChanged;
-                    if (oldTemplate.MarketingTemplate.SlideshowAd != null) ((PersistanceObjectBase)oldTemplate.MarketingTemplate.SlideshowAd).PropertyChanged -= SlideshowAd_PropertyChanged;
+                    if (oldTemplate.MarketingTemplate.Campaign != null) oldTemplate.MarketingTemplate.Campaign.PropertyChanged -= Campaign_PropertyChanged;
+                    if (oldTemplate.MarketingTemplate.AdSet != null) oldTemplate.MarketingTemplate.AdSet.PropertyChanged -= AdSet_PropertyChanged;
+                    oldTemplate.MarketingTemplate.AdPlacement.PropertyChanged -= AdPlacement_PropertyChanged;
+                    if (oldTemplate.MarketingTemplate.CarouselAd?.AdPlacement != null) oldTemplate.MarketingTemplate.CarouselAd.AdPlacement.PropertyChanged -= CarouselAdPlacement_PropertyChanged;
+                    if (oldTemplate.MarketingTemplate.SlideshowAd?.AdPlacement != null) oldTemplate.MarketingTemplate.SlideshowAd.AdPlacement.PropertyChanged -= SlideshowAdPlacement_PropertyChanged;
+                    if (oldTemplate.MarketingTemplate.Event != null) oldTemplate.MarketingTemplate.Event.PropertyChanged -= Event_PropertyChanged;
+                    if (oldTemplate.MarketingTemplate.Offer != null) oldTemplate.MarketingTemplate.Offer.PropertyChanged -= Offer_PropertyChanged;
+                    if (oldTemplate.MarketingTemplate.PagePost != null) oldTemplate.MarketingTemplate.PagePost.PropertyChanged -= PagePost_PropertyChanged;
+                    if (oldTemplate.MarketingTemplate.CarouselAd != null) oldTemplate.MarketingTemplate.CarouselAd.PropertyChanged -= CarouselAd_PropertyChanged;
+                    if (oldTemplate.MarketingTemplate.SlideshowAd != null) oldTemplate.MarketingTemplate.SlideshowAd.PropertyChanged -= SlideshowAd_PropertyChanged;
                     // The flag is cleared after the old handlers are gone. That way a later switch
                     // will not try to detach them a second time.
                     _eventsRegistered = false;
@@ -177,23 +177,23 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     {
                         _dontRaisePropertyChanged = true;
                     }
-                    ((PersistanceObjectBase)_template.MarketingTemplate.Campaign).PropertyChanged += Campaign_PropertyChanged;
-                    ((PersistanceObjectBase)_template.MarketingTemplate.AdSet).PropertyChanged += AdSet_PropertyChanged;
-                    ((PersistanceObjectBase)_template.MarketingTemplate.AdPlacement).PropertyChanged += AdPlacement_PropertyChanged;
+                    _template.MarketingTemplate.Campaign.PropertyChanged += Campaign_PropertyChanged;
+                    _template.MarketingTemplate.AdSet.PropertyChanged += AdSet_PropertyChanged;
+                    _template.MarketingTemplate.AdPlacement.PropertyChanged += AdPlacement_PropertyChanged;
                     // The carousel ad handler is attached only when the carousel has a placement.
                     // The slideshow handler needs only the slideshow itself.
                     if (_template.MarketingTemplate.CarouselAd?.AdPlacement != null)
                     {
-                        ((PersistanceObjectBase)_template.MarketingTemplate.CarouselAd.AdPlacement).PropertyChanged += CarouselAdPlacement_PropertyChanged;
-                        ((PersistanceObjectBase)_template.MarketingTemplate.CarouselAd).PropertyChanged += CarouselAd_PropertyChanged;
+                        _template.MarketingTemplate.CarouselAd.AdPlacement.PropertyChanged += CarouselAdPlacement_PropertyChanged;
+                        _template.MarketingTemplate.CarouselAd.PropertyChanged += CarouselAd_PropertyChanged;
                     }
                     if (_template.MarketingTemplate.SlideshowAd != null)
                     {
-                        ((PersistanceObjectBase)_template.MarketingTemplate.SlideshowAd).PropertyChanged += SlideshowAd_PropertyChanged;
+                        _template.MarketingTemplate.SlideshowAd.PropertyChanged += SlideshowAd_PropertyChanged;
                     }
                     if (_template.MarketingTemplate.SlideshowAd?.AdPlacement != null)
                     {
-                        ((PersistanceObjectBase)_template.MarketingTemplate.SlideshowAd.AdPlacement).PropertyChanged += SlideshowAdPlacement_PropertyChanged;
+                        _template.MarketingTemplate.SlideshowAd.AdPlacement.PropertyChanged += SlideshowAdPlacement_PropertyChanged;
                     }
                     _eventsRegistered = true;
                     // A fresh Guid gives each radio group a unique name for this instance. Radio
@@ -603,8 +603,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     //Allways save the settings once loaded to keep them as default
                     //Used to keep the correct state when using Ad settings and/or using
                     //holdingExisting ad settings.
-                   ((PersistanceObjectBase)_template.AssociatedOffer).PersistanceState = ePersistanceState.Edited;
-                    ((PersistanceObjectBase)_template.AssociatedOffer).PropogateSaveStatus();
+                    _template.AssociatedOffer.PersistanceState = ePersistanceState.Edited;
+                    _template.AssociatedOffer.PropogateSaveStatus();
                     _dontRaisePropertyChanged = false;
                 }
             }
