@@ -1144,7 +1144,7 @@ namespace PelneRex.Amazon.Shared.Pinpoint
 
                 // build queries and execute
                 databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(commands,
-                    sendLookupTable, (PrimaryKeyIndex)null, (string)null, true);
+                    sendLookupTable, null, null, true);
 
                 databaseObjects.QueryGenerator.GetQueryStrings_IndexColumn(commands,
                     schema, "NORTALIA_PinpointSendLookup", updateIndex);
