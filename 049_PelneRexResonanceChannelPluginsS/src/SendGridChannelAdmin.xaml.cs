@@ -460,7 +460,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                 // Adding the live instance would leave an empty entry in the list.
                 TextBuilder textBuilder = (TextBuilder)channel.CurrentCategoryNameConfiguration?.CategoryNameTextBuilder.CopySerializorObject();
 
-                channel.CurrentCategoryNameConfiguration?.SetContext((TextBuilder)textBuilder);
+                channel.CurrentCategoryNameConfiguration?.SetContext(textBuilder);
 
                 // A name is added only if it has parts and no existing entry has the same text,
                 // ignoring case. For example, "Promo" is not added when "PROMO" is already listed.
