@@ -281,7 +281,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                                     }
                                 }
 
-                                List<URLAttribute> attributeList = webAdaptor2.GetURLCampaignAttributes(this.ProcessInstance.OperationalDatabase.ConnectionString, ice, (IChannel)null, (IAttribute)null, this.ProcessInstance.DatabaseObjects.ClientID, this.IsTestFulfillmentInstance);
+                                List<URLAttribute> attributeList = webAdaptor2.GetURLCampaignAttributes(this.ProcessInstance.OperationalDatabase.ConnectionString, ice, null, null, this.ProcessInstance.DatabaseObjects.ClientID, this.IsTestFulfillmentInstance);
                                 // The separator starts as "?" or "&" depending on whether the link
                                 // already has a query. After the first parameter is added its
                                 // length exceeds one, so each later parameter gets a leading "&".
@@ -294,7 +294,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                                     // attributes are skipped even though the separator has already
                                     // been extended for them.
                                     if (urlAttribute.Attribute is AttributeConstant attribute && !(attribute is AttributeParameter))
-                                        urlContinuExpression = $"{urlContinuExpression}{urlAttribute.ParameterName}={(object)attribute.Value}";
+                                        urlContinuExpression = $"{urlContinuExpression}{urlAttribute.ParameterName}={attribute.Value}";
                                 }
 
                                 var webAdaptorUrlForShorten = updatedLink;

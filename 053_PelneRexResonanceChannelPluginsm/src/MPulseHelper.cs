@@ -619,7 +619,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
             }
 
             var queries = new List<string>();
-            databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(queries, table, (PrimaryKeyIndex)null, null, true);
+            databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(queries, table, null, null, true);
             if (connection == null)
             {
                 databaseObjects.DatabaseAccess.Execute(queries);
