@@ -156,7 +156,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                             {
                                 var pq = isFirstQueryString ? "?" : "&";
 
-                                string resultQueryEntry = pq + urlAttribute.ParameterName + "=" + ((AttributeConstant)attributeParameter).Value;
+                                string resultQueryEntry = pq + urlAttribute.ParameterName + "=" + attributeParameter.Value;
 
                                 resultQueryStringParams.Add(resultQueryEntry);
                             }

@@ -365,7 +365,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 ChannelExecution? execution = GetChannelExecutionObject(dataContext);
                                 if (execution != null)
                                 {
-                                    PlanFulfillmentHelper.UpdateStateResults(dataContext, execution, new Guid("8A04AECA-47D6-4E16-A68D-0894EB229AEE"), Globalization.Shared.InvalidAddresses, channel.Name, (decimal)invalidCount);
+                                    PlanFulfillmentHelper.UpdateStateResults(dataContext, execution, new Guid("8A04AECA-47D6-4E16-A68D-0894EB229AEE"), Globalization.Shared.InvalidAddresses, channel.Name, invalidCount);
                                     dataContext.SubmitChanges();
                                 }
                             }

@@ -34,7 +34,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
             try
             {
-                channelLabel = ((IChannel)((ActionChannelExecution)actionInstance.ProcessAction).Channel).ChannelLabel;
+                channelLabel = ((ActionChannelExecution)actionInstance.ProcessAction).Channel.ChannelLabel;
                 actionInstance.LogCurrentActivity("Pelnerex processing complete, handed over to [" + channelLabel + "]", true);
 
                 stopwatch = new Stopwatch();

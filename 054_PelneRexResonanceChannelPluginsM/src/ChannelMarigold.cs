@@ -777,14 +777,14 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             var NotClicked = new ChannelFulfillmentState() { Name = GlobalizationShared.OpenedNotClickedThrough, DBFieldName = "ClickThrough", StateType = eFulfillmentStateType.Final, ID = new Guid("82301e5e-04d9-4da4-8715-80834435db76"), IsExcludeState = true };
 
             // Define the flow
-            (targetedState as FulfillmentMetricBase).FollowingStates.Add(sent);
-            (targetedState as FulfillmentMetricBase).FollowingStates.Add(opened);
-            (targetedState as FulfillmentMetricBase).FollowingStates.Add(hardbounce);
-            (targetedState as FulfillmentMetricBase).FollowingStates.Add(softbounce);
-            (targetedState as FulfillmentMetricBase).FollowingStates.Add(notOpened);
-            (opened as FulfillmentMetricBase).FollowingStates.Add(unsubscribed);
-            (opened as FulfillmentMetricBase).FollowingStates.Add(click);
-            (opened as FulfillmentMetricBase).FollowingStates.Add(NotClicked);
+            targetedState.FollowingStates.Add(sent);
+            targetedState.FollowingStates.Add(opened);
+            targetedState.FollowingStates.Add(hardbounce);
+            targetedState.FollowingStates.Add(softbounce);
+            targetedState.FollowingStates.Add(notOpened);
+            opened.FollowingStates.Add(unsubscribed);
+            opened.FollowingStates.Add(click);
+            opened.FollowingStates.Add(NotClicked);
         }
 
         protected override FulfillmentStateFlow BuildChannelFulfillmentMetrics()

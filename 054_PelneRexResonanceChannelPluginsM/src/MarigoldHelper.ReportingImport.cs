@@ -554,7 +554,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                     IsClustered = true
                 };
 
-                databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(commands, GetSendLookupTable(databaseObjects), (PrimaryKeyIndex)null, (string)null, true);
+                databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(commands, GetSendLookupTable(databaseObjects), null, null, true);
                 databaseObjects.QueryGenerator.GetQueryStrings_IndexColumn(commands, databaseObjects.QueryGenerator.WriteSchema, CommonNames.SendLookupName, updateIndex);
                 databaseObjects.DatabaseAccess.Execute(commands);
             }
