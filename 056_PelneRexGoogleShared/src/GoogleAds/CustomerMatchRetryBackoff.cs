@@ -32,7 +32,7 @@ namespace PelneRex.Google.Shared.GoogleAds
 
             // The exponent is capped at 30 so the power stays finite before the Min cap applies.
             var exponent = Math.Clamp(attempt - 1, 0, 30);
-            var exponential = Math.Min((double)maximum, minimum * Math.Pow(2, exponent));
+            var exponential = Math.Min(maximum, minimum * Math.Pow(2, exponent));
 
             // The jitter sits inside the cap rather than after it, so the longest computed wait is the cap itself.
             var jittered = Math.Clamp(exponential * (1 - JitterShare + (2 * JitterShare * Math.Clamp(jitterSample, 0d, 1d))), minimum, maximum);
