@@ -22,7 +22,7 @@ public class TwilioSmsCallbackEvent : IChannelCallbackServiceData
     {
         // Values are boxed to object so each field can be turned into a string by concatenation
         // below.
-        var keyValDict = reader.ToDictionary(dataReaderAttribute => dataReaderAttribute.AttributeName, dataReaderAttribute => (object)dataReaderAttribute.Value);
+        var keyValDict = reader.ToDictionary(dataReaderAttribute => dataReaderAttribute.AttributeName, dataReaderAttribute => dataReaderAttribute.Value);
 
         // Appending string.Empty turns a null value into "" and any other value into its
         // ToString() text, so no property set here is ever null.

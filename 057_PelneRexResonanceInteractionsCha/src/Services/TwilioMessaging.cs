@@ -551,7 +551,7 @@ public static class TwilioMessaging
 
         // The cast assumes every IBatchInputConsumer built here also implements IAsyncDisposable,
         // so Stop can dispose it.
-        return ((IAsyncDisposable)consumer, loop);
+        return (consumer, loop);
     }
 
     private static EventHubBatchInputConsumer<T> BuildEhConsumer<T>(
