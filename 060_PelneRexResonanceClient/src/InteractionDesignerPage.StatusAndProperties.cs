@@ -542,7 +542,7 @@ namespace PelneRex.Resonance.Client
                 // Compared as object so the check is plain reference identity, whatever equality
                 // the types define. Values that are not an Interaction are ignored and raise no
                 // change.
-                if ((object)_currentInteraction == (object)value)
+                if (_currentInteraction == value)
                 {
                     return;
                 }

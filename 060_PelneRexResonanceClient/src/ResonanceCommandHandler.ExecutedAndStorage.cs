@@ -242,7 +242,7 @@ namespace PelneRex.Resonance.Client
                     file = fileViewModel.FileStorageItem;
                     break;
                 case PelneRex.Shared.Serialization.ISerializor serializor:
-                    file = serializor.StorageItem as PelneRex.Shared.Storage.FileStorageItem;
+                    file = serializor.StorageItem;
                     break;
             }
 

@@ -677,8 +677,8 @@ namespace PelneRex.Resonance.Client
                                     var result = DataflowService.GetDataflowTemplate(dataFlowStatus.WorkflowAssociationInstanceID, dataFlowStatus.ActivityID);
                                     if (result != null)
                                     {
-                                        ((ISerializor)result).UpdateFromSessionObjects(_currentSession.SessionObjects);
-                                        ((IPersistanceObject)result).PropogateSaveStatus();
+                                        result.UpdateFromSessionObjects(_currentSession.SessionObjects);
+                                        result.PropogateSaveStatus();
                                         MetaDataEditorWindow.ConfigureParameterAttributes(result);
                                         MetaDataEditorWindow.IsReadOnly = true;
                                     }

@@ -32,7 +32,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                     if (decisionResult.TargetedCount > 0)
                     {
                         // Example: 25 of 200 targeted gives 0.125.
-                        decisionResult.CountPercent = (double)decisionResult.StateCount / (double)decisionResult.TargetedCount;
+                        decisionResult.CountPercent = decisionResult.StateCount / (double)decisionResult.TargetedCount;
                     }
                     else
                     {

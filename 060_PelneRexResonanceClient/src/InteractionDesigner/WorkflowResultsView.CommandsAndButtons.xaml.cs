@@ -201,7 +201,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                         CellSummaryGridSettings.Columns.CanPromote(gvcsPromote))
                     {
                         e.CanExecute =
-                            ((IEnumerable<GridViewColumnSettings>)CellSummaryGridSettings.Columns)
+                            CellSummaryGridSettings.Columns
                                 .Where((GridViewColumnSettings column) => column.Order < gvcsPromote.Order && column.IsVisible)
                                 .Any();
                     }
@@ -214,7 +214,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                         CellSummaryGridSettings.Columns.CanDemote(gvcsDemote))
                     {
                         e.CanExecute =
-                            ((IEnumerable<GridViewColumnSettings>)CellSummaryGridSettings.Columns)
+                            CellSummaryGridSettings.Columns
                                 .Where((GridViewColumnSettings column) => column.Order > gvcsDemote.Order && column.IsVisible)
                                 .Any();
                     }

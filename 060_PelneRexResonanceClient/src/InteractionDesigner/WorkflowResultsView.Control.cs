@@ -41,7 +41,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
             {
                 this.CurrentMode = viewerParams.Mode;
                 this.CurrentWorkflowContainer = viewerParams.WorkflowContainer;
-                this._preSelectInstanceID = viewerParams.InstanceID > 0 ? viewerParams.InstanceID : (int?)null;
+                this._preSelectInstanceID = viewerParams.InstanceID > 0 ? viewerParams.InstanceID : null;
                 this._preSelectAssocation = viewerParams.Association;
                 this._preSelectActivity = viewerParams.Activity;
 

@@ -111,7 +111,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                         // A new trigger of the chosen type is assigned, so the activity does
                         // not share the object built for this combo box.
                         activity.Trigger = added.Tag is TriggerScheduleOnce
-                            ? (ITrigger)new TriggerScheduleOnce() { ExecutionTime = DateTime.Now }
+                            ? new TriggerScheduleOnce() { ExecutionTime = DateTime.Now }
                             : new TriggerManual();
                         this.triggerEditor.Trigger = activity.Trigger;
                     }

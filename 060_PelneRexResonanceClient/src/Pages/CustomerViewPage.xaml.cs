@@ -108,7 +108,7 @@ namespace PelneRex.Resonance.Client.Pages
                     // Sorts the default collection view by name. Any binding to this list shows
                     // views alphabetically whatever order the list was built in.
                     CollectionViewHelper.ApplySorting(
-                        (object)this.CustomerViews,
+                        this.CustomerViews,
                         nameof(CustomerView.Name),
                         ListSortDirection.Ascending);
                 }

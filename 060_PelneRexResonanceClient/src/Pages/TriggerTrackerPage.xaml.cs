@@ -561,7 +561,7 @@ namespace PelneRex.Resonance.Client.Pages
                         // The flag is cleared before this await, so it is true afterwards only if
                         // another refresh was requested while the search ran. In that case these
                         // results are stale and are not applied.
-                        TriggerSearchResults searchResults = await WorkflowService.SearchTriggersAsync((TriggerSeachArgs)this.TriggerSearchCriteria!, pageNumber);
+                        TriggerSearchResults searchResults = await WorkflowService.SearchTriggersAsync(this.TriggerSearchCriteria!, pageNumber);
 
                         // Only proceed with search if there's no refresh pending.
                         if (_isRefreshPending == false)
@@ -664,7 +664,7 @@ namespace PelneRex.Resonance.Client.Pages
                 WorkflowResultsViewerParams parameters = new WorkflowResultsViewerParams
                 {
                     Mode = WorkflowResultsMode.JustTriggers,
-                    WorkflowContainer = (IWorkflowContainer)interaction,
+                    WorkflowContainer = interaction,
                     Association = interaction.GetWorkflowAssociation(searchItem.WorkflowAssociationID),
                 };
                 // With no recorded last run, InstanceID is left at its default.
