@@ -24,7 +24,7 @@ namespace PelneRex.Client.Exceptions
             // ExceptionCode must equal the first ExceptionDisplay argument, and ResourceKey must
             // equal the name of the resource property read above. The key is also passed as a
             // literal to GetString, so a rename has to update all three places.
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-DC91BD10", ResourceKey = "FailedToLinkThisInteractionToOrganizationNode", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-DC91BD10", ResourceKey = "FailedToLinkThisInteractionToOrganizationNode", ResourceFileName = "Page", ResourceGroupName = "Client" };
             // Culture is the culture set on the generated Page resource class, not the thread's UI
             // culture. When it is invariant, InvariantMessage is not assigned here, because the
             // displayed message is already the invariant text.
@@ -43,7 +43,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.UserExceptions.Page.FailedToLinkThisWikiPageToSpecifiedFile;
             // The inner exception is kept as the cause. Only the user-facing text comes from
             // resources.
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-5727B6BC", ResourceKey = "FailedToLinkThisWikiPageToSpecifiedFile", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-5727B6BC", ResourceKey = "FailedToLinkThisWikiPageToSpecifiedFile", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLinkThisWikiPageToSpecifiedFile", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -56,7 +56,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToLoadAndViewFileProvided(Exception exception)
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadAndViewFileProvided;
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-7CE3EEA1", ResourceKey = "FailedToLoadAndViewFileProvided", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-7CE3EEA1", ResourceKey = "FailedToLoadAndViewFileProvided", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadAndViewFileProvided", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -68,7 +68,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToLoadAudienceIntoDesigner(Exception exception)
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadAudienceIntoDesigner;
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-1ECF1B03", ResourceKey = "FailedToLoadAudienceIntoDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-1ECF1B03", ResourceKey = "FailedToLoadAudienceIntoDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadAudienceIntoDesigner", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -83,7 +83,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.UserExceptions.Page.FailedToLoadAudienceToViewThisInstance;
             // This factory takes no inner exception, so callers use it where a load fails without
             // a caught exception to wrap.
-            var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-2C799B4B", ResourceKey = "FailedToLoadAudienceToViewThisInstance", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message) { ExceptionCode = "Client-Page-2C799B4B", ResourceKey = "FailedToLoadAudienceToViewThisInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadAudienceToViewThisInstance", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -97,7 +97,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.UserExceptions.Page.FailedToLoadChosenExportTemplate;
             // The constructor without an exception is used. InnerException is whatever that
             // constructor leaves.
-            var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-410DD684", ResourceKey = "FailedToLoadChosenExportTemplate", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message) { ExceptionCode = "Client-Page-410DD684", ResourceKey = "FailedToLoadChosenExportTemplate", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadChosenExportTemplate", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -109,7 +109,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToLoadChosenParentPlanToAddSelectedPlanAsChild()
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadChosenParentPlanToAddSelectedPlanAsChild;
-            var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-13E31605", ResourceKey = "FailedToLoadChosenParentPlanToAddSelectedPlanAsChild", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message) { ExceptionCode = "Client-Page-13E31605", ResourceKey = "FailedToLoadChosenParentPlanToAddSelectedPlanAsChild", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadChosenParentPlanToAddSelectedPlanAsChild", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -125,7 +125,7 @@ namespace PelneRex.Client.Exceptions
             // only use the {0} placeholder, or string.Format throws FormatException here before
             // any exception is built. A null arg0 is written as an empty string.
             var message = string.Format(Globalization.UserExceptions.Page.FailedToLoadConfigurationPagePlugin, arg0);
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-A32F44A4", ResourceKey = "FailedToLoadConfigurationPagePlugin", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-A32F44A4", ResourceKey = "FailedToLoadConfigurationPagePlugin", ResourceFileName = "Page", ResourceGroupName = "Client" };
             // The untranslated text gets the same arg0 as the displayed message, so both copies
             // name the same plugin. The key must also exist in the resources this lookup reaches.
             // A null template from GetString makes string.Format throw ArgumentNullException
@@ -141,7 +141,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToLoadCurrentPlanOrInteraction(Exception exception)
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadCurrentPlanOrInteraction;
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-C99BA49B", ResourceKey = "FailedToLoadCurrentPlanOrInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-C99BA49B", ResourceKey = "FailedToLoadCurrentPlanOrInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadCurrentPlanOrInteraction", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -153,7 +153,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToLoadDashboardPartIntoThisCell(Exception exception)
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadDashboardPartIntoThisCell;
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-7210A2F5", ResourceKey = "FailedToLoadDashboardPartIntoThisCell", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-7210A2F5", ResourceKey = "FailedToLoadDashboardPartIntoThisCell", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadDashboardPartIntoThisCell", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToLoadDesignerForSubscriptionGroup()
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadDesignerForSubscriptionGroup;
-            var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-F7684AFE", ResourceKey = "FailedToLoadDesignerForSubscriptionGroup", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message) { ExceptionCode = "Client-Page-F7684AFE", ResourceKey = "FailedToLoadDesignerForSubscriptionGroup", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadDesignerForSubscriptionGroup", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToLoadDroppedDashboardPart()
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadDroppedDashboardPart;
-            var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-88A1FBB1", ResourceKey = "FailedToLoadDroppedDashboardPart", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message) { ExceptionCode = "Client-Page-88A1FBB1", ResourceKey = "FailedToLoadDroppedDashboardPart", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadDroppedDashboardPart", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadEngagementActivityToViewThisEngagementActivityInstance;
             // The same long key appears three times in this method. All copies must agree.
-            var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-E04E12F3", ResourceKey = "FailedToLoadEngagementActivityToViewThisEngagementActivityInstance", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message) { ExceptionCode = "Client-Page-E04E12F3", ResourceKey = "FailedToLoadEngagementActivityToViewThisEngagementActivityInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadEngagementActivityToViewThisEngagementActivityInstance", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -202,7 +202,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToLoadEngagementGroup(Exception exception)
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadEngagementGroup;
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-BF06312C", ResourceKey = "FailedToLoadEngagementGroup", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-BF06312C", ResourceKey = "FailedToLoadEngagementGroup", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadEngagementGroup", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -214,7 +214,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToLoadInteraction(Exception exception)
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadInteraction;
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-9BEE451A", ResourceKey = "FailedToLoadInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-9BEE451A", ResourceKey = "FailedToLoadInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadInteraction", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -226,7 +226,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToLoadLatestAudienceUsedToGenerateThisAudienceInstance()
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadLatestAudienceUsedToGenerateThisAudienceInstance;
-            var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-22517399", ResourceKey = "FailedToLoadLatestAudienceUsedToGenerateThisAudienceInstance", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message) { ExceptionCode = "Client-Page-22517399", ResourceKey = "FailedToLoadLatestAudienceUsedToGenerateThisAudienceInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadLatestAudienceUsedToGenerateThisAudienceInstance", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -239,7 +239,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToLoadThisItemsParent()
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadThisItemsParent;
-            var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-4D120CC2", ResourceKey = "FailedToLoadThisItemsParent", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message) { ExceptionCode = "Client-Page-4D120CC2", ResourceKey = "FailedToLoadThisItemsParent", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadThisItemsParent", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -251,7 +251,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToLoadWikiPageBeingViewed()
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadWikiPageBeingViewed;
-            var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-82EB0060", ResourceKey = "FailedToLoadWikiPageBeingViewed", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message) { ExceptionCode = "Client-Page-82EB0060", ResourceKey = "FailedToLoadWikiPageBeingViewed", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadWikiPageBeingViewed", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -263,7 +263,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToLoadWorkflowToViewThisWorkflowInstance()
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadWorkflowToViewThisWorkflowInstance;
-            var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-F9F57F53", ResourceKey = "FailedToLoadWorkflowToViewThisWorkflowInstance", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message) { ExceptionCode = "Client-Page-F9F57F53", ResourceKey = "FailedToLoadWorkflowToViewThisWorkflowInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadWorkflowToViewThisWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -276,7 +276,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToMoveToNextSearchResultsPage(Exception exception)
         {
             var message = Globalization.UserExceptions.Page.FailedToMoveToNextSearchResultsPage;
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-CD9DBFD0", ResourceKey = "FailedToMoveToNextSearchResultsPage", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-CD9DBFD0", ResourceKey = "FailedToMoveToNextSearchResultsPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToMoveToNextSearchResultsPage", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -288,7 +288,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToMoveToPreviousSearchResultsPage(Exception exception)
         {
             var message = Globalization.UserExceptions.Page.FailedToMoveToPreviousSearchResultsPage;
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-C6463710", ResourceKey = "FailedToMoveToPreviousSearchResultsPage", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-C6463710", ResourceKey = "FailedToMoveToPreviousSearchResultsPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToMoveToPreviousSearchResultsPage", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -300,7 +300,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToNavigateToSpecifiedAdministrationNode(Exception exception)
         {
             var message = Globalization.UserExceptions.Page.FailedToNavigateToSpecifiedAdministrationNode;
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-166765F4", ResourceKey = "FailedToNavigateToSpecifiedAdministrationNode", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-166765F4", ResourceKey = "FailedToNavigateToSpecifiedAdministrationNode", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToNavigateToSpecifiedAdministrationNode", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -312,7 +312,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToNavigateToWikiPage(Exception exception)
         {
             var message = Globalization.UserExceptions.Page.FailedToNavigateToWikiPage;
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-A6502B83", ResourceKey = "FailedToNavigateToWikiPage", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-A6502B83", ResourceKey = "FailedToNavigateToWikiPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToNavigateToWikiPage", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -324,7 +324,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToOpenAudienceInstance(Exception exception)
         {
             var message = Globalization.UserExceptions.Page.FailedToOpenAudienceInstance;
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-D0836951", ResourceKey = "FailedToOpenAudienceInstance", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-D0836951", ResourceKey = "FailedToOpenAudienceInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenAudienceInstance", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -336,7 +336,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToOpenChosenMetric(Exception exception)
         {
             var message = Globalization.UserExceptions.Page.FailedToOpenChosenMetric;
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-802F1D94", ResourceKey = "FailedToOpenChosenMetric", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-802F1D94", ResourceKey = "FailedToOpenChosenMetric", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenChosenMetric", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -348,7 +348,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToOpenChosenRealtimeDecision(Exception exception)
         {
             var message = Globalization.UserExceptions.Page.FailedToOpenChosenRealtimeDecision;
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-6041D967", ResourceKey = "FailedToOpenChosenRealtimeDecision", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-6041D967", ResourceKey = "FailedToOpenChosenRealtimeDecision", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenChosenRealtimeDecision", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -360,7 +360,7 @@ namespace PelneRex.Client.Exceptions
         public static PageUserException FailedToOpenExistingPlan(Exception exception)
         {
             var message = Globalization.UserExceptions.Page.FailedToOpenExistingPlan;
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-B8E07B58", ResourceKey = "FailedToOpenExistingPlan", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-B8E07B58", ResourceKey = "FailedToOpenExistingPlan", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenExistingPlan", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
@@ -374,7 +374,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.UserExceptions.Page.FailedToOpenLatestAudienceSnapshotInstance;
             // The inner exception is chained, and the untranslated copy below is added only
             // outside the invariant culture.
-            var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-8FA3325C", ResourceKey = "FailedToOpenLatestAudienceSnapshotInstance", ResourceFileName = "Page", ResourceGroupName = "Client" });
+            var wrapped = new PageUserException(message, exception) { ExceptionCode = "Client-Page-8FA3325C", ResourceKey = "FailedToOpenLatestAudienceSnapshotInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenLatestAudienceSnapshotInstance", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
