@@ -57,7 +57,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             // AddMetadata returns the base type, so the cast is needed to hand back the concrete
             // type.
-            return (SharePointPelneRexException)new SharePointPelneRexException(message).AddMetadata();
+            return new SharePointPelneRexException(message).AddMetadata();
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Exceptions
         /// </summary>
         public static SharePointPelneRexException WithMessage(string message, Exception exception)
         {
-            return (SharePointPelneRexException)new SharePointPelneRexException(message, exception).AddMetadata();
+            return new SharePointPelneRexException(message, exception).AddMetadata();
         }
 
         [ExceptionDisplay("Plugins-SharePoint-DB6ABA56", "DB6ABA56", "Plugins", "SharePoint", "FailedToCreateANewSharePointConnectorObject", "SharePointPelneRexException")]
@@ -93,7 +93,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             // Metadata is added last so it sees the final code and key rather than the constructor
             // defaults.
-            return (SharePointPelneRexException)exceptionObject.AddMetadata();
+            return exceptionObject.AddMetadata();
         }
 
         [ExceptionDisplay("Plugins-SharePoint-159EFE65", "159EFE65", "Plugins", "SharePoint", "FailedToCreateANewSharePointOnlineConnectorObject", "SharePointPelneRexException")]
@@ -109,7 +109,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 exceptionObject.InvariantMessage = PelneRexExceptions.SharePoint.ResourceManager.GetString("FailedToCreateANewSharePointOnlineConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return (SharePointPelneRexException)exceptionObject.AddMetadata();
+            return exceptionObject.AddMetadata();
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 exceptionObject.InvariantMessage = PelneRexExceptions.SharePoint.ResourceManager.GetString("ListNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return (SharePointPelneRexException)exceptionObject.AddMetadata();
+            return exceptionObject.AddMetadata();
         }
 
         [ExceptionDisplay("Plugins-SharePoint-5DEF3947", "5DEF3947", "Plugins", "SharePoint", "RootFolderNotFound", "SharePointPelneRexException")]
@@ -145,7 +145,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 exceptionObject.InvariantMessage = PelneRexExceptions.SharePoint.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return (SharePointPelneRexException)exceptionObject.AddMetadata();
+            return exceptionObject.AddMetadata();
         }
     }
 }

@@ -45,7 +45,7 @@ namespace PelneRex.Plugins.Exceptions
         [ExceptionDisplay("Plugins-SparkExtensions-0000000", "0000000", "Plugins", "SparkExtensions", "WithMessage", "SparkExtensionsPelneRexException")]
         public static SparkExtensionsPelneRexException WithMessage(string message)
         {
-            return (SparkExtensionsPelneRexException)new SparkExtensionsPelneRexException(message).AddMetadata();
+            return new SparkExtensionsPelneRexException(message).AddMetadata();
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace PelneRex.Plugins.Exceptions
         /// </summary>
         public static SparkExtensionsPelneRexException WithMessage(string message, Exception exception)
         {
-            return (SparkExtensionsPelneRexException)new SparkExtensionsPelneRexException(message, exception).AddMetadata();
+            return new SparkExtensionsPelneRexException(message, exception).AddMetadata();
         }
 
     }
