@@ -306,7 +306,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Processors
                 // capped at 100; for example, 3 of 4 gives 75 and 5 of 4 gives 100.
                 if (TotalStepCount > 0)
                 {
-                    return Math.Min(((double)(CompletedStepCount) / (double)(TotalStepCount)) * 100, 100);
+                    return Math.Min((CompletedStepCount / (double)(TotalStepCount)) * 100, 100);
                 }
 
                 return 0;

@@ -23,7 +23,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.StartUp
             // Left null when the UninstallHelp element or its physicalPath attribute is missing.
             // Directory.Exists returns false for null, so that case just logs that there is
             // nothing to remove.
-            _helpDirectory = (string)RootConfigurationElement.Element("UninstallHelp")?.Attribute("physicalPath")?.Value;
+            _helpDirectory = (RootConfigurationElement.Element("UninstallHelp")?.Attribute("physicalPath")?.Value);
             TotalStepCount = 1;
         }
 
