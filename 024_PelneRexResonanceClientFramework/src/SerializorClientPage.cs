@@ -732,8 +732,8 @@ namespace PelneRex.Resonance.ClientFramework
                         if (PageHost.IsFileAlreadyOpen(item.StorageItem, XamlFilename))
                         {
                             // File is already open, so switch to that tab instead of changing the content.
-                            var item2 = CurrentSession.SessionObjects.UpdateEditObject(item);
-                            PageHost.NavigateToFile(item2.StorageItem, true);
+                            var editObject = CurrentSession.SessionObjects.UpdateEditObject(item);
+                            PageHost.NavigateToFile(editObject.StorageItem, true);
                         }
                         else
                         {

@@ -36,21 +36,21 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 var p = value as EmbeddedObject;
                 if (p != null && p.LinkedObject != null)
                 {
-                    var obj = p.LinkedObject;
+                    var linkedObject = p.LinkedObject;
 
                     // isSystemInsert is answered before the plugin lookup, so it reflects only the
                     // fixed name list, whether or not a plugin is registered.
                     switch (propertyName)
                     {
                         case "isSystemInsert":
-                            return SystemTypeNames.Contains(obj.TypeName);
+                            return SystemTypeNames.Contains(linkedObject.TypeName);
                     }
 
                     // The plugin registry is keyed by the linked object's TypeName. Types with no
                     // registered plugin get the fallback display below.
-                    if (ClientPlugins.ContentInsertInfoList.ContainsKey(obj.TypeName))
+                    if (ClientPlugins.ContentInsertInfoList.ContainsKey(linkedObject.TypeName))
                     {
-                        var plugin = ClientPlugins.ContentInsertInfoList[obj.TypeName];
+                        var plugin = ClientPlugins.ContentInsertInfoList[linkedObject.TypeName];
 
                         switch (propertyName)
                         {
@@ -71,7 +71,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                                 {
                                     // Social forward inserts build their title from the channel
                                     // enum's name instead of the plugin title.
-                                    var s = obj as ForwardToSocialInsert;
+                                    var s = linkedObject as ForwardToSocialInsert;
                                     if (s != null)
                                     {
                                         var channel = s.SocialChannel.ToString();
@@ -84,7 +84,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                                 }
                             case "description":
                                 {
-                                    var s = obj as ForwardToSocialInsert;
+                                    var s = linkedObject as ForwardToSocialInsert;
                                     if (s != null)
                                     {
                                         var channel = s.SocialChannel.ToString();

@@ -55,8 +55,8 @@ namespace PelneRex.Resonance.ClientFramework.Controls
         {
             try
             {
-                var obj = (PhoneMockup)sender;
-                obj.RaiseEvent(new RoutedPropertyChangedEventArgs<string>((string)e.OldValue, (string)e.NewValue, PhoneMockup.TextChangedEvent));
+                var phoneMockup = (PhoneMockup)sender;
+                phoneMockup.RaiseEvent(new RoutedPropertyChangedEventArgs<string>((string)e.OldValue, (string)e.NewValue, PhoneMockup.TextChangedEvent));
             }
             catch (Exception ex)
             {

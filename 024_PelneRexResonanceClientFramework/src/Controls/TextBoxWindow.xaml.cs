@@ -454,14 +454,14 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         // overload returns -1 when the pointer is not over a glyph. The -1 case is
                         // handled in the else branch.
                         var index = box.GetCharacterIndexFromPoint(point, true);
-                        var index2 = box.GetCharacterIndexFromPoint(point, false);
+                        var exactIndex = box.GetCharacterIndexFromPoint(point, false);
 
                         sourceTextBox.Focus();
 
-                        if (index2 > -1)
+                        if (exactIndex > -1)
                         {
                             // The pointer is on the character.
-                            box.CaretIndex = index2;
+                            box.CaretIndex = exactIndex;
                         }
                         else
                         {
@@ -738,26 +738,26 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                             if (embeddedObjects is not null &&
                                 embeddedObjects.ContainsKey(args.Index))
                             {
-                                var obj = embeddedObjects.GetEmbeddedObject(args.Index);
+                                var embeddedObject = embeddedObjects.GetEmbeddedObject(args.Index);
 
                                 // See if it's an inbound message asset, which links to its message list.
-                                if (obj?.LinkedObject is Resonance.Process.Messages.InboundMessageAsset msg)
+                                if (embeddedObject?.LinkedObject is Resonance.Process.Messages.InboundMessageAsset msg)
                                 {
                                     if (msg.MessageList is not null &&
                                         msg.MessageList.StorageItem is not null &&
                                         ResonanceCommands.ViewFileInfoWindow.CanExecute(msg.MessageList.StorageItem, this))
                                     {
-                                        this.viewFileInfoMenuItem.DataContext = obj;
+                                        this.viewFileInfoMenuItem.DataContext = embeddedObject;
                                         this.viewFileInfoMenuItem.CommandParameter = msg.MessageList.StorageItem;
                                         this.viewFileInfoMenuItem.Visibility = Visibility.Visible;
                                         this.customSeparator.Visibility = Visibility.Visible;
                                     }
                                 }
-                                else if (obj?.LinkedObject?.StorageItem is not null &&
-                                    ResonanceCommands.ViewFileInfoWindow.CanExecute(obj.LinkedObject.StorageItem, this))
+                                else if (embeddedObject?.LinkedObject?.StorageItem is not null &&
+                                    ResonanceCommands.ViewFileInfoWindow.CanExecute(embeddedObject.LinkedObject.StorageItem, this))
                                 {
-                                    this.viewFileInfoMenuItem.DataContext = obj;
-                                    this.viewFileInfoMenuItem.CommandParameter = obj.LinkedObject.StorageItem;
+                                    this.viewFileInfoMenuItem.DataContext = embeddedObject;
+                                    this.viewFileInfoMenuItem.CommandParameter = embeddedObject.LinkedObject.StorageItem;
                                     this.viewFileInfoMenuItem.Visibility = Visibility.Visible;
                                     this.customSeparator.Visibility = Visibility.Visible;
                                 }

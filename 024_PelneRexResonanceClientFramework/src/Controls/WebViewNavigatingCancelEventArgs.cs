@@ -28,8 +28,8 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 {
                     // RelativeOrAbsolute accepts any string here, but reading Query on a relative
                     // Uri throws InvalidOperationException.
-                    var obj = new Uri(Url, UriKind.RelativeOrAbsolute);
-                    return obj.Query;
+                    var uri = new Uri(Url, UriKind.RelativeOrAbsolute);
+                    return uri.Query;
                 }
                 return string.Empty;
             }

@@ -55,8 +55,8 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                                 {
                                     double maxValue;
                                     maxValue = (double)o;
-                                    var result = maxValue == 0 ? 0.0 : (value / maxValue);
-                                    return (result * (desiredHeight - MinSize)) + MinSize;
+                                    var ratio = maxValue == 0 ? 0.0 : (value / maxValue);
+                                    return (ratio * (desiredHeight - MinSize)) + MinSize;
                                 }
                             }
 
@@ -83,8 +83,8 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                             }
                             // The cast to double keeps the ratio fractional. Long division would
                             // truncate every bar below the maximum to MinSize.
-                            var result2 = newMaxValue == 0 ? 0.0 : (double)newValue / newMaxValue;
-                            return (result2 * (desiredHeight - MinSize)) + MinSize;
+                            var longRatio = newMaxValue == 0 ? 0.0 : (double)newValue / newMaxValue;
+                            return (longRatio * (desiredHeight - MinSize)) + MinSize;
                         }
                     }
 

@@ -518,10 +518,10 @@ namespace PelneRex.Resonance.ClientFramework.Designer
                 var content = this.Content as IDesignerContent;
                 if (content != null)
                 {
-                    var obj = content.AttachedObject;
-                    if (obj != null)
+                    var attachedObject = content.AttachedObject;
+                    if (attachedObject != null)
                     {
-                        return obj.ID;
+                        return attachedObject.ID;
                     }
                 }
                 // Guid.Empty means there is no IDesignerContent or there is no attached object.

@@ -37,13 +37,13 @@ public partial class StringHelper
             {
                 // Only '\n' is used as the separator, so each '\r' from CRLF text stays at the end
                 // of its line.
-                string[] array = value.Split('\n');
-                Array.Reverse(array);
+                string[] lines = value.Split('\n');
+                Array.Reverse(lines);
                 StringBuilder stringBuilder = new StringBuilder(128);
-                foreach (string value2 in array)
+                foreach (string line in lines)
                 {
                     // Lines are joined with '\n', so "a\nb" becomes "b\na".
-                    stringBuilder.Append(value2).Append('\n');
+                    stringBuilder.Append(line).Append('\n');
                 }
 
                 stringBuilder.Length--;
@@ -96,37 +96,37 @@ public partial class StringHelper
             // two named groups show which kind of filter matched.
             Regex regex = new Regex("(?<tag>(?<=\\{tagname:)[^\\(\\)\\}]+(?=\\}))|(?<folder>(?<=\\{foldername:)[^\\(\\)\\}]+(?=\\}))");
             MatchCollection matchCollection = regex.Matches(searchText);
-            string text = string.Empty;
-            string text2 = string.Empty;
+            string tagText = string.Empty;
+            string folderText = string.Empty;
             // If the text has several filters of the same kind, the last one wins.
-            foreach (Match item in matchCollection)
+            foreach (Match match in matchCollection)
             {
-                int num = 0;
+                int groupIndex = 0;
                 // Groups are walked by index so that GroupNameFromNumber can map each position
                 // back to "tag" or "folder". Group 0 is the whole match and is numbered by
                 // position, so its name never equals either one.
-                foreach (Group group in item.Groups)
+                foreach (Group group in match.Groups)
                 {
                     string value = group.Value;
                     if (group.Success)
                     {
-                        string text3 = regex.GroupNameFromNumber(num);
-                        if (text3 == "tag")
+                        string groupName = regex.GroupNameFromNumber(groupIndex);
+                        if (groupName == "tag")
                         {
-                            text = value;
+                            tagText = value;
                         }
-                        else if (text3 == "folder")
+                        else if (groupName == "folder")
                         {
-                            text2 = value;
+                            folderText = value;
                         }
                     }
 
-                    num++;
+                    groupIndex++;
                 }
             }
 
-            tagSearchText = text;
-            folderSearchText = text2;
+            tagSearchText = tagText;
+            folderSearchText = folderText;
         }
         catch (Exception innerException)
         {
@@ -150,10 +150,10 @@ public partial class StringHelper
         // to an empty string.
         if (value is DateTime?)
         {
-            DateTime? dateTime2 = (DateTime?)value;
-            if (dateTime2.HasValue && dateTime2.HasValue)
+            DateTime? nullableDateTime = (DateTime?)value;
+            if (nullableDateTime.HasValue && nullableDateTime.HasValue)
             {
-                return GetDateTimeString(dateTime2.Value, ignoreSeconds);
+                return GetDateTimeString(nullableDateTime.Value, ignoreSeconds);
             }
         }
 
@@ -185,9 +185,9 @@ public partial class StringHelper
             case ColumnDataType.Date:
             case ColumnDataType.DateTime:
                 {
-                    if (DateTime.TryParse(value, out var result3))
+                    if (DateTime.TryParse(value, out var parsedDateTime))
                     {
-                        result = result3;
+                        result = parsedDateTime;
                     }
 
                     break;
@@ -195,27 +195,27 @@ public partial class StringHelper
             case ColumnDataType.Decimal:
             case ColumnDataType.Money:
                 {
-                    if (decimal.TryParse(value, out var result4))
+                    if (decimal.TryParse(value, out var parsedDecimal))
                     {
-                        result = result4;
+                        result = parsedDecimal;
                     }
 
                     break;
                 }
             case ColumnDataType.Integer:
                 {
-                    if (int.TryParse(value, out var result2))
+                    if (int.TryParse(value, out var parsedInt))
                     {
-                        result = result2;
+                        result = parsedInt;
                     }
 
                     break;
                 }
             case ColumnDataType.BigInteger:
                 {
-                    if (long.TryParse(value, out var result5))
+                    if (long.TryParse(value, out var parsedLong))
                     {
-                        result = result5;
+                        result = parsedLong;
                     }
 
                     break;
@@ -265,54 +265,54 @@ public partial class StringHelper
                 {
                     if (recurrencePattern is RecurrenceDaysOfTheWeek { EveryNWeeks: not null, ExecutionHour: not null, ExecutionMinute: not null } recurrenceDaysOfTheWeek)
                     {
-                        List<string> list = new List<string>();
+                        List<string> dayNames = new List<string>();
                         if (recurrenceDaysOfTheWeek.FireOnMonday)
                         {
-                            list.Add(Shared.Monday);
+                            dayNames.Add(Shared.Monday);
                         }
 
                         if (recurrenceDaysOfTheWeek.FireOnTuesday)
                         {
-                            list.Add(Shared.Tuesday);
+                            dayNames.Add(Shared.Tuesday);
                         }
 
                         if (recurrenceDaysOfTheWeek.FireOnWednesday)
                         {
-                            list.Add(Shared.Wednesday);
+                            dayNames.Add(Shared.Wednesday);
                         }
 
                         if (recurrenceDaysOfTheWeek.FireOnThursday)
                         {
-                            list.Add(Shared.Thursday);
+                            dayNames.Add(Shared.Thursday);
                         }
 
                         if (recurrenceDaysOfTheWeek.FireOnFriday)
                         {
-                            list.Add(Shared.Friday);
+                            dayNames.Add(Shared.Friday);
                         }
 
                         if (recurrenceDaysOfTheWeek.FireOnSaturday)
                         {
-                            list.Add(Shared.Saturday);
+                            dayNames.Add(Shared.Saturday);
                         }
 
                         if (recurrenceDaysOfTheWeek.FireOnSunday)
                         {
-                            list.Add(Shared.Sunday);
+                            dayNames.Add(Shared.Sunday);
                         }
 
                         // If no weekday is selected, no text is built and the result is empty.
-                        if (list.Any())
+                        if (dayNames.Any())
                         {
                             StringBuilder stringBuilder = new StringBuilder(128);
-                            foreach (string item in list)
+                            foreach (string dayName in dayNames)
                             {
                                 if (stringBuilder.Length > 0)
                                 {
                                     // The match is by value, so the " and " separator goes before
                                     // the last day name. Day names are unique, so only the final
                                     // entry matches.
-                                    if (list.Last() == item)
+                                    if (dayNames.Last() == dayName)
                                     {
                                         stringBuilder.Append($" {Shared.And} ");
                                     }
@@ -322,7 +322,7 @@ public partial class StringHelper
                                     }
                                 }
 
-                                stringBuilder.Append(item);
+                                stringBuilder.Append(dayName);
                             }
 
                             text = $"every {((recurrenceDaysOfTheWeek.EveryNWeeks > 1) ? $"{recurrenceDaysOfTheWeek.EveryNWeeks} {Shared.Weeks}" : Shared.Week)} on {stringBuilder} at {recurrenceDaysOfTheWeek.ExecutionHourLocal:00}:{recurrenceDaysOfTheWeek.ExecutionMinute:00}";
@@ -335,114 +335,114 @@ public partial class StringHelper
                 {
                     if (recurrencePattern is RecurrenceMultipleDaily { EveryNPeriods: not null, StartHour: not null, StartMinute: not null, EndHour: not null, EndMinute: not null } recurrenceMultipleDaily)
                     {
-                        string text2 = null;
+                        string periodUnit = null;
                         switch (recurrenceMultipleDaily.RecurrenceFrequency)
                         {
                             case eRecurrenceMultipleDailyFrequency.Seconds:
-                                text2 = "second";
+                                periodUnit = "second";
                                 break;
                             case eRecurrenceMultipleDailyFrequency.Minutes:
-                                text2 = "minute";
+                                periodUnit = "minute";
                                 break;
                             case eRecurrenceMultipleDailyFrequency.Hours:
-                                text2 = "hour";
+                                periodUnit = "hour";
                                 break;
                         }
 
-                        StringBuilder stringBuilder2 = new StringBuilder(128);
+                        StringBuilder daysClause = new StringBuilder(128);
                         if (recurrenceMultipleDaily.SelectDaysOfWeek)
                         {
-                            List<string> list2 = new List<string>();
+                            List<string> dayNames = new List<string>();
                             // Combinations of all days, Monday to Friday only, and Saturday with
                             // Sunday only are shortened to a single phrase before any listing of
                             // days.
                             if (recurrenceMultipleDaily.FireOnMonday && recurrenceMultipleDaily.FireOnTuesday && recurrenceMultipleDaily.FireOnWednesday && recurrenceMultipleDaily.FireOnThursday && recurrenceMultipleDaily.FireOnFriday && recurrenceMultipleDaily.FireOnSaturday && recurrenceMultipleDaily.FireOnSunday)
                             {
-                                stringBuilder2.Append("everyday");
+                                daysClause.Append("everyday");
                             }
                             else if (recurrenceMultipleDaily.FireOnMonday && recurrenceMultipleDaily.FireOnTuesday && recurrenceMultipleDaily.FireOnWednesday && recurrenceMultipleDaily.FireOnThursday && recurrenceMultipleDaily.FireOnFriday && !recurrenceMultipleDaily.FireOnSaturday && !recurrenceMultipleDaily.FireOnSunday)
                             {
-                                stringBuilder2.Append("on Weekdays");
+                                daysClause.Append("on Weekdays");
                             }
                             else if (!recurrenceMultipleDaily.FireOnMonday && !recurrenceMultipleDaily.FireOnTuesday && !recurrenceMultipleDaily.FireOnWednesday && !recurrenceMultipleDaily.FireOnThursday && !recurrenceMultipleDaily.FireOnFriday && recurrenceMultipleDaily.FireOnSaturday && recurrenceMultipleDaily.FireOnSunday)
                             {
-                                stringBuilder2.Append("on Weekends");
+                                daysClause.Append("on Weekends");
                             }
                             else
                             {
                                 if (recurrenceMultipleDaily.FireOnMonday)
                                 {
-                                    list2.Add(Shared.Monday);
+                                    dayNames.Add(Shared.Monday);
                                 }
 
                                 if (recurrenceMultipleDaily.FireOnTuesday)
                                 {
-                                    list2.Add(Shared.Tuesday);
+                                    dayNames.Add(Shared.Tuesday);
                                 }
 
                                 if (recurrenceMultipleDaily.FireOnWednesday)
                                 {
-                                    list2.Add(Shared.Wednesday);
+                                    dayNames.Add(Shared.Wednesday);
                                 }
 
                                 if (recurrenceMultipleDaily.FireOnThursday)
                                 {
-                                    list2.Add(Shared.Thursday);
+                                    dayNames.Add(Shared.Thursday);
                                 }
 
                                 if (recurrenceMultipleDaily.FireOnFriday)
                                 {
-                                    list2.Add(Shared.Friday);
+                                    dayNames.Add(Shared.Friday);
                                 }
 
                                 if (recurrenceMultipleDaily.FireOnSaturday)
                                 {
-                                    list2.Add(Shared.Saturday);
+                                    dayNames.Add(Shared.Saturday);
                                 }
 
                                 if (recurrenceMultipleDaily.FireOnSunday)
                                 {
-                                    list2.Add(Shared.Sunday);
+                                    dayNames.Add(Shared.Sunday);
                                 }
 
-                                if (list2.Any())
+                                if (dayNames.Any())
                                 {
-                                    foreach (string item2 in list2)
+                                    foreach (string dayName in dayNames)
                                     {
-                                        if (stringBuilder2.Length > 0)
+                                        if (daysClause.Length > 0)
                                         {
-                                            if (list2.Last() == item2)
+                                            if (dayNames.Last() == dayName)
                                             {
-                                                stringBuilder2.Append($" {Shared.And} ");
+                                                daysClause.Append($" {Shared.And} ");
                                             }
                                             else
                                             {
-                                                stringBuilder2.Append(", ");
+                                                daysClause.Append(", ");
                                             }
                                         }
 
-                                        stringBuilder2.Append(item2);
+                                        daysClause.Append(dayName);
                                     }
 
                                     // "on " is added only after the list is built. If no day is
                                     // selected, the builder stays empty and no day clause is
                                     // added.
-                                    stringBuilder2.Insert(0, "on ");
+                                    daysClause.Insert(0, "on ");
                                 }
                             }
                         }
 
-                        // A frequency value that is not handled leaves text2 null, so the whole
+                        // A frequency value that is not handled leaves periodUnit null, so the whole
                         // description stays empty.
-                        if (text2 != null)
+                        if (periodUnit != null)
                         {
                             // The unit is made plural by adding "s", so every 15 minutes from
                             // 08:00 to 17:00. Start and end are shown as stored, with no
                             // conversion to local time.
-                            text = $"every {((recurrenceMultipleDaily.EveryNPeriods > 1) ? $"{recurrenceMultipleDaily.EveryNPeriods} {text2}s" : text2)} from {recurrenceMultipleDaily.StartHour:00}:{recurrenceMultipleDaily.StartMinute:00} to {recurrenceMultipleDaily.EndHour:00}:{recurrenceMultipleDaily.EndMinute:00}";
-                            if (stringBuilder2.Length > 0)
+                            text = $"every {((recurrenceMultipleDaily.EveryNPeriods > 1) ? $"{recurrenceMultipleDaily.EveryNPeriods} {periodUnit}s" : periodUnit)} from {recurrenceMultipleDaily.StartHour:00}:{recurrenceMultipleDaily.StartMinute:00} to {recurrenceMultipleDaily.EndHour:00}:{recurrenceMultipleDaily.EndMinute:00}";
+                            if (daysClause.Length > 0)
                             {
-                                text = $"{text} {stringBuilder2}";
+                                text = $"{text} {daysClause}";
                             }
                         }
                     }
@@ -453,7 +453,7 @@ public partial class StringHelper
                 {
                     if (recurrencePattern is RecurrenceNthWeekdayOfTheMonth { EveryNMonths: not null, ExecutionHour: not null, ExecutionMinute: not null } recurrenceNthWeekdayOfTheMonth)
                     {
-                        string arg = recurrenceNthWeekdayOfTheMonth.NthDayInMonth switch
+                        string ordinalName = recurrenceNthWeekdayOfTheMonth.NthDayInMonth switch
                         {
                             eNthDayInMonth.First => Shared.First, 
                             eNthDayInMonth.Second => Shared.Second, 
@@ -462,7 +462,7 @@ public partial class StringHelper
                             eNthDayInMonth.Last => Shared.Last, 
                             _ => recurrenceNthWeekdayOfTheMonth.NthDayInMonth.ToString().ToLower(), 
                         };
-                        string arg2 = recurrenceNthWeekdayOfTheMonth.DayOfTheWeek switch
+                        string weekdayName = recurrenceNthWeekdayOfTheMonth.DayOfTheWeek switch
                         {
                             eDayOfTheWeek.Monday => Shared.Monday, 
                             eDayOfTheWeek.Tuesday => Shared.Tuesday, 
@@ -475,7 +475,7 @@ public partial class StringHelper
                             eDayOfTheWeek.WeekendDay => Shared.WeekendDay, 
                             _ => recurrenceNthWeekdayOfTheMonth.DayOfTheWeek.ToString(), 
                         };
-                        string text3 = string.Empty;
+                        string offsetText = string.Empty;
                         // A DaysOffSet of 0 or null adds no offset text.
                         if (recurrenceNthWeekdayOfTheMonth.DaysOffSet != null && recurrenceNthWeekdayOfTheMonth.DaysOffSet != 0)
                         {
@@ -484,20 +484,20 @@ public partial class StringHelper
                                 case eOffsetMode.NDaysBefore:
                                     // An offset of 1, or any value below 2, is shown as a single
                                     // day: " offset by -1 day".
-                                    text3 = ((recurrenceNthWeekdayOfTheMonth.DaysOffSet > 1) ? $" offset by -{recurrenceNthWeekdayOfTheMonth.DaysOffSet} days" : $" offset by {-1} day");
+                                    offsetText = ((recurrenceNthWeekdayOfTheMonth.DaysOffSet > 1) ? $" offset by -{recurrenceNthWeekdayOfTheMonth.DaysOffSet} days" : $" offset by {-1} day");
                                     break;
                                 case eOffsetMode.NDaysAfter:
-                                    text3 = ((recurrenceNthWeekdayOfTheMonth.DaysOffSet > 1) ? $" offset by {recurrenceNthWeekdayOfTheMonth.DaysOffSet} days" : $" offset by {1} day");
+                                    offsetText = ((recurrenceNthWeekdayOfTheMonth.DaysOffSet > 1) ? $" offset by {recurrenceNthWeekdayOfTheMonth.DaysOffSet} days" : $" offset by {1} day");
                                     break;
                                 default:
-                                    text3 = string.Empty;
+                                    offsetText = string.Empty;
                                     break;
                             }
                         }
 
                         // This case prints no execution time, even though ExecutionHour and
                         // ExecutionMinute must not be null for the text to be built.
-                        text = $"on the {arg} {arg2} of every {((recurrenceNthWeekdayOfTheMonth.EveryNMonths > 1) ? $"{recurrenceNthWeekdayOfTheMonth.EveryNMonths} {Shared.Months}" : Shared.Month)}{text3}";
+                        text = $"on the {ordinalName} {weekdayName} of every {((recurrenceNthWeekdayOfTheMonth.EveryNMonths > 1) ? $"{recurrenceNthWeekdayOfTheMonth.EveryNMonths} {Shared.Months}" : Shared.Month)}{offsetText}";
                     }
 
                     break;
@@ -544,13 +544,13 @@ public partial class StringHelper
 
     public static bool IsValidURL(string url)
     {
-        if (Uri.TryCreate(url, UriKind.Absolute, out var result))
+        if (Uri.TryCreate(url, UriKind.Absolute, out var uri))
         {
             // Only absolute http and https URIs count as valid. Other schemes such as ftp or
             // mailto return false.
-            if (!(result.Scheme == Uri.UriSchemeHttp))
+            if (!(uri.Scheme == Uri.UriSchemeHttp))
             {
-                return result.Scheme == Uri.UriSchemeHttps;
+                return uri.Scheme == Uri.UriSchemeHttps;
             }
 
             return true;
@@ -592,11 +592,11 @@ public partial class StringHelper
             // The expected form looks like "({name;N:rest})". After the wrappers are removed, the
             // part after ';' must be "N:rest", with N an integer object number.
             string text = mergeFieldText.Replace("({", string.Empty).Replace("})", string.Empty);
-            string[] array = text.Split(';');
-            if (array.Length == 2)
+            string[] parts = text.Split(';');
+            if (parts.Length == 2)
             {
-                array = array[1].Split(':');
-                if (array.Length == 2 && int.TryParse(array[0], out var objectNumber))
+                parts = parts[1].Split(':');
+                if (parts.Length == 2 && int.TryParse(parts[0], out var objectNumber))
                 {
                     // availableObjects is only used once parsing succeeds, so a null collection
                     // throws only for text that parses.
@@ -612,19 +612,19 @@ public partial class StringHelper
     {
         // Each UTF-16 char is copied as two raw bytes in machine byte order, so "ab" gives 4
         // bytes. No text encoding is applied.
-        byte[] array = new byte[str.Length * 2];
+        byte[] bytes = new byte[str.Length * 2];
 
-        Buffer.BlockCopy(str.ToCharArray(), 0, array, 0, array.Length);
-        return array;
+        Buffer.BlockCopy(str.ToCharArray(), 0, bytes, 0, bytes.Length);
+        return bytes;
     }
 
     public static string GetStringFromBytes(byte[] bytes)
     {
         // An odd byte count makes BlockCopy throw because the char buffer is one byte too short.
-        char[] array = new char[bytes.Length / 2];
+        char[] chars = new char[bytes.Length / 2];
 
-        Buffer.BlockCopy(bytes, 0, array, 0, bytes.Length);
-        return new string(array);
+        Buffer.BlockCopy(bytes, 0, chars, 0, bytes.Length);
+        return new string(chars);
     }
 
     public static string GetTruncatedString(string originalString, int maxCharacters)

@@ -715,14 +715,14 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         {
             for (int i = 0; i < VisualTreeHelper.GetChildrenCount(visual); i++)
             {
-                if (VisualTreeHelper.GetChild(visual, i) is Visual visual2)
+                if (VisualTreeHelper.GetChild(visual, i) is Visual child)
                 {
-                    if (visual2 is T && VisualTreeHelper.GetParent(visual2) is ItemsPresenter)
+                    if (child is T && VisualTreeHelper.GetParent(child) is ItemsPresenter)
                     {
-                        return (T)(object)visual2;
+                        return (T)(object)child;
                     }
 
-                    T? findItemsPanel = FindItemsPanel<T>(visual2);
+                    T? findItemsPanel = FindItemsPanel<T>(child);
                     if (findItemsPanel != null)
                     {
                         return findItemsPanel;
@@ -898,25 +898,25 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         {
             try
             {
-                DependencyObject? obj = source;
-                while (obj != null && obj is not ListBox)
+                DependencyObject? ancestor = source;
+                while (ancestor != null && ancestor is not ListBox)
                 {
-                    obj = VisualTreeHelper.GetParent(obj);
+                    ancestor = VisualTreeHelper.GetParent(ancestor);
                 }
 
-                if (obj is ListBox && source.DataContext != null)
+                if (ancestor is ListBox && source.DataContext != null)
                 {
-                    var item = (ListBoxItem?)((ListBox)obj).ItemContainerGenerator.ContainerFromItem(source.DataContext);
+                    var item = (ListBoxItem?)((ListBox)ancestor).ItemContainerGenerator.ContainerFromItem(source.DataContext);
                     if (item != null)
                     {
                         return item;
                     }
 
-                    var item2 = GetParentByType<ListBoxItem>(source);
+                    var parentItem = GetParentByType<ListBoxItem>(source);
 
-                    if (item2 != null)
+                    if (parentItem != null)
                     {
-                        return item2;
+                        return parentItem;
                     }
                 }
 
@@ -1610,9 +1610,9 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
             {
                 // InvokeMember throws when itemsHost is not an ItemsControl. Because the exception
                 // is swallowed, the ScrollViewer step is skipped too.
-                object obj = typeof(ItemsControl).InvokeMember("_itemsHost", BindingFlags.GetField | BindingFlags.Instance | BindingFlags.NonPublic, null, itemsHost, null);
+                object hostPanel = typeof(ItemsControl).InvokeMember("_itemsHost", BindingFlags.GetField | BindingFlags.Instance | BindingFlags.NonPublic, null, itemsHost, null);
                 
-                if (obj is VirtualizingStackPanel virtualizingStackPanel)
+                if (hostPanel is VirtualizingStackPanel virtualizingStackPanel)
                 {
                     virtualizingStackPanel.SetVerticalOffset(0.0);
 
@@ -1621,7 +1621,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         virtualizingStackPanel.SetHorizontalOffset(0.0);
                     }
                 }
-                else if (obj is StackPanel stackPanel)
+                else if (hostPanel is StackPanel stackPanel)
                 {
                     stackPanel.SetVerticalOffset(0.0);
 
@@ -2155,8 +2155,8 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         {
             try
             {
-                string[] array = propertyName.Split('.');
-                foreach (string name in array)
+                string[] propertyNames = propertyName.Split('.');
+                foreach (string name in propertyNames)
                 {
                     Type type = target.GetType();
                     target = type.InvokeMember(name, BindingFlags.GetProperty, null, target, null);

@@ -607,8 +607,8 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                                     Mouse.OverrideCursor = Cursors.Wait;
 
                                     // Check selection rule type
-                                    var obj = CurrentSession.LoadObject(file);
-                                    var rule = obj as SelectionRule;
+                                    var loadedObject = CurrentSession.LoadObject(file);
+                                    var rule = loadedObject as SelectionRule;
                                     if (rule != null)
                                     {
                                         // Selection rules are not inserted straight away.
@@ -617,7 +617,7 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                                         this.CriteriaTree_DropRule(viewModel, position, rule, false);
                                         continue;
                                     }
-                                    var sql = obj as DocumentDatabaseDecision;
+                                    var sql = loadedObject as DocumentDatabaseDecision;
                                     if (sql != null && sql.IsSQLRule)
                                     {
                                         this.CriteriaTree_DropDecisionRule(viewModel, position, sql, false);
@@ -3228,59 +3228,59 @@ namespace PelneRex.Resonance.ClientFramework.SelectionRuleDesigner
                         {
                             // Tooltips are built only for database criteria. The attribute, or the
                             // SQL decision, is pulled out according to the criterion type.
-                            ISerializor obj = null;
+                            ISerializor referencedObject = null;
                             if (itemViewModel.AttachedAssociation.Criterion is CriterionAttributeInList)
                             {
-                                obj = (itemViewModel.AttachedAssociation.Criterion as CriterionAttributeInList).Attribute;
+                                referencedObject = (itemViewModel.AttachedAssociation.Criterion as CriterionAttributeInList).Attribute;
                             }
                             else if (itemViewModel.AttachedAssociation.Criterion is CriterionAttributeComparison)
                             {
-                                obj = (itemViewModel.AttachedAssociation.Criterion as CriterionAttributeComparison).Attribute;
+                                referencedObject = (itemViewModel.AttachedAssociation.Criterion as CriterionAttributeComparison).Attribute;
                             }
                             else if (itemViewModel.AttachedAssociation.Criterion is CriterionAttributeInRange)
                             {
-                                obj = (itemViewModel.AttachedAssociation.Criterion as CriterionAttributeInRange).Attribute;
+                                referencedObject = (itemViewModel.AttachedAssociation.Criterion as CriterionAttributeInRange).Attribute;
                             }
                             else if (itemViewModel.AttachedAssociation.Criterion is CriterionExists)
                             {
-                                obj = (itemViewModel.AttachedAssociation.Criterion as CriterionExists).AttributeExists;
+                                referencedObject = (itemViewModel.AttachedAssociation.Criterion as CriterionExists).AttributeExists;
                             }
                             else if (itemViewModel.AttachedAssociation.Criterion is CriterionStringSearch)
                             {
-                                obj = (itemViewModel.AttachedAssociation.Criterion as CriterionStringSearch).Attribute;
+                                referencedObject = (itemViewModel.AttachedAssociation.Criterion as CriterionStringSearch).Attribute;
                             }
                             else if (itemViewModel.AttachedAssociation.Criterion is CriterionDateComparison)
                             {
-                                obj = (itemViewModel.AttachedAssociation.Criterion as CriterionDateComparison).Attribute;
+                                referencedObject = (itemViewModel.AttachedAssociation.Criterion as CriterionDateComparison).Attribute;
                             }
                             else if (itemViewModel.AttachedAssociation.Criterion is CriteriaSQLDecision)
                             {
-                                obj = (itemViewModel.AttachedAssociation.Criterion as CriteriaSQLDecision).SQLDecision;
+                                referencedObject = (itemViewModel.AttachedAssociation.Criterion as CriteriaSQLDecision).SQLDecision;
                             }
 
-                            if (obj != null)
+                            if (referencedObject != null)
                             {
                                 FileViewModel fileViewModel;
                                 // An unsaved object has no storage item. A placeholder item with a
                                 // "not saved" folder path stands in for it in the tooltip.
-                                if (obj.StorageItem != null)
+                                if (referencedObject.StorageItem != null)
                                 {
-                                    fileViewModel = new FileViewModel(obj.StorageItem, null);
+                                    fileViewModel = new FileViewModel(referencedObject.StorageItem, null);
                                 }
                                 else
                                 {
                                     var item = new FileStorageItem()
                                     {
-                                        Name = obj.Name,
-                                        Description = obj.Description,
-                                        TypeName = obj.TypeName,
-                                        SubTypeName = obj.SubTypeName,
+                                        Name = referencedObject.Name,
+                                        Description = referencedObject.Description,
+                                        TypeName = referencedObject.TypeName,
+                                        SubTypeName = referencedObject.SubTypeName,
                                         ParentFolder = new FolderStorageItem { FullPath = Globalization.Shared.NotSavedInFileSystemWithBrackets }
                                     };
                                     fileViewModel = new FileViewModel(item, null);
                                 }
 
-                                fileViewModel.LoadedObject = obj;
+                                fileViewModel.LoadedObject = referencedObject;
                                 toolTip.Content = fileViewModel;
                             }
                         }

@@ -144,15 +144,15 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
         /// </summary>
         public override object Clone()
         {
-            var obj = (TaskWidget)this.MemberwiseClone();
-            obj.Tasks = new OrderedCollection<TaskWidgetTask>();
+            var clone = (TaskWidget)this.MemberwiseClone();
+            clone.Tasks = new OrderedCollection<TaskWidgetTask>();
             foreach (var task in Tasks)
             {
                 // Each task clone is shallow and still points at the old parent until the Add
                 // handler sets it to the clone.
-                obj.Tasks.Add((TaskWidgetTask)task.Clone());
+                clone.Tasks.Add((TaskWidgetTask)task.Clone());
             }
-            return obj;
+            return clone;
         }
 
         public override void ApplyConfiguration(IWidget widget)

@@ -530,8 +530,8 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
 
                 if (sender is FrameworkElement fe)
                 {
-                    var obj = fe.DataContext;
-                    if (obj is TaskWidgetTask task)
+                    var dataContext = fe.DataContext;
+                    if (dataContext is TaskWidgetTask task)
                     {
                         if (task.IsStorageItemOnly)
                         {
