@@ -484,8 +484,8 @@ public partial class InteractionDesignerPage : ClientPage, INotifyPropertyChange
         if (e.Argument is FileStorageItem)
         {
             // get the interaction to open
-            var obj = this.CurrentSession.LoadObject((e.Argument as FileStorageItem).ID);
-            var interaction = obj as Interaction;
+            var loadedObject = this.CurrentSession.LoadObject((e.Argument as FileStorageItem).ID);
+            var interaction = loadedObject as Interaction;
             if (interaction != null)
             {
                 // mark all as having been saved

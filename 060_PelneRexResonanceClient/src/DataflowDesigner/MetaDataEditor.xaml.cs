@@ -165,9 +165,9 @@ namespace PelneRex.Resonance.Client.DataflowDesigner
 
                 var nameFilter = this.MetadataNameFilter.ToLower();
 
-                if (element is BlockMetadataViewModel item2
-                    && !string.IsNullOrEmpty(item2.MetaItem.Name)
-                    && item2.MetaItem.Name.ToLower().Contains(nameFilter))
+                if (element is BlockMetadataViewModel viewModel
+                    && !string.IsNullOrEmpty(viewModel.MetaItem.Name)
+                    && viewModel.MetaItem.Name.ToLower().Contains(nameFilter))
                 {
                     return true;
                 }

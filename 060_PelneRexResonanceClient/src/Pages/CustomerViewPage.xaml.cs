@@ -657,12 +657,12 @@ namespace PelneRex.Resonance.Client.Pages
                         {
                             // Loads the item as a full object with child objects disconnected, so
                             // the preview holds its own object graph.
-                            var obj = await StorageItemHelper.LoadSerializorObjectAsync(
+                            var loadedObject = await StorageItemHelper.LoadSerializorObjectAsync(
                                 thisEvent.FileID.Value,
                                 shallowLoad: false,
                                 allVersions: false,
                                 disconnectChildSerializorObjects: true);
-                            if (obj is DynamicContent dynamic && dynamic.ContentList != null)
+                            if (loadedObject is DynamicContent dynamic && dynamic.ContentList != null)
                             {
                                 // An index of 0 means the decision returned no content, so there
                                 // is nothing to preview.
@@ -682,7 +682,7 @@ namespace PelneRex.Resonance.Client.Pages
                                     }
                                 }
                             }
-                            else if (obj is GoalDrivenAsset asset && asset.ContentList != null)
+                            else if (loadedObject is GoalDrivenAsset asset && asset.ContentList != null)
                             {
                                 if (thisEvent.DecisionResultIndex.Value == 0) // eg. the NIL result
                                 {
