@@ -211,8 +211,8 @@ namespace PelneRex.Resonance.Analyze
                                 maxxed[multiAttributeIndex] = true;
                                 analyzeResults.IsFullSet = false;
                                 // True only when no attribute is left uncapped.
-                                bool flag = !maxxed.Where((bool isMax) => !isMax).Any();
-                                if (flag)
+                                bool allCapped = !maxxed.Where((bool isMax) => !isMax).Any();
+                                if (allCapped)
                                 {
                                     exitAllLoops = true;
                                     break;

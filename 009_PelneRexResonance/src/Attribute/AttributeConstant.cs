@@ -117,8 +117,8 @@ namespace PelneRex.Resonance.Attribute
                 case ColumnDataType.Money:
                     return Quote(Convert.ToString(_value, CultureInfo.InvariantCulture)!, queryGenerator.IsMoneyConstantQuoted, queryGenerator);
                 case ColumnDataType.Bool:
-                    bool flag = _value is bool b ? b : queryGenerator.ConvertBoolConstant(_value.ToString()!) ?? false;
-                    return Quote(queryGenerator.GetBoolConstantValue(flag), queryGenerator.IsBooleanConstantQuoted, queryGenerator);
+                    bool boolValue = _value is bool b ? b : queryGenerator.ConvertBoolConstant(_value.ToString()!) ?? false;
+                    return Quote(queryGenerator.GetBoolConstantValue(boolValue), queryGenerator.IsBooleanConstantQuoted, queryGenerator);
                 case ColumnDataType.GUID:
                     return Quote(_value.ToString()!, queryGenerator.IsGUIDConstantQuoted, queryGenerator);
                 case ColumnDataType.Date:

@@ -100,16 +100,16 @@ public abstract partial class QueryGeneratorSQLBase : QueryGeneratorBase
                 Schema = WriteSchema,
                 TableName = newTableName
             };
-            foreach (DatabaseColumn item in columnsInTable)
+            foreach (DatabaseColumn column in columnsInTable)
             {
-                int num = ((item.Length == 0) ? 50 : item.Length);
-                if (string.IsNullOrEmpty(item.DatabaseDataType))
+                int length = ((column.Length == 0) ? 50 : column.Length);
+                if (string.IsNullOrEmpty(column.DatabaseDataType))
                 {
-                    databaseTable.AddColumn(item.ColumnName, item.DataType, GetDatabaseType(item.DataType, num), num);
+                    databaseTable.AddColumn(column.ColumnName, column.DataType, GetDatabaseType(column.DataType, length), length);
                 }
                 else
                 {
-                    databaseTable.AddColumn(item.ColumnName, item.DataType, item.DatabaseDataType, num);
+                    databaseTable.AddColumn(column.ColumnName, column.DataType, column.DatabaseDataType, length);
                 }
             }
 
