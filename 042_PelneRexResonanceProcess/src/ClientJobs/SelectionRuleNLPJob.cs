@@ -463,17 +463,17 @@ namespace PelneRex.Resonance.Process.ClientJobs
 
             // Walk up the parent chain to find a container whose ID already has an association in
             // this result.
-            for (var obj = documentElement.ParentObject; obj != null; obj = obj.ParentObject)
+            for (var ancestor = documentElement.ParentObject; ancestor != null; ancestor = ancestor.ParentObject)
             {
                 // An empty ID cannot identify a group, so that level is skipped and the walk goes
                 // on to its parent.
-                if (obj.Id == Guid.Empty)
+                if (ancestor.Id == Guid.Empty)
                 {
                     continue;
                 }
                 // The nearest ancestor with a group wins. This keeps attributes on the same nested
                 // object in one association instead of a new group each time.
-                var existingGroup = FindGroupForObject(nestedGroups, obj.Id);
+                var existingGroup = FindGroupForObject(nestedGroups, ancestor.Id);
                 if (existingGroup != null)
                 {
                     existingGroup.AddDecisionItem(attr);

@@ -135,13 +135,13 @@ public class SelectionRuleWaterfallDefinition : PelneRex.Shared.Serialization.Se
         {
             selection.SetSerializeID(true);
         }
-        System.Xml.Linq.XElement xML = base.GetXML(param, sharedObjects);
-        SelectionRule selection2 = _selection as SelectionRule;
-        if (selection2 != null)
+        System.Xml.Linq.XElement xml = base.GetXML(param, sharedObjects);
+        SelectionRule serializedSelection = _selection as SelectionRule;
+        if (serializedSelection != null)
         {
-            selection2.SetSerializeID(false);
+            serializedSelection.SetSerializeID(false);
         }
-        return xML;
+        return xml;
     }
 
     public IAuditItem GetAuditItem()
@@ -280,9 +280,9 @@ public class SelectionRuleWaterfallJob : PelneRex.Resonance.ClientJobs.ClientJob
                 NestedLevels = blockInstanceSelectionWaterfall.NumberOfNestedLevels
             };
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-            LoggerHelper.HandleException(ex2, "Business Error");
+            LoggerHelper.HandleException(ex, "Business Error");
             throw;
         }
     }
@@ -374,9 +374,9 @@ public class SelectionRuleWaterfallResults : PelneRex.Shared.Serialization.Seria
         {
             // The change check compares both the value and HasValue, so going from null to 0 still
             // raises a change.
-            long? num = _totalCount;
-            long? num2 = value;
-            if (num.GetValueOrDefault() == num2.GetValueOrDefault() && num.HasValue == num2.HasValue)
+            long? oldValue = _totalCount;
+            long? newValue = value;
+            if (oldValue.GetValueOrDefault() == newValue.GetValueOrDefault() && oldValue.HasValue == newValue.HasValue)
             {
                 return;
             }
@@ -412,9 +412,9 @@ public class SelectionRuleWaterfallResults : PelneRex.Shared.Serialization.Seria
         }
         set
         {
-            int? num = _nestedLevels;
-            int? num2 = value;
-            if (num.GetValueOrDefault() == num2.GetValueOrDefault() && num.HasValue == num2.HasValue)
+            int? oldValue = _nestedLevels;
+            int? newValue = value;
+            if (oldValue.GetValueOrDefault() == newValue.GetValueOrDefault() && oldValue.HasValue == newValue.HasValue)
             {
                 return;
             }
@@ -474,13 +474,13 @@ public class SelectionRuleWaterfallResults : PelneRex.Shared.Serialization.Seria
         {
             selection.SetSerializeID(true);
         }
-        System.Xml.Linq.XElement xML = base.GetXML(param, sharedObjects);
-        SelectionRule selection2 = _selection as SelectionRule;
-        if (selection2 != null)
+        System.Xml.Linq.XElement xml = base.GetXML(param, sharedObjects);
+        SelectionRule serializedSelection = _selection as SelectionRule;
+        if (serializedSelection != null)
         {
-            selection2.SetSerializeID(false);
+            serializedSelection.SetSerializeID(false);
         }
-        return xML;
+        return xml;
     }
 }
 /// <summary>
@@ -528,9 +528,9 @@ public class WaterfallCriterionResult : PelneRex.Shared.Serialization.Persistanc
         }
         set
         {
-            long? num = _count;
-            long? num2 = value;
-            if (num.GetValueOrDefault() == num2.GetValueOrDefault() && num.HasValue == num2.HasValue)
+            long? oldValue = _count;
+            long? newValue = value;
+            if (oldValue.GetValueOrDefault() == newValue.GetValueOrDefault() && oldValue.HasValue == newValue.HasValue)
             {
                 return;
             }
@@ -548,9 +548,9 @@ public class WaterfallCriterionResult : PelneRex.Shared.Serialization.Persistanc
         }
         set
         {
-            long? num = _dropOffCount;
-            long? num2 = value;
-            if (num.GetValueOrDefault() == num2.GetValueOrDefault() && num.HasValue == num2.HasValue)
+            long? oldValue = _dropOffCount;
+            long? newValue = value;
+            if (oldValue.GetValueOrDefault() == newValue.GetValueOrDefault() && oldValue.HasValue == newValue.HasValue)
             {
                 return;
             }

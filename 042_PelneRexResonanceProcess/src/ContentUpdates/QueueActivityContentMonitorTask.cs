@@ -64,13 +64,13 @@ public class QueueActivityContentMonitorTask : TaskProcessorBase
     {
         // With offer approval enabled this is the latest approved offer, which may differ from the
         // one the activity was staged with.
-        var obj = this.GetOffer(currentActivity);
-        if (obj != null && obj is Offer)
+        var loadedOffer = this.GetOffer(currentActivity);
+        if (loadedOffer != null && loadedOffer is Offer)
         {
             // The loaded offer's ID is copied back to the activity; it is only saved if the
             // restage branch below submits changes.
-            currentActivity.OfferID = obj.ID;
-            var offer = obj as Offer;
+            currentActivity.OfferID = loadedOffer.ID;
+            var offer = loadedOffer as Offer;
             // SingleOrDefault throws if the offer holds more than one template with the activity's
             // template ID; none found means no restage.
             var template = offer.OfferTemplateList.SingleOrDefault(temp => temp.ID.Equals(currentActivity.OfferTemplateID));
@@ -88,12 +88,12 @@ public class QueueActivityContentMonitorTask : TaskProcessorBase
                 offer.AddNestedDependents(deps);
                 // Max throws if neither the offer nor any dependent has a storage item.
                 DateTime maxLastModifiedTime = deps.Where((dObj) => dObj.StorageItem != null).Select((dObj) => dObj.StorageItem.DateModified).Max().ToUniversalTime();
-                var inst = GetChannelExecutionOfferTemplate(obj, currentActivity.ChannelExecutionID, template, maxLastModifiedTime);
+                var inst = GetChannelExecutionOfferTemplate(loadedOffer, currentActivity.ChannelExecutionID, template, maxLastModifiedTime);
                 // A restage happens only when the major version matches, the stored minor version
                 // is not ahead of the offer's, and the content changed after the recorded time.
                 // For example, recorded 2.3 at 10:00 against offer 2.4 modified at 11:00 restages;
                 // a move to major version 3 does not.
-                if (channelExecutionOfferTemplate != null && channelExecutionOfferTemplate.VersionMajor == obj.StorageItem.VersionMajor && channelExecutionOfferTemplate.VersionMinor <= obj.StorageItem.VersionMinor && (channelExecutionOfferTemplate.LastModifiedDate < maxLastModifiedTime))
+                if (channelExecutionOfferTemplate != null && channelExecutionOfferTemplate.VersionMajor == loadedOffer.StorageItem.VersionMajor && channelExecutionOfferTemplate.VersionMinor <= loadedOffer.StorageItem.VersionMinor && (channelExecutionOfferTemplate.LastModifiedDate < maxLastModifiedTime))
                 {
                     // Earlier rows are cleared so that only the new row keeps IsLatest set.
                     foreach (var instance in ChannelTemplateFromContext)

@@ -27,7 +27,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     throw DataflowUserException.AudienceDefinitionIsNotValid();
                 }
                 IQueryGenerator queryGenerator = databaseObjects.QueryGenerator;
-                List<string> list = new List<string>();
+                List<string> queries = new List<string>();
                 if (outputDefinition.IsOperationalDataflowDefinition)
                 {
                     DatabaseTable operationalResolutionTable = GetOperationalResolutionTable(outputDefinition, queryGenerator);
@@ -54,7 +54,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     }
                     // The operational resolution table is clustered on the operational resolution
                     // key, which also serves as its primary key.
-                    list.AddRange(GetTableConstructionQueries(connectionStrings, operationalResolutionTable, databaseObjects, dataContext, new PrimaryKeyIndex(DataflowTemplateDefinition.OperationalResolutionKeyName)
+                    queries.AddRange(GetTableConstructionQueries(connectionStrings, operationalResolutionTable, databaseObjects, dataContext, new PrimaryKeyIndex(DataflowTemplateDefinition.OperationalResolutionKeyName)
                     {
                         IsClustered = true,
                     }, null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory, null));
@@ -63,7 +63,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     // several rows per key are allowed.
                     if (outputDefinition.ListenerRepeaterParameters.Any())
                     {
-                        list.AddRange(GetTableConstructionQueries(connectionStrings, GetOperationalRepeaterTable(outputDefinition, queryGenerator), databaseObjects, dataContext, null, null, new List<DatabaseIndex>
+                        queries.AddRange(GetTableConstructionQueries(connectionStrings, GetOperationalRepeaterTable(outputDefinition, queryGenerator), databaseObjects, dataContext, null, null, new List<DatabaseIndex>
                     {
                         new DatabaseIndex(DataflowTemplateDefinition.OperationalResolutionKeyName)
                         {
@@ -96,21 +96,21 @@ namespace PelneRex.Resonance.Process.Dataflow
                 // the default table has none, the resolution key column name is used instead. Both
                 // null-forgiving operators assume a resolution level and default table are
                 // present.
-                string text = outputDefinition.ResolutionLevel!.DefaultTable!.PrimaryKey;
-                if (string.IsNullOrEmpty(text))
+                string resolutionKeyColumnName = outputDefinition.ResolutionLevel!.DefaultTable!.PrimaryKey;
+                if (string.IsNullOrEmpty(resolutionKeyColumnName))
                 {
-                    text = outputDefinition.ResolutionLevel.ResolutionKey!.ColumnName;
+                    resolutionKeyColumnName = outputDefinition.ResolutionLevel.ResolutionKey!.ColumnName;
                 }
                 // The contact ID is the non-clustered primary key, while the process ID index is
                 // clustered. This keeps the clustered order on process ID and still enforces a
                 // unique contact ID.
-                list.AddRange(GetTableConstructionQueries(connectionStrings, offerHistoryTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ContactIDField)
+                queries.AddRange(GetTableConstructionQueries(connectionStrings, offerHistoryTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ContactIDField)
                 {
                     // Contact ID is the natural key - this makes it unique..
                     IsClustered = false,
                 }, outputDefinition.ContactIDField, new List<DatabaseIndex>
                 {
-                    new DatabaseIndex(text),
+                    new DatabaseIndex(resolutionKeyColumnName),
                     new DatabaseIndex(outputDefinition.ProcessIDField)
                     {
                         IsClustered = true,
@@ -121,7 +121,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     new DatabaseIndex(outputDefinition.AddressKeyField),
                     new DatabaseIndex("Compound1", new List<string>{
                         outputDefinition.ActivityNameField,
-                        text,
+                        resolutionKeyColumnName,
                         outputDefinition.ProcessIDField,
                         outputDefinition.ContactIDField
                     }),
@@ -132,7 +132,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     {
                         // Compound2 covers the resolution key column, so lookups by channel
                         // execution and selection can return it without reading the base table.
-                        IncludeColumns = new List<string> { text }
+                        IncludeColumns = new List<string> { resolutionKeyColumnName }
                     },
                     new DatabaseIndex("Compound3", new List<string>{
                         outputDefinition.ChannelExecutionIDField,
@@ -141,32 +141,32 @@ namespace PelneRex.Resonance.Process.Dataflow
                 }, new List<string>(), NORTALIATableType.OfferHistory));
                 // The meta table is keyed on the sample ID. Process ID and sample name are passed
                 // in the list argument instead of being indexed.
-                list.AddRange(GetTableConstructionQueries(connectionStrings, metaTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.SampleIDField), outputDefinition.SampleIDField, new List<DatabaseIndex>(), new List<string>
+                queries.AddRange(GetTableConstructionQueries(connectionStrings, metaTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.SampleIDField), outputDefinition.SampleIDField, new List<DatabaseIndex>(), new List<string>
                 {
                     outputDefinition.ProcessIDField,
                     outputDefinition.SampleNameField
                 }, NORTALIATableType.OfferHistoryMeta));
                 // The state table is keyed on EventID, with single-column indexes for the common
                 // filters on contact, channel execution, fulfillment state and event name.
-                list.AddRange(GetTableConstructionQueries(connectionStrings, stateTable, databaseObjects, dataContext, new PrimaryKeyIndex("EventID"), "EventID", new List<DatabaseIndex>
+                queries.AddRange(GetTableConstructionQueries(connectionStrings, stateTable, databaseObjects, dataContext, new PrimaryKeyIndex("EventID"), "EventID", new List<DatabaseIndex>
                 {
                     new DatabaseIndex(outputDefinition.ContactIDField),
                     new DatabaseIndex(outputDefinition.ChannelExecutionIDField),
                     new DatabaseIndex("FulfillmentState"),
                     new DatabaseIndex("EventName")
                 }, new List<string>(), NORTALIATableType.OfferHistory));
-                list.AddRange(GetTableConstructionQueries(connectionStrings, offerInstanceTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ContactIDField), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory));
+                queries.AddRange(GetTableConstructionQueries(connectionStrings, offerInstanceTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ContactIDField), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory));
                 // The content meta table has no primary key, so rows are only reached through the
                 // channel execution and offer code index.
-                list.AddRange(GetTableConstructionQueries(connectionStrings, offerContentMetaTable, databaseObjects, dataContext, null, null, new List<DatabaseIndex>
+                queries.AddRange(GetTableConstructionQueries(connectionStrings, offerContentMetaTable, databaseObjects, dataContext, null, null, new List<DatabaseIndex>
                 {
                     new DatabaseIndex("ContentMetaIndex", new List<string>{
                     outputDefinition.ChannelExecutionIDField,
                     outputDefinition.OfferCodeField
                     }),
                 }, new List<string>(), NORTALIATableType.OfferHistory));
-                list.AddRange(GetTableConstructionQueries(connectionStrings, offerDetailTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ChannelExecutionIDField), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory));
-                list.AddRange(GetTableConstructionQueries(connectionStrings, offerHistoryRealtimeControlTable, databaseObjects, dataContext, new PrimaryKeyIndex("ProcessID"), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory));
+                queries.AddRange(GetTableConstructionQueries(connectionStrings, offerDetailTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ChannelExecutionIDField), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory));
+                queries.AddRange(GetTableConstructionQueries(connectionStrings, offerHistoryRealtimeControlTable, databaseObjects, dataContext, new PrimaryKeyIndex("ProcessID"), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory));
 
                 // Sandbox copies are made after the live offer history table has been built and
                 // its operational key type has been fixed, so they inherit the same columns and
@@ -187,11 +187,11 @@ namespace PelneRex.Resonance.Process.Dataflow
 
                 // The sandbox offer table repeats the live index set except Compound2, so it has
                 // no index on the selected flag.
-                list.AddRange(GetTableConstructionQueries(connectionStrings, sandboxOfferTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ContactIDField)
+                queries.AddRange(GetTableConstructionQueries(connectionStrings, sandboxOfferTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ContactIDField)
                 {
                     IsClustered = false,
                 }, outputDefinition.ContactIDField, new List<DatabaseIndex>{
-                    new DatabaseIndex(text),
+                    new DatabaseIndex(resolutionKeyColumnName),
                     new DatabaseIndex(outputDefinition.ProcessIDField)
                     {
                         IsClustered = true
@@ -202,7 +202,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     new DatabaseIndex(outputDefinition.AddressKeyField),
                     new DatabaseIndex("Compound1", new List<string>{
                         outputDefinition.ActivityNameField,
-                        text,
+                        resolutionKeyColumnName,
                         outputDefinition.ProcessIDField,
                         outputDefinition.ContactIDField
                     }),
@@ -211,7 +211,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         outputDefinition.TimestampField
                     })
                 }, new List<string>(), NORTALIATableType.OfferHistory));
-                list.AddRange(GetTableConstructionQueries(connectionStrings, sandboxMetaTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.SampleIDField), outputDefinition.SampleIDField, new List<DatabaseIndex>(), new List<string>
+                queries.AddRange(GetTableConstructionQueries(connectionStrings, sandboxMetaTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.SampleIDField), outputDefinition.SampleIDField, new List<DatabaseIndex>(), new List<string>
                 {
                     outputDefinition.ProcessIDField,
                     outputDefinition.SampleNameField
@@ -227,16 +227,16 @@ namespace PelneRex.Resonance.Process.Dataflow
                     // Unlike the other sandbox names, this one is used as given and is not passed
                     // through StandardizeOfferHistoryTableName.
                     sandboxOfferDetailTable.TableName = outputDefinition.OfferDetailsSandboxTableName;
-                    list.AddRange(GetTableConstructionQueries(connectionStrings, sandboxOfferDetailTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ChannelExecutionIDField), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory));
+                    queries.AddRange(GetTableConstructionQueries(connectionStrings, sandboxOfferDetailTable, databaseObjects, dataContext, new PrimaryKeyIndex(outputDefinition.ChannelExecutionIDField), null, new List<DatabaseIndex>(), new List<string>(), NORTALIATableType.OfferHistory));
                 }
                 bool result = true;
                 // An empty batch skips both execution and the mapping refresh, and the result
                 // stays true.
-                if (list.Count > 0)
+                if (queries.Count > 0)
                 {
                     // Any failure returned by the batch makes the result false, but the mappings
                     // are still refreshed so that tables that did get created become visible.
-                    result = !databaseObjects.DatabaseAccess.Execute_ContinueOnFailure(list).Any();
+                    result = !databaseObjects.DatabaseAccess.Execute_ContinueOnFailure(queries).Any();
                     databaseObjects.DatabaseMapping.RefreshDatabaseMappings(dataContext, defaultSchema, offerHistorySchema, databaseObjects.QueryGenerator.AdditionalSchema, databaseObjects.QueryGenerator.DataImportSchema, databaseObjects.QueryGenerator.PIIVaultSchema, databaseObjects.DatabaseID);
                 }
                 // These lookups run even when no statements were executed, so the definition is
@@ -339,40 +339,40 @@ namespace PelneRex.Resonance.Process.Dataflow
                 // generator only gets as far as this line when no insert date is needed.
                 databaseTable.AddColumn("DateInserted", ColumnDataType.Date, queryGenerator.GetDatabaseType(ColumnDataType.Date, 0, false), 0);
             }
-            foreach (ContactColumn item in standardContactHistoryColumns)
+            foreach (ContactColumn contactColumn in standardContactHistoryColumns)
             {
                 // When no explicit database type is set, it is derived from the generator using
                 // the column's data type and length.
-                if (string.IsNullOrEmpty(item.DatabaseDataType) && queryGenerator != null)
+                if (string.IsNullOrEmpty(contactColumn.DatabaseDataType) && queryGenerator != null)
                 {
-                    databaseTable.AddColumn(item.ColumnName, item.Datatype, queryGenerator.GetDatabaseType(item.Datatype, item.Length), 0);
+                    databaseTable.AddColumn(contactColumn.ColumnName, contactColumn.Datatype, queryGenerator.GetDatabaseType(contactColumn.Datatype, contactColumn.Length), 0);
                 }
                 else
                 {
-                    databaseTable.AddColumn(item.ColumnName, item.Datatype, item.DatabaseDataType, 0);
+                    databaseTable.AddColumn(contactColumn.ColumnName, contactColumn.Datatype, contactColumn.DatabaseDataType, 0);
                 }
             }
             if (outputDefinition.IsOperationalDataflowDefinition)
             {
                 databaseTable.AddColumn(DataflowTemplateDefinition.OperationalResolutionKeyName, ColumnDataType.BigInteger, queryGenerator.GetDatabaseType(ColumnDataType.BigInteger, 0), 0);
             }
-            foreach (IAttribute item2 in outputDefinition.OutputAttributeGroup)
+            foreach (IAttribute attribute in outputDefinition.OutputAttributeGroup)
             {
                 // For operational dataflows, any output attribute whose name matches the
                 // resolution key, in any case, is skipped because that column was already added as
                 // a Long above.
-                if (!outputDefinition.IsOperationalDataflowDefinition || !DataflowTemplateDefinition.OperationalResolutionKeyName.Equals(item2.DatabaseColumnName, StringComparison.InvariantCultureIgnoreCase))
+                if (!outputDefinition.IsOperationalDataflowDefinition || !DataflowTemplateDefinition.OperationalResolutionKeyName.Equals(attribute.DatabaseColumnName, StringComparison.InvariantCultureIgnoreCase))
                 {
                     // Attributes whose column is not already on the table get an explicit database
                     // type. Otherwise, or when there is no generator, only the logical type and
                     // length are passed.
-                    if ((databaseTable.GetColumn(item2.DatabaseColumnName) == null) && queryGenerator != null)
+                    if ((databaseTable.GetColumn(attribute.DatabaseColumnName) == null) && queryGenerator != null)
                     {
-                        databaseTable.AddColumn(item2.DatabaseColumnName, item2.DataType, item2.DatabaseDataType(queryGenerator), item2.Length);
+                        databaseTable.AddColumn(attribute.DatabaseColumnName, attribute.DataType, attribute.DatabaseDataType(queryGenerator), attribute.Length);
                     }
                     else
                     {
-                        databaseTable.AddColumn(item2.DatabaseColumnName, item2.DataType, item2.Length);
+                        databaseTable.AddColumn(attribute.DatabaseColumnName, attribute.DataType, attribute.Length);
                     }
                 }
             }

@@ -297,15 +297,15 @@ namespace PelneRex.Resonance.Process.Dataflow
                 var channelExecutionIDCriteria = new AttributeColumn(stateTable.AddColumn(dataflowDefinition.ChannelExecutionIDField, ColumnDataType.Integer, 0));
 
                 // add all the items as a list
-                var list = new CriteriaList("States", topResolution);
-                parentList.Add(list);
+                var statesList = new CriteriaList("States", topResolution);
+                parentList.Add(statesList);
 
                 // split up items and merge them in with existing criteria
                 var first = true;
-                foreach (var item in fulfillmentStates)
+                foreach (var stateItem in fulfillmentStates)
                 {
                     CriterionAssociation? assoc = null;
-                    if (item.FulfillmentState is SalesFulfillmentState && item.FilterIDS.Count > 0)
+                    if (stateItem.FulfillmentState is SalesFulfillmentState && stateItem.FilterIDS.Count > 0)
                     {
                         // we have special conditions for this fulfillment state
                         var sds = new StorageDataContext(opsConnection);
@@ -315,14 +315,14 @@ namespace PelneRex.Resonance.Process.Dataflow
                         // Every filter must load as an SQL rule. One failure, whether a null, a
                         // non-SQL rule or an exception, drops the whole rule for this item, so a
                         // partly built rule is never added.
-                        foreach (var filterID in item.FilterIDS)
+                        foreach (var filterID in stateItem.FilterIDS)
                         {
                             try
                             {
-                                var obj = sds.GetSerializationObject(filterID, true, null, false, null) as IDatabaseRule;
-                                if (obj != null && obj.IsSQLRule)
+                                var filterRule = sds.GetSerializationObject(filterID, true, null, false, null) as IDatabaseRule;
+                                if (filterRule != null && filterRule.IsSQLRule)
                                 {
-                                    rule.AddCriteria(obj.GetSelectionRule());
+                                    rule.AddCriteria(filterRule.GetSelectionRule());
                                 }
                                 else
                                 {
@@ -339,7 +339,7 @@ namespace PelneRex.Resonance.Process.Dataflow
 
                         if (correct)
                         {
-                            assoc = list.Add(rule);
+                            assoc = statesList.Add(rule);
                         }
                     }
 
@@ -348,20 +348,20 @@ namespace PelneRex.Resonance.Process.Dataflow
                     // items fall back to the state-table criteria.
                     if (assoc == null)
                     {
-                        if (item.ContentSpecificSubStates.Count == 0)
+                        if (stateItem.ContentSpecificSubStates.Count == 0)
                         {
-                            if (item.FulfillmentState is IChannelFulfillmentState && (item.FulfillmentState as IChannelFulfillmentState)!.IsExcludeState)
+                            if (stateItem.FulfillmentState is IChannelFulfillmentState && (stateItem.FulfillmentState as IChannelFulfillmentState)!.IsExcludeState)
                             {
-                                var prePrepareCriteria = new CriterionAttributeComparison(fulfillmentStateColumn, new AttributeConstant(item.FulfillmentState.DBFieldName), CriterionOperator.EqualTo);
+                                var prePrepareCriteria = new CriterionAttributeComparison(fulfillmentStateColumn, new AttributeConstant(stateItem.FulfillmentState.DBFieldName), CriterionOperator.EqualTo);
                                 // An exclude state whose previous state is a channel state other
                                 // than "Targeted" is matched as either in one of the earlier
                                 // states or in the exclude state itself. Otherwise only the
                                 // exclude state itself is compared.
-                                if (item.FulfillmentState.PreviousState != null && item.FulfillmentState.PreviousState.Name != "Targeted")
+                                if (stateItem.FulfillmentState.PreviousState != null && stateItem.FulfillmentState.PreviousState.Name != "Targeted")
                                 {
                                     // we filter should be IN all these states
                                     var previousStateCriteria = new CriterionAttributeInList(fulfillmentStateColumn);
-                                    var previousState = item.FulfillmentState.PreviousState;
+                                    var previousState = stateItem.FulfillmentState.PreviousState;
                                     // Walks back through the chain of earlier states, stopping at
                                     // "Targeted", at a null, or at the first state that is not a
                                     // channel state; each state passed is added to the IN list.
@@ -392,7 +392,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                                     // qualifies through either the earlier states or the exclude
                                     // state, each limited to the channel run when one is given.
                                     innerList.Add(executionCriteriaList2).AndOr = AndOr.Or;
-                                    assoc = list.Add(innerList);
+                                    assoc = statesList.Add(innerList);
                                 }
                                 else
                                 {
@@ -402,7 +402,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                                         executionCriteriaList.Add(new CriterionAttributeComparison(channelExecutionIDCriteria, new AttributeConstant(channelExecutionIDFilter.Value, ColumnDataType.Integer)));
                                     }
                                     executionCriteriaList.Add(prePrepareCriteria);
-                                    assoc = list.Add(executionCriteriaList);
+                                    assoc = statesList.Add(executionCriteriaList);
                                     // Unlike the two-branch case above, here the association
                                     // returned by the list is joined by Or.
                                     assoc.AndOr = AndOr.Or;
@@ -413,7 +413,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                                 // Plain states with no sub-states and no special conditions are
                                 // not added one by one. They are gathered into one IN criterion
                                 // that is appended after the loop.
-                                stateCriteria.AddConstant(item.FulfillmentState!.DBFieldName);
+                                stateCriteria.AddConstant(stateItem.FulfillmentState!.DBFieldName);
                             }
                         }
                         else
@@ -421,7 +421,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                             // Sub-state items need a state and event-name match within the same
                             // row, so they get their own AND list instead of joining the bulk IN.
                             var andCriteria = new CriteriaList("", stateResolution);
-                            var eventCriteria = new CriterionAttributeComparison(fulfillmentStateColumn, new AttributeConstant(item.FulfillmentState!.DBFieldName, ColumnDataType.String), CriterionOperator.EqualTo);
+                            var eventCriteria = new CriterionAttributeComparison(fulfillmentStateColumn, new AttributeConstant(stateItem.FulfillmentState!.DBFieldName, ColumnDataType.String), CriterionOperator.EqualTo);
                             var eventContentCriteria = new CriterionAttributeInList(eventNameCriteria);
                             if (channelExecutionIDFilter.HasValue)
                             {
@@ -431,19 +431,19 @@ namespace PelneRex.Resonance.Process.Dataflow
                             andCriteria.Add(eventContentCriteria);
 
                             // we can't handle this state in the bulk IN case, we must filter out the states
-                            var fulfillment = item.ContentSpecificSubStates;
-                            if (item.FulfillmentState != null && item.FulfillmentState is IChannelFulfillmentState)
+                            var fulfillment = stateItem.ContentSpecificSubStates;
+                            if (stateItem.FulfillmentState != null && stateItem.FulfillmentState is IChannelFulfillmentState)
                             {
                                 // For channel states the sub-state list is passed through the
                                 // state's own mapping before it becomes event-name constants.
-                                fulfillment = ((IChannelFulfillmentState)item.FulfillmentState).GetExecutionListContentEvents(fulfillment);
+                                fulfillment = ((IChannelFulfillmentState)stateItem.FulfillmentState).GetExecutionListContentEvents(fulfillment);
                             }
                             foreach (var state in fulfillment)
                             {
                                 eventContentCriteria.AddConstant(state);
                             }
 
-                            assoc = list.Add(andCriteria);
+                            assoc = statesList.Add(andCriteria);
                         }
                     }
 
@@ -470,7 +470,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         criteriaList.Add(new CriterionAttributeComparison(channelExecutionIDCriteria, new AttributeConstant(channelExecutionIDFilter.Value, ColumnDataType.Integer)));
                     }
                     criteriaList.Add(stateCriteria);
-                    var criteria = list.Add(criteriaList);
+                    var criteria = statesList.Add(criteriaList);
                     if (!first)
                     {
                         criteria.AndOr = AndOr.Or;

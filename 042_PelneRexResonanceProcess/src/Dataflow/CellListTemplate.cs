@@ -156,19 +156,19 @@ namespace PelneRex.Resonance.Process.Dataflow
             {
                 // A removed dimension is detached from the generator and its value is dropped from
                 // each row that has one.
-                foreach (ICellCodeDimension item in e.OldItems)
+                foreach (ICellCodeDimension oldDim in e.OldItems)
                 {
-                    item.ParentTemplate = null;
+                    oldDim.ParentTemplate = null;
                     if (_CodeGenerator != null)
-                        _CodeGenerator.OnDimensionChange(e.Action, item);
+                        _CodeGenerator.OnDimensionChange(e.Action, oldDim);
                     foreach (var row in _Cells)
                     {
-                        CellCodeDimensionValue? dV = row.DimensionValues.Where(dV => dV.Dimension == item).FirstOrDefault();
+                        CellCodeDimensionValue? dV = row.DimensionValues.Where(dV => dV.Dimension == oldDim).FirstOrDefault();
                         if (dV != null)
                             row.DimensionValues.Remove(dV);
                     }
-                    UnmonitorChildObjectEditStatusEvents(item);
-                    UnmonitorChildObjectValidationStatusEvents(item);
+                    UnmonitorChildObjectEditStatusEvents(oldDim);
+                    UnmonitorChildObjectValidationStatusEvents(oldDim);
                 }
             }
             else if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Move)
@@ -1214,19 +1214,19 @@ namespace PelneRex.Resonance.Process.Dataflow
                     this._Cells.Add(row);
                     return true;
                 }
-                ICellCodeDimension dim2 = _Dimensions[currentDim + 1];
-                if (dim2.SelectedValues.Count == 0)
+                ICellCodeDimension nextDim = _Dimensions[currentDim + 1];
+                if (nextDim.SelectedValues.Count == 0)
                 {
                     // Each branch gets its own clone so values added on one path do not show up in
                     // its siblings.
-                    if (BuildSingleRow(currentDim + 1, dim2.DefaultSelectedValue!, row.Clone(), out lastRow))
+                    if (BuildSingleRow(currentDim + 1, nextDim.DefaultSelectedValue!, row.Clone(), out lastRow))
                         return true;
                 }
                 else
                 {
-                    foreach (var value2 in dim2.SelectedValues)
+                    foreach (var nextValue in nextDim.SelectedValues)
                     {
-                        if (BuildSingleRow(currentDim + 1, value2, row.Clone(), out lastRow))
+                        if (BuildSingleRow(currentDim + 1, nextValue, row.Clone(), out lastRow))
                             return true;
                     }
                 }
@@ -1256,15 +1256,15 @@ namespace PelneRex.Resonance.Process.Dataflow
                 this._Cells.Add(row);
                 return;
             }
-            ICellCodeDimension dim2 = _Dimensions[currentDim + 1];
-            if (dim2.SelectedValues.Count == 0)
+            ICellCodeDimension nextDim = _Dimensions[currentDim + 1];
+            if (nextDim.SelectedValues.Count == 0)
             {
                 this._Cells.Add(row);
                 return;
             }
-            foreach (var value2 in dim2.SelectedValues)
+            foreach (var nextValue in nextDim.SelectedValues)
             {
-                BuildRows(currentDim + 1, value2, row.Clone());
+                BuildRows(currentDim + 1, nextValue, row.Clone());
             }
         }
 

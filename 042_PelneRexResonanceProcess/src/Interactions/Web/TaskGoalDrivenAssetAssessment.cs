@@ -204,7 +204,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     dsHistory = datacontext.op_PublishHistories
                         .Include(h => h.op_PublishResults)
-                        .FirstOrDefault(obj => obj.HistoryID == goalAsset.PageHistoryID);
+                        .FirstOrDefault(history => history.HistoryID == goalAsset.PageHistoryID);
                 }
                 else
                 {
@@ -215,7 +215,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     {
                         dsHistory = datacontext.op_PublishHistories
                         .Include(h => h.op_PublishResults)
-                        .FirstOrDefault(obj => obj.HistoryID == lkup.ContentHistoryID);
+                        .FirstOrDefault(history => history.HistoryID == lkup.ContentHistoryID);
                     }
                 }
                 if (dsHistory == null)
@@ -617,10 +617,10 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             // Two-proportion z-score with unpooled variance. Example: base
                             // 100/1000 (0.10) and variant 130/1000 (0.13) give variances 0.00009
                             // and 0.0001131, sqrt ≈ 0.01379, so z ≈ 2.18.
-                            double num1 = result.ConversionRate - lastWinner.ConversionRate;
-                            double num3 = result.ConversionRate * (1 - result.ConversionRate) / result.Total;
-                            double num4 = lastWinner.ConversionRate * (1 - lastWinner.ConversionRate) / lastWinner.Total;
-                            zScore = num1 / (Math.Sqrt(num3 + num4));
+                            double rateDifference = result.ConversionRate - lastWinner.ConversionRate;
+                            double variantVariance = result.ConversionRate * (1 - result.ConversionRate) / result.Total;
+                            double baseVariance = lastWinner.ConversionRate * (1 - lastWinner.ConversionRate) / lastWinner.Total;
+                            zScore = rateDifference / (Math.Sqrt(variantVariance + baseVariance));
                         }
 
                         result.Details.SetAttributeValue("zScore", zScore.ToString());

@@ -81,7 +81,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
             }
 
             // Zero or a negative setting creates no drainers, so nothing is read from the queue.
-            for (int num = 0; num < numReaders; num++)
+            for (int i = 0; i < numReaders; i++)
             {
                 results.Add(new EventMessageDrainer(this, queueName, queuesUpdated));
             }

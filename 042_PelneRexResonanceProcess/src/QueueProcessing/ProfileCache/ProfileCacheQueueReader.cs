@@ -87,41 +87,41 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
 
         protected override List<IMessageDrainer<IQueueReader>> GetMessageDrainers(string queueName, DateTime? queuesUpdated)
         {
-            List<IMessageDrainer<IQueueReader>> list = new List<IMessageDrainer<IQueueReader>>();
+            List<IMessageDrainer<IQueueReader>> drainers = new List<IMessageDrainer<IQueueReader>>();
             // Defaults to one drainer when WebCacheDataNumReaders is not an int. A value of zero
             // or less creates no drainers.
-            int num = 1;
-            int num2;
+            int drainerCount = 1;
+            int readerCount;
             if (_configValues["WebCacheDataNumReaders"] is int)
             {
-                num2 = (int)_configValues["WebCacheDataNumReaders"];
-                num = num2;
+                readerCount = (int)_configValues["WebCacheDataNumReaders"];
+                drainerCount = readerCount;
             }
 
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < drainerCount; i++)
             {
-                list.Add(new ProfileCacheMessageDrainer(this, queueName, queuesUpdated));
+                drainers.Add(new ProfileCacheMessageDrainer(this, queueName, queuesUpdated));
             }
 
-            return list;
+            return drainers;
         }
 
         protected override List<IMessageProcessor<IQueueReader>> GetMessageProcessors()
         {
-            List<IMessageProcessor<IQueueReader>> list = new List<IMessageProcessor<IQueueReader>>();
+            List<IMessageProcessor<IQueueReader>> processors = new List<IMessageProcessor<IQueueReader>>();
             // Both outputs can be enabled together. If neither is enabled the list is empty and
             // nothing writes the profiles.
             if (OutputToDatabase)
             {
-                list.Add(new ProfileCacheDatabaseProcessor(this));
+                processors.Add(new ProfileCacheDatabaseProcessor(this));
             }
 
             if (OutputToFile)
             {
-                list.Add(new ProfileCacheFileProcessor(this));
+                processors.Add(new ProfileCacheFileProcessor(this));
             }
 
-            return list;
+            return processors;
         }
     }
 }

@@ -46,8 +46,8 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
             if (result == null)
             {
                 // Try to find the crossplatform def object and use that.
-                var result2 = ((DocumentOfferHistoryDefinitions)Session.GetSerializationCollection(typeof(DocumentOfferHistoryDefinitions)))?.GetObject(id);
-                if (result2 == null)
+                var historyDefinition = ((DocumentOfferHistoryDefinitions)Session.GetSerializationCollection(typeof(DocumentOfferHistoryDefinitions)))?.GetObject(id);
+                if (historyDefinition == null)
                 {
                     return null;
                 }
@@ -56,15 +56,15 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                     // Replaces the history definition's linked document definition with the
                     // session's own instance of the same ID when there is one. This changes the
                     // returned object in place.
-                    if (result2.DocumentDefinition != null)
+                    if (historyDefinition.DocumentDefinition != null)
                     {
-                        var doc = allDefs?.GetObject(result2.DocumentDefinition.ID);
+                        var doc = allDefs?.GetObject(historyDefinition.DocumentDefinition.ID);
                         if (doc != null)
                         {
-                            result2.DocumentDefinition = doc;
+                            historyDefinition.DocumentDefinition = doc;
                         }
                     }
-                    return result2;
+                    return historyDefinition;
                 }
             }
             return result;

@@ -19,20 +19,20 @@ public class WebEventsCodeInsert : WebPageCodeInsertBase
 	{
 		try
 		{
-			string text = string.Empty;
+			string apiAddress = string.Empty;
 			// Without a "RealtimeAPIAddress" setting, an empty address is written into the
 			// registerPageVisit call.
 			if (configSettings.ContainsKey("RealtimeAPIAddress"))
 			{
-				text = InteractionAPIService.GetAPIServiceAddress((string)configSettings["RealtimeAPIAddress"]);
+				apiAddress = InteractionAPIService.GetAPIServiceAddress((string)configSettings["RealtimeAPIAddress"]);
 			}
 			StringBuilder stringBuilder = new StringBuilder(128);
 			stringBuilder.AppendLine("<script type=\"text/javascript\">");
 			// A missing published ID is sent as the string '0'.
-			string text2 = ",'0'";
+			string publishedIdArgument = ",'0'";
 			if (pagePublishedID.HasValue)
 			{
-				text2 = $",'{pagePublishedID.Value}'";
+				publishedIdArgument = $",'{pagePublishedID.Value}'";
 			}
 			if (pageTitle == null)
 			{
@@ -48,7 +48,7 @@ public class WebEventsCodeInsert : WebPageCodeInsertBase
 			}
 			// This produces a call of the form registerPageVisit('addr','Title','clientGuid','7').
 			// The published ID comes last with its own leading comma.
-			stringBuilder.AppendLine(string.Format("\tregisterPageVisit('{0}',{1},'{2}'{3});", text, pageTitle, clientID, text2));
+			stringBuilder.AppendLine(string.Format("\tregisterPageVisit('{0}',{1},'{2}'{3});", apiAddress, pageTitle, clientID, publishedIdArgument));
 			stringBuilder.AppendLine("</script>");
 			return stringBuilder.ToString();
 		}

@@ -19,10 +19,10 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 			base.MacroParams.Add(new DataManagementParameter("jobid", "${jobguidid}"));
 			// The token file and token count file paths both come from the client's operation
 			// database configuration.
-			string text = ConfigurationHelper.GetValue(connectionDetails.ConnectionStrings.OperationDatabase, "FieldAnalysisTokenFile").Value.ToString();
-			string text2 = ConfigurationHelper.GetValue(connectionDetails.ConnectionStrings.OperationDatabase, "FieldAnalysisTokenCount").Value.ToString();
-			base.MacroParams.Add(new DataManagementParameter("tokensFile", text));
-			base.MacroParams.Add(new DataManagementParameter("countsFile", text2));
+			string tokenFile = ConfigurationHelper.GetValue(connectionDetails.ConnectionStrings.OperationDatabase, "FieldAnalysisTokenFile").Value.ToString();
+			string tokenCountFile = ConfigurationHelper.GetValue(connectionDetails.ConnectionStrings.OperationDatabase, "FieldAnalysisTokenCount").Value.ToString();
+			base.MacroParams.Add(new DataManagementParameter("tokensFile", tokenFile));
+			base.MacroParams.Add(new DataManagementParameter("countsFile", tokenCountFile));
 		}
 
 		public override FileSchema GetOutputSchema()
@@ -30,76 +30,76 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 			// The schema starts empty and ignores the input schema, because the output holds one
 			// row per input field with its statistics.
 			base.OutputSchema = new FileSchema();
-			FileField fileField = new FileField();
-			fileField.Type = FileField.FieldType.String;
-			fileField.Size = 64;
-			fileField.MaxLength = 64;
-			fileField.IsNullable = false;
-			fileField.DisplayName = "JOBID";
-			base.OutputSchema.Fields.Add(fileField);
-			FileField fileField2 = new FileField();
-			fileField2.Type = FileField.FieldType.String;
-			fileField2.Size = 128;
-			fileField2.MaxLength = 128;
-			fileField2.IsNullable = false;
-			fileField2.DisplayName = "InputFieldName";
-			base.OutputSchema.Fields.Add(fileField2);
-			FileField fileField3 = new FileField();
-			fileField3.Type = FileField.FieldType.Integer;
+			FileField jobIdField = new FileField();
+			jobIdField.Type = FileField.FieldType.String;
+			jobIdField.Size = 64;
+			jobIdField.MaxLength = 64;
+			jobIdField.IsNullable = false;
+			jobIdField.DisplayName = "JOBID";
+			base.OutputSchema.Fields.Add(jobIdField);
+			FileField inputFieldNameField = new FileField();
+			inputFieldNameField.Type = FileField.FieldType.String;
+			inputFieldNameField.Size = 128;
+			inputFieldNameField.MaxLength = 128;
+			inputFieldNameField.IsNullable = false;
+			inputFieldNameField.DisplayName = "InputFieldName";
+			base.OutputSchema.Fields.Add(inputFieldNameField);
+			FileField recordCountField = new FileField();
+			recordCountField.Type = FileField.FieldType.Integer;
 			// A size of 12 holds counts of up to 12 digits.
-			fileField3.Size = 12;
-			fileField3.MaxLength = 12;
-			fileField3.IsNullable = false;
-			fileField3.DisplayName = "RecordCount";
-			base.OutputSchema.Fields.Add(fileField3);
-			FileField fileField4 = new FileField();
-			fileField4.Type = FileField.FieldType.Integer;
-			fileField4.Size = 12;
-			fileField4.MaxLength = 12;
-			fileField4.IsNullable = false;
-			fileField4.DisplayName = "TokenCount";
-			base.OutputSchema.Fields.Add(fileField4);
-			FileField fileField5 = new FileField();
-			fileField5.Type = FileField.FieldType.String;
-			fileField5.Size = 128;
-			fileField5.MaxLength = 128;
-			fileField5.IsNullable = false;
-			fileField5.DisplayName = "FieldClassification";
-			base.OutputSchema.Fields.Add(fileField5);
-			FileField fileField6 = new FileField();
-			fileField6.Type = FileField.FieldType.String;
+			recordCountField.Size = 12;
+			recordCountField.MaxLength = 12;
+			recordCountField.IsNullable = false;
+			recordCountField.DisplayName = "RecordCount";
+			base.OutputSchema.Fields.Add(recordCountField);
+			FileField tokenCountField = new FileField();
+			tokenCountField.Type = FileField.FieldType.Integer;
+			tokenCountField.Size = 12;
+			tokenCountField.MaxLength = 12;
+			tokenCountField.IsNullable = false;
+			tokenCountField.DisplayName = "TokenCount";
+			base.OutputSchema.Fields.Add(tokenCountField);
+			FileField fieldClassificationField = new FileField();
+			fieldClassificationField.Type = FileField.FieldType.String;
+			fieldClassificationField.Size = 128;
+			fieldClassificationField.MaxLength = 128;
+			fieldClassificationField.IsNullable = false;
+			fieldClassificationField.DisplayName = "FieldClassification";
+			base.OutputSchema.Fields.Add(fieldClassificationField);
+			FileField weightField = new FileField();
+			weightField.Type = FileField.FieldType.String;
 			// Weights and averages are carried as strings with six decimal places, and one extra
 			// character of length is allowed beyond the size.
-			fileField6.Size = 18;
-			fileField6.MaxLength = 19;
-			fileField6.Scale = 6;
-			fileField6.IsNullable = false;
-			fileField6.DisplayName = "Weight";
-			base.OutputSchema.Fields.Add(fileField6);
-			FileField fileField7 = new FileField();
-			fileField7.Type = FileField.FieldType.String;
-			fileField7.Size = 18;
-			fileField7.MaxLength = 19;
-			fileField7.Scale = 6;
-			fileField7.IsNullable = false;
-			fileField7.DisplayName = "AverageTokensReference";
-			base.OutputSchema.Fields.Add(fileField7);
-			FileField fileField8 = new FileField();
-			fileField8.Type = FileField.FieldType.String;
-			fileField8.Size = 18;
-			fileField8.MaxLength = 19;
-			fileField8.Scale = 6;
-			fileField8.IsNullable = false;
-			fileField8.DisplayName = "AverageTokens";
-			base.OutputSchema.Fields.Add(fileField8);
-			FileField fileField9 = new FileField();
-			fileField9.Type = FileField.FieldType.DateTime;
+			weightField.Size = 18;
+			weightField.MaxLength = 19;
+			weightField.Scale = 6;
+			weightField.IsNullable = false;
+			weightField.DisplayName = "Weight";
+			base.OutputSchema.Fields.Add(weightField);
+			FileField averageTokensReferenceField = new FileField();
+			averageTokensReferenceField.Type = FileField.FieldType.String;
+			averageTokensReferenceField.Size = 18;
+			averageTokensReferenceField.MaxLength = 19;
+			averageTokensReferenceField.Scale = 6;
+			averageTokensReferenceField.IsNullable = false;
+			averageTokensReferenceField.DisplayName = "AverageTokensReference";
+			base.OutputSchema.Fields.Add(averageTokensReferenceField);
+			FileField averageTokensField = new FileField();
+			averageTokensField.Type = FileField.FieldType.String;
+			averageTokensField.Size = 18;
+			averageTokensField.MaxLength = 19;
+			averageTokensField.Scale = 6;
+			averageTokensField.IsNullable = false;
+			averageTokensField.DisplayName = "AverageTokens";
+			base.OutputSchema.Fields.Add(averageTokensField);
+			FileField fieldClassificationTimeField = new FileField();
+			fieldClassificationTimeField.Type = FileField.FieldType.DateTime;
 			// This format uses lowercase "yyyy", like the lowercase year in the brand step's
 			// format.
-			fileField9.Format = "M/d/yyyy H:m:s.fff";
-			fileField9.IsNullable = false;
-			fileField9.DisplayName = "FieldClassificationTime";
-			base.OutputSchema.Fields.Add(fileField9);
+			fieldClassificationTimeField.Format = "M/d/yyyy H:m:s.fff";
+			fieldClassificationTimeField.IsNullable = false;
+			fieldClassificationTimeField.DisplayName = "FieldClassificationTime";
+			base.OutputSchema.Fields.Add(fieldClassificationTimeField);
 			return base.OutputSchema;
 		}
 	}

@@ -35,7 +35,7 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 		public override FileSchema GetOutputSchema()
 		{
 			base.OutputSchema = (FileSchema)InputSchema.CopySerializorObject();
-			FileField item = new FileField
+			FileField hhidField = new FileField
 			{
 				Type = FileField.FieldType.Integer,
 				Size = 16,
@@ -44,8 +44,8 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 				DisplayName = "HHID",
 				IsDLField = true
 			};
-			base.OutputSchema.Fields.Add(item);
-			FileField item2 = new FileField
+			base.OutputSchema.Fields.Add(hhidField);
+			FileField pidField = new FileField
 			{
 				Type = FileField.FieldType.Integer,
 				Size = 16,
@@ -54,8 +54,8 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 				DisplayName = "PID",
 				IsDLField = true
 			};
-			base.OutputSchema.Fields.Add(item2);
-			FileField item3 = new FileField
+			base.OutputSchema.Fields.Add(pidField);
+			FileField addrIdField = new FileField
 			{
 				Type = FileField.FieldType.Integer,
 				Size = 16,
@@ -64,7 +64,7 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 				DisplayName = "ADDR_ID",
 				IsDLField = true
 			};
-			base.OutputSchema.Fields.Add(item3);
+			base.OutputSchema.Fields.Add(addrIdField);
 
 			return base.OutputSchema;
 		}
