@@ -91,9 +91,9 @@ namespace PelneRex.Resonance.ClusterShared
             {
                 // The key is built with the same escaping as the query, so a quote or backslash in
                 // the name stays inside the quoted value.
-                using (var obj = new ManagementObject("root\\cimv2", "Win32_Share.Name='" + EscapeWql(shareName) + "'", null))
+                using (var share = new ManagementObject("root\\cimv2", "Win32_Share.Name='" + EscapeWql(shareName) + "'", null))
                 {
-                    var outPut = obj.InvokeMethod("delete", null, null);
+                    var outPut = share.InvokeMethod("delete", null, null);
                     var returnValue = (uint?)outPut?.Properties["ReturnValue"].Value;
                 }
             }
