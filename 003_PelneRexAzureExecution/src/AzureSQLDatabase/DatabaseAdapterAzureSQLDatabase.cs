@@ -98,49 +98,49 @@ namespace PelneRex.Azure.Execution.AzureSQLDatabase
                 QueryGeneratorAzureSQLDatabase queryGeneratorAzureSQLDatabase = (QueryGeneratorAzureSQLDatabase)queryGenerator;
 
                 // Batch limits are applied as given; zero or negative values are not checked here.
-                if (configurationSettings.TryGetValue("DatabaseInsertBatchLimit", out var value1) && value1 != null)
+                if (configurationSettings.TryGetValue("DatabaseInsertBatchLimit", out var insertBatchLimit) && insertBatchLimit != null)
                 {
-                    queryGeneratorAzureSQLDatabase.InsertBatchLimit = (int)value1;
+                    queryGeneratorAzureSQLDatabase.InsertBatchLimit = (int)insertBatchLimit;
                 }
 
-                if (configurationSettings.TryGetValue("SQLServerUseCreateTableInsert", out var value2) && value2 != null)
+                if (configurationSettings.TryGetValue("SQLServerUseCreateTableInsert", out var useCreateTableInsert) && useCreateTableInsert != null)
                 {
-                    queryGeneratorAzureSQLDatabase.UseCreateTableInsert = (bool)value2;
+                    queryGeneratorAzureSQLDatabase.UseCreateTableInsert = (bool)useCreateTableInsert;
                 }
 
-                if (configurationSettings.TryGetValue("SQLServerUseCountBig", out var value3) && value3 != null)
+                if (configurationSettings.TryGetValue("SQLServerUseCountBig", out var useCountBig) && useCountBig != null)
                 {
-                    queryGeneratorAzureSQLDatabase.UseCountBig = (bool)value3;
+                    queryGeneratorAzureSQLDatabase.UseCountBig = (bool)useCountBig;
                 }
 
-                if (configurationSettings.TryGetValue("SQLServerUseColumnStoreIndexTempTables", out var value4) && value4 != null)
+                if (configurationSettings.TryGetValue("SQLServerUseColumnStoreIndexTempTables", out var useColumnStoreIndexTempTables) && useColumnStoreIndexTempTables != null)
                 {
-                    queryGeneratorAzureSQLDatabase.UseColumnStoreIndexTempTables = (bool)value4;
+                    queryGeneratorAzureSQLDatabase.UseColumnStoreIndexTempTables = (bool)useColumnStoreIndexTempTables;
                 }
 
-                if (configurationSettings.TryGetValue("SQLServerUseIdentityTempTables", out var value5) && value5 != null)
+                if (configurationSettings.TryGetValue("SQLServerUseIdentityTempTables", out var useIdentityTempTables) && useIdentityTempTables != null)
                 {
-                    queryGeneratorAzureSQLDatabase.UseIdentityTempTables = (bool)value5;
+                    queryGeneratorAzureSQLDatabase.UseIdentityTempTables = (bool)useIdentityTempTables;
                 }
 
-                if (configurationSettings.TryGetValue("SQLServerUseSelectIntoOverUpdate", out var value6) && value6 != null)
+                if (configurationSettings.TryGetValue("SQLServerUseSelectIntoOverUpdate", out var useSelectIntoOverUpdate) && useSelectIntoOverUpdate != null)
                 {
-                    queryGeneratorAzureSQLDatabase.UseSelectIntoOverUpdate = (bool)value6;
+                    queryGeneratorAzureSQLDatabase.UseSelectIntoOverUpdate = (bool)useSelectIntoOverUpdate;
                 }
 
-                if (configurationSettings.TryGetValue("SQLServerUseTabLockHint", out var value7) && value7 != null)
+                if (configurationSettings.TryGetValue("SQLServerUseTabLockHint", out var useTabLockHint) && useTabLockHint != null)
                 {
-                    queryGeneratorAzureSQLDatabase.UseTabLockHint = (bool)value7;
+                    queryGeneratorAzureSQLDatabase.UseTabLockHint = (bool)useTabLockHint;
                 }
 
-                if (configurationSettings.TryGetValue("SQLServerIndexTempTables", out var value8) && value8 != null)
+                if (configurationSettings.TryGetValue("SQLServerIndexTempTables", out var indexTempTables) && indexTempTables != null)
                 {
-                    queryGeneratorAzureSQLDatabase.CreateIndexesOnTempTables = (bool)value8;
+                    queryGeneratorAzureSQLDatabase.CreateIndexesOnTempTables = (bool)indexTempTables;
                 }
 
-                if (configurationSettings.TryGetValue("SQLServerUseWildcardCount", out var value9) && value9 != null)
+                if (configurationSettings.TryGetValue("SQLServerUseWildcardCount", out var useWildcardCount) && useWildcardCount != null)
                 {
-                    queryGeneratorAzureSQLDatabase.EnforceWildcardCount = (bool)value9;
+                    queryGeneratorAzureSQLDatabase.EnforceWildcardCount = (bool)useWildcardCount;
                 }
 
                 // Uses the indexer after ContainsKey, the same result as TryGetValue with one more
