@@ -115,56 +115,56 @@ namespace PelneRex.Resonance.OutboundDelivery.MailMerge
                             // A DateTime value is formatted directly. Other values are parsed as
                             // text with the current culture. A failed parse or a missing pattern
                             // in parameter 1 falls through to plain ToString.
-                            if (this.FieldValue is DateTime format1 && function.Parameters.TryGetValue(1, out var value1))
+                            if (this.FieldValue is DateTime dateTimeValue && function.Parameters.TryGetValue(1, out var dateTimePattern))
                             {
-                                return format1.ToString(value1);
+                                return dateTimeValue.ToString(dateTimePattern);
                             }
-                            if (this.FieldValue != null && DateTime.TryParse(this.FieldValue.ToString(), out var value2) && function.Parameters.TryGetValue(1, out var value22))
+                            if (this.FieldValue != null && DateTime.TryParse(this.FieldValue.ToString(), out var parsedDateTime) && function.Parameters.TryGetValue(1, out var parsedDateTimePattern))
                             {
-                                return value2.ToString(value22);
+                                return parsedDateTime.ToString(parsedDateTimePattern);
                             }
                             break;
 
                         case "Custom_FormatTime":
-                            if (this.FieldValue is DateTime format2 && function.Parameters.TryGetValue(1, out var value3))
+                            if (this.FieldValue is DateTime timeValue && function.Parameters.TryGetValue(1, out var timePattern))
                             {
-                                return format2.ToString(value3);
+                                return timeValue.ToString(timePattern);
                             }
-                            if (this.FieldValue != null && DateTime.TryParse(this.FieldValue.ToString(), out var value4) && function.Parameters.TryGetValue(1, out var value44))
+                            if (this.FieldValue != null && DateTime.TryParse(this.FieldValue.ToString(), out var parsedTime) && function.Parameters.TryGetValue(1, out var parsedTimePattern))
                             {
-                                return value4.ToString(value44);
+                                return parsedTime.ToString(parsedTimePattern);
                             }
                             break;
 
                         // Double and decimal values take the pattern directly. Anything else is
                         // parsed as decimal first.
                         case "Custom_FormatDecimalOrMoney":
-                            if (this.FieldValue is double format3 && function.Parameters.TryGetValue(1, out var value5))
+                            if (this.FieldValue is double doubleValue && function.Parameters.TryGetValue(1, out var doublePattern))
                             {
-                                return format3.ToString(value5);
+                                return doubleValue.ToString(doublePattern);
                             }
-                            if (this.FieldValue is decimal format4 && function.Parameters.TryGetValue(1, out var value6))
+                            if (this.FieldValue is decimal decimalValue && function.Parameters.TryGetValue(1, out var decimalPattern))
                             {
-                                return format4.ToString(value6);
+                                return decimalValue.ToString(decimalPattern);
                             }
-                            if (this.FieldValue != null && decimal.TryParse(this.FieldValue.ToString(), out var value7) && function.Parameters.TryGetValue(1, out var value77))
+                            if (this.FieldValue != null && decimal.TryParse(this.FieldValue.ToString(), out var parsedDecimal) && function.Parameters.TryGetValue(1, out var parsedDecimalPattern))
                             {
-                                return value7.ToString(value77);
+                                return parsedDecimal.ToString(parsedDecimalPattern);
                             }
                             break;
 
                         case "Custom_FormatCurrency":
-                            if (this.FieldValue is double format5 && function.Parameters.TryGetValue(1, out var value8))
+                            if (this.FieldValue is double currencyDouble && function.Parameters.TryGetValue(1, out var currencyDoublePattern))
                             {
-                                return format5.ToString(value8);
+                                return currencyDouble.ToString(currencyDoublePattern);
                             }
-                            if (this.FieldValue is decimal format6 && function.Parameters.TryGetValue(1, out var value9))
+                            if (this.FieldValue is decimal currencyDecimal && function.Parameters.TryGetValue(1, out var currencyDecimalPattern))
                             {
-                                return format6.ToString(value9);
+                                return currencyDecimal.ToString(currencyDecimalPattern);
                             }
-                            if (this.FieldValue != null && decimal.TryParse(this.FieldValue.ToString(), out var value10) && function.Parameters.TryGetValue(1, out var value11))
+                            if (this.FieldValue != null && decimal.TryParse(this.FieldValue.ToString(), out var parsedCurrency) && function.Parameters.TryGetValue(1, out var parsedCurrencyPattern))
                             {
-                                return value10.ToString(value11);
+                                return parsedCurrency.ToString(parsedCurrencyPattern);
                             }
                             break;
 
@@ -174,9 +174,9 @@ namespace PelneRex.Resonance.OutboundDelivery.MailMerge
                         // rethrown below.
                         case "Custom_FormatCurrency2":
                             var locale = string.Empty;
-                            if (function.Parameters.TryGetValue(1, out var locale1))
+                            if (function.Parameters.TryGetValue(1, out var cultureName))
                             {
-                                locale = locale1;
+                                locale = cultureName;
                             }
                             var cultureInfo = System.Globalization.CultureInfo.CurrentCulture;
                             if (!string.IsNullOrEmpty(locale))
@@ -195,23 +195,23 @@ namespace PelneRex.Resonance.OutboundDelivery.MailMerge
                                 format = "{0}{1:N" + dp.ToString() + "}"; //number with decimal places
                             }
 
-                            if (this.FieldValue is double format7)
+                            if (this.FieldValue is double doubleAmount)
                             {
                                 if (!string.IsNullOrEmpty(format))
                                 {
-                                    return string.Format(cultureInfo, format, cultureInfo.NumberFormat.CurrencySymbol, format7);
+                                    return string.Format(cultureInfo, format, cultureInfo.NumberFormat.CurrencySymbol, doubleAmount);
                                 }
                             }
-                            if (this.FieldValue is decimal format8)
+                            if (this.FieldValue is decimal decimalAmount)
                             {
                                 if (!string.IsNullOrEmpty(format))
                                 {
-                                    return string.Format(cultureInfo, format, cultureInfo.NumberFormat.CurrencySymbol, format8);
+                                    return string.Format(cultureInfo, format, cultureInfo.NumberFormat.CurrencySymbol, decimalAmount);
                                 }
                             }
-                            if (this.FieldValue != null && decimal.TryParse(this.FieldValue.ToString(), out var value12) && !string.IsNullOrEmpty(format))
+                            if (this.FieldValue != null && decimal.TryParse(this.FieldValue.ToString(), out var parsedAmount) && !string.IsNullOrEmpty(format))
                             {
-                                return string.Format(cultureInfo, format, cultureInfo.NumberFormat.CurrencySymbol, value12);
+                                return string.Format(cultureInfo, format, cultureInfo.NumberFormat.CurrencySymbol, parsedAmount);
                             }
 
                             break;
@@ -234,22 +234,22 @@ namespace PelneRex.Resonance.OutboundDelivery.MailMerge
                         {
                             case ColumnDataType.Date:
                             case ColumnDataType.Any:
-                                if (this.FieldValue is DateTime format1)
+                                if (this.FieldValue is DateTime dateValue)
                                 {
-                                    return format1.ToString(this._defaultFormatting);
+                                    return dateValue.ToString(this._defaultFormatting);
                                 }
                                 break;
                             case ColumnDataType.Time:
-                                if (this.FieldValue is DateTime format2)
+                                if (this.FieldValue is DateTime timeValue)
                                 {
-                                    return format2.ToString(this._defaultFormatting);
+                                    return timeValue.ToString(this._defaultFormatting);
                                 }
                                 break;
                             case ColumnDataType.Money:
                             case ColumnDataType.Double:
-                                if (this.FieldValue is double format3)
+                                if (this.FieldValue is double doubleValue)
                                 {
-                                    return format3.ToString(this._defaultFormatting);
+                                    return doubleValue.ToString(this._defaultFormatting);
                                 }
                                 break;
 
