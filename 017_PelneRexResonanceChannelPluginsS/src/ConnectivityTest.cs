@@ -38,12 +38,12 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 
                 #region Check connection
                 // item 1 - check connection with salesforce.
-                var item1 = new ConnectivityTestItem()
+                var connectionItem = new ConnectivityTestItem()
                 {
                     Name = Shared.ConnectToSalesforce,
                     Result = eConnectivityResult.Success
                 };
-                results.Add(item1);
+                results.Add(connectionItem);
 
                 var client = new global::PelneRex.Resonance.ChannelPlugins.Salesforce.API.Client(channel);
                 try
@@ -52,48 +52,48 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                     // Any reply other than "ok", in any letter case, becomes the item message.
                     if (!string.Equals(result, "ok", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        item1.Result = eConnectivityResult.Warning;
-                        item1.Message = result;
+                        connectionItem.Result = eConnectivityResult.Warning;
+                        connectionItem.Message = result;
                     }
                 }
                 catch (Exception ex)
                 {
                     // A failed reachability check still lets the login check run, so both items
                     // are returned.
-                    item1.Message = ex.Message;
-                    item1.Result = eConnectivityResult.Error;
+                    connectionItem.Message = ex.Message;
+                    connectionItem.Result = eConnectivityResult.Error;
                     overallResult = eConnectivityResult.Error;
                 }
                 #endregion
 
                 #region Login into salesforce
 
-                var item2 = new ConnectivityTestItem()
+                var loginItem = new ConnectivityTestItem()
                 {
                     Name = Shared.LogIntoSalesforce,
                     Result = eConnectivityResult.Success,
                 };
-                results.Add(item2);
+                results.Add(loginItem);
 
                 // Settings are checked in the order name, password, token. Only the first missing
                 // one is reported, and Authenticate is not called.
                 if (string.IsNullOrEmpty(channel.LoginName))
                 {
                     overallResult = eConnectivityResult.Error;
-                    item2.Result = eConnectivityResult.Error;
-                    item2.Message = Shared.NoLoginNameConfigured;
+                    loginItem.Result = eConnectivityResult.Error;
+                    loginItem.Message = Shared.NoLoginNameConfigured;
                 }
                 else if (string.IsNullOrEmpty(channel.LoginPassword.EncryptedPassword))
                 {
                     overallResult = eConnectivityResult.Error;
-                    item2.Result = eConnectivityResult.Error;
-                    item2.Message = Shared.NoLoginPasswordConfigured;
+                    loginItem.Result = eConnectivityResult.Error;
+                    loginItem.Message = Shared.NoLoginPasswordConfigured;
                 }
                 else if (string.IsNullOrEmpty(channel.SecurityToken))
                 {
                     overallResult = eConnectivityResult.Error;
-                    item2.Result = eConnectivityResult.Error;
-                    item2.Message = Shared.NoSecurityTokenConfigured;
+                    loginItem.Result = eConnectivityResult.Error;
+                    loginItem.Message = Shared.NoSecurityTokenConfigured;
                 }
                 else
                 {
@@ -103,21 +103,21 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                         if (!string.Equals(result, "ok", StringComparison.InvariantCultureIgnoreCase))
                         {
                             overallResult = eConnectivityResult.Error;
-                            item2.Result = eConnectivityResult.Error;
-                            item2.Message = result;
+                            loginItem.Result = eConnectivityResult.Error;
+                            loginItem.Message = result;
                         }
                     }
                     catch (Exception ex)
                     {
                         overallResult = eConnectivityResult.Error;
-                        item2.Result = eConnectivityResult.Error;
-                        item2.Message = ex.Message;
+                        loginItem.Result = eConnectivityResult.Error;
+                        loginItem.Message = ex.Message;
                     }
                 }
                 #endregion
-                // Null when login succeeded, because item2.Message is only set on failure or a
+                // Null when login succeeded, because loginItem.Message is only set on failure or a
                 // non-"ok" reply.
-                this.SalesforceConnectivityStatus = item2.Message;
+                this.SalesforceConnectivityStatus = loginItem.Message;
                 return results;
             }
 

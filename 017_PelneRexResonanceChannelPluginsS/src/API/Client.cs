@@ -2143,17 +2143,17 @@ public class Client
             var sfObjName = sfObj.ToString();
             var description =
                 PelneRex.Plugins.Globalization.Shared.ThisIsThePelneRexInteractionContactIdUsedInSalesForceChannel;
-            var description2 =
+            var channelExecutionIdDescription =
                 PelneRex.Plugins.Globalization.Shared.ThisIsThePelneRexWorkflowAssociationIdUsedInSalesForceChannel;
-            var description3 =
+            var addressKeyDescription =
                 PelneRex.Plugins.Globalization.Shared.ThisIsThePelneRexInteractionAddressKeyUsedInSalesForceChannel;
-            var description4 =
+            var executionIdDescription =
                 PelneRex.Plugins.Globalization.Shared.ThisIsThePelnerexInteractionExecutionIDUsedInSalesforceChannel;
             var customFieldIdentifier = sfObjName + "." + CustomRPContactId + CustomFieldSuffix;
-            var customFieldIdentifier2 = sfObjName + "." + CustomChannelExecutionID + CustomFieldSuffix;
-            var customFieldIdentifier4 = sfObjName + "." + CustomExecutionId + CustomFieldSuffix;
-            var customFieldIdentifier3 = sfObjName + "." + CustomAddressKey + CustomFieldSuffix;
-            var customFieldIdentifier5 = sfObjName + "." + CustomClientId + CustomFieldSuffix;
+            var channelExecutionIdFieldIdentifier = sfObjName + "." + CustomChannelExecutionID + CustomFieldSuffix;
+            var executionIdFieldIdentifier = sfObjName + "." + CustomExecutionId + CustomFieldSuffix;
+            var addressKeyFieldIdentifier = sfObjName + "." + CustomAddressKey + CustomFieldSuffix;
+            var clientIdFieldIdentifier = sfObjName + "." + CustomClientId + CustomFieldSuffix;
             var customFields = new List<SfSoapCustomField>();
             actionInstance.LogCurrentActivity($"Creating custom fields for '{sfObjName}' object", true);
             SfSoapCustomField customField;
@@ -2205,8 +2205,8 @@ public class Client
 
             customField = new SfSoapCustomField
             {
-                FullName = customFieldIdentifier2,
-                Description = description2,
+                FullName = channelExecutionIdFieldIdentifier,
+                Description = channelExecutionIdDescription,
                 Label = CustomChannelExecutionIDLabel,
                 LengthSpecified = false,
                 Type = SfSoapFieldType.Number,
@@ -2226,8 +2226,8 @@ public class Client
 
             customField = new SfSoapCustomField
             {
-                FullName = customFieldIdentifier3,
-                Description = description3,
+                FullName = addressKeyFieldIdentifier,
+                Description = addressKeyDescription,
                 Label = CustomRPAddressKeyLabel,
                 LengthSpecified = true,
                 Length = 100,
@@ -2244,7 +2244,7 @@ public class Client
 
             customField = new SfSoapCustomField
             {
-                FullName = customFieldIdentifier5,
+                FullName = clientIdFieldIdentifier,
                 Label = CustomClientIdLabel,
                 LengthSpecified = true,
                 Length = 50,
@@ -2262,8 +2262,8 @@ public class Client
 
             customField = new SfSoapCustomField
             {
-                FullName = customFieldIdentifier4,
-                Description = description4,
+                FullName = executionIdFieldIdentifier,
+                Description = executionIdDescription,
                 Label = CustomExecutionIdLabel,
                 LengthSpecified = true,
                 Length = 100,
@@ -2280,13 +2280,13 @@ public class Client
 
             if (sfObj == SalesforceObjectEnum.CampaignMember)
             {
-                var customFieldIdentifier7 = sfObjName + "." + CustomNORTALIAExternalID + CustomFieldSuffix;
-                const string description6 = "This is the Pelnerex External ID used in Salesforce channel";
+                var externalIdFieldIdentifier = sfObjName + "." + CustomNORTALIAExternalID + CustomFieldSuffix;
+                const string externalIdDescription = "This is the Pelnerex External ID used in Salesforce channel";
 
                 customField = new SfSoapCustomField
                 {
-                    FullName = customFieldIdentifier7,
-                    Description = description6,
+                    FullName = externalIdFieldIdentifier,
+                    Description = externalIdDescription,
                     Label = CustomNORTALIAExternalIDLabel,
                     LengthSpecified = true,
                     Length = 100,
@@ -2303,13 +2303,13 @@ public class Client
                 };
                 customFields.Add(customField);
 
-                var customFieldIdentifier8 = sfObjName + "." + CustomNORTALIAAcctRefID + CustomFieldSuffix;
-                const string description7 = "This is the Pelnerex Acct Ref ID used in Salesforce channel";
+                var acctRefIdFieldIdentifier = sfObjName + "." + CustomNORTALIAAcctRefID + CustomFieldSuffix;
+                const string acctRefIdDescription = "This is the Pelnerex Acct Ref ID used in Salesforce channel";
 
                 customField = new SfSoapCustomField
                 {
-                    FullName = customFieldIdentifier8,
-                    Description = description7,
+                    FullName = acctRefIdFieldIdentifier,
+                    Description = acctRefIdDescription,
                     Label = CustomNORTALIAAcctRefIDLabel,
                     LengthSpecified = true,
                     Length = 100,
@@ -2325,56 +2325,56 @@ public class Client
                 customFields.Add(customField);
             }
 
-            var obj = HttpClientInstance.DescribeObject(sfObj.ToString());
-            var existingFields = obj.Fields;
-            // Each existingFieldN checks the field at index N-1; the suffixes do not follow the
-            // index but the list order is still consistent.
-            var existingField1 = existingFields.Any(x =>
+            var describe = HttpClientInstance.DescribeObject(sfObj.ToString());
+            var existingFields = describe.Fields;
+            // Each of these checks reads customFields by index, so its name holds only while the
+            // fields are added in the order above.
+            var contactIdFieldExists = existingFields.Any(x =>
                 customFields.Count > 0 && x.Name == customFields[0].FullName.Replace(sfObjName + ".", string.Empty));
-            var existingField2 = existingFields.Any(x =>
+            var channelExecutionIdFieldExists = existingFields.Any(x =>
                 customFields.Count > 1 && x.Name == customFields[1].FullName.Replace(sfObjName + ".", string.Empty));
-            var existingField3 = existingFields.Any(x =>
+            var addressKeyFieldExists = existingFields.Any(x =>
                 customFields.Count > 2 && x.Name == customFields[2].FullName.Replace(sfObjName + ".", string.Empty));
-            var existingField4 = existingFields.Any(x =>
+            var clientIdFieldExists = existingFields.Any(x =>
                 customFields.Count > 3 && x.Name == customFields[3].FullName.Replace(sfObjName + ".", string.Empty));
-            var existingField7 = existingFields.Any(x =>
+            var executionIdFieldExists = existingFields.Any(x =>
                 customFields.Count > 4 && x.Name == customFields[4].FullName.Replace(sfObjName + ".", string.Empty));
-            var existingField8 = existingFields.Any(x =>
+            var externalIdFieldExists = existingFields.Any(x =>
                 customFields.Count > 5 && x.Name == customFields[5].FullName.Replace(sfObjName + ".", string.Empty));
-            var existingField5 = existingFields.Any(x =>
+            var acctRefIdFieldExists = existingFields.Any(x =>
                 customFields.Count > 6 && x.Name == customFields[6].FullName.Replace(sfObjName + ".", string.Empty));
             var newFields = new List<SfSoapMetaData>();
-            if (customFields.Count > 0 && !existingField1)
+            if (customFields.Count > 0 && !contactIdFieldExists)
             {
                 newFields.Add(customFields[0]);
             }
 
-            if (customFields.Count > 1 && !existingField2)
+            if (customFields.Count > 1 && !channelExecutionIdFieldExists)
             {
                 newFields.Add(customFields[1]);
             }
 
-            if (customFields.Count > 2 && !existingField3)
+            if (customFields.Count > 2 && !addressKeyFieldExists)
             {
                 newFields.Add(customFields[2]);
             }
 
-            if (customFields.Count > 3 && !existingField4)
+            if (customFields.Count > 3 && !clientIdFieldExists)
             {
                 newFields.Add(customFields[3]);
             }
 
-            if (customFields.Count > 4 && !existingField7)
+            if (customFields.Count > 4 && !executionIdFieldExists)
             {
                 newFields.Add(customFields[4]);
             }
 
-            if (customFields.Count > 5 && !existingField8)
+            if (customFields.Count > 5 && !externalIdFieldExists)
             {
                 newFields.Add(customFields[5]);
             }
 
-            if (customFields.Count > 6 && !existingField5)
+            if (customFields.Count > 6 && !acctRefIdFieldExists)
             {
                 newFields.Add(customFields[6]);
             }
@@ -2489,7 +2489,7 @@ public class Client
         {
             var objName = customFieldParam.ObjectName;
             var describe = HttpClientInstance.DescribeObject(objName);
-            var field1 = describe.Fields;
+            var objectFields = describe.Fields;
             var strCustomFieldIdentifier = objName + "." + customFieldParam.FieldName + CustomFieldSuffix;
             var customField = new SfSoapCustomField
             {
@@ -2515,9 +2515,9 @@ public class Client
 
             // An existing field is left untouched, even when its type or flags differ from the
             // requested ones.
-            var existingField1 = field1.Any(x =>
+            var fieldExists = objectFields.Any(x =>
                 x.Name == customField.FullName.Replace(objName + '.', string.Empty));
-            if (existingField1)
+            if (fieldExists)
             {
                 // we dont update the field if it exists
                 return true;
