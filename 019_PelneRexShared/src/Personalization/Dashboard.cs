@@ -244,22 +244,22 @@ namespace PelneRex.Shared.Personalization
             }
             else if (e.Action==System.Collections.Specialized.NotifyCollectionChangedAction.Remove&&e.OldItems!=null)
             {
-                foreach (IPersistanceObject item2 in e.OldItems)
+                foreach (IPersistanceObject removedItem in e.OldItems)
                 {
-                    UnmonitorChildObjectEditStatusEvents(item2);
-                    UnmonitorChildObjectValidationStatusEvents(item2);
+                    UnmonitorChildObjectEditStatusEvents(removedItem);
+                    UnmonitorChildObjectValidationStatusEvents(removedItem);
                     
-                    if (item2 is DashboardColumnDefiniton)
+                    if (removedItem is DashboardColumnDefiniton)
                     {
-                        OnColumnRemoved((DashboardColumnDefiniton)item2);
+                        OnColumnRemoved((DashboardColumnDefiniton)removedItem);
                     }
-                    else if (item2 is DashboardRowDefiniton)
+                    else if (removedItem is DashboardRowDefiniton)
                     {
-                        OnRowRemoved((DashboardRowDefiniton)item2);
+                        OnRowRemoved((DashboardRowDefiniton)removedItem);
                     }
-                    else if (item2 is DashboardCell)
+                    else if (removedItem is DashboardCell)
                     {
-                        OnCellRemoved((DashboardCell)item2);
+                        OnCellRemoved((DashboardCell)removedItem);
                     }
                 }
             }

@@ -391,13 +391,13 @@ namespace PelneRex.Shared.Serialization
 				if (o is T c)
 				{
 					// Find the object to update
-					T? obj = GetObject(c);
+					T? existingItem = GetObject(c);
 					// Existing items are updated in place so references held elsewhere stay valid;
 					// only items with no match are added.
-					if (obj != null)
+					if (existingItem != null)
 					{
-						obj.UpdateObject(o, cloud);
-						obj.FireAfterSessionUpdateEvent(cloud);
+						existingItem.UpdateObject(o, cloud);
+						existingItem.FireAfterSessionUpdateEvent(cloud);
 					}
 					// We didn't find the object so add it
 					else
@@ -540,21 +540,21 @@ namespace PelneRex.Shared.Serialization
 					return attachments;
 				}
 
-				foreach (ISerializationCollectionItem obj in _Objects)
+				foreach (ISerializationCollectionItem item in _Objects)
 				{
 					// handle deleted objects
-					if (obj.PersistanceState == ePersistanceState.Deleted)
+					if (item.PersistanceState == ePersistanceState.Deleted)
 					{
 						attachments.Add(new CollectionAttachment()
 						{
-							CollectionID = obj.ID,
+							CollectionID = item.ID,
 							Thumbnail = null,
 						});
 					}
 					// handle objects with attachment
 					else
 					{
-						var a = obj.GetAttachment();
+						var a = item.GetAttachment();
 						if (a != null)
 						{
 							attachments.Add(a);
@@ -586,8 +586,8 @@ namespace PelneRex.Shared.Serialization
 				foreach (CollectionAttachment attachment in attachments)
 				{
 					// Attachments whose ID matches no item are skipped.
-					var obj = this.GetObject(attachment.CollectionID);
-					obj?.ApplyAttachment(attachment);
+					var item = this.GetObject(attachment.CollectionID);
+					item?.ApplyAttachment(attachment);
 				}
 			}
 			catch (System.Exception ex)

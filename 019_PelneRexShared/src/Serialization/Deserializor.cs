@@ -14,13 +14,13 @@ namespace PelneRex.Shared.Serialization
     {
         public static T Deserialize<T>(XElement elemRoot) where T : ISerializor
         {
-            var obj = Deserialize(elemRoot, new Dictionary<string, object>());
+            var deserialized = Deserialize(elemRoot, new Dictionary<string, object>());
 
-            if (!(obj is T))
+            if (!(deserialized is T))
             {
                 throw SerializationException.TypeMismatchWithDeserializedObject();
             }
-            return (T)obj;
+            return (T)deserialized;
         }
 
         public static ISerializor Deserialize(XElement elemRoot)
@@ -107,11 +107,11 @@ namespace PelneRex.Shared.Serialization
                         catch (Exception e)
                         {
                             loadErrors.Add(e.Message);
-                            var obj = elemSharedObject.Elements().FirstOrDefault();
+                            var elemObject = elemSharedObject.Elements().FirstOrDefault();
 
-                            if (obj is not null)
+                            if (elemObject is not null)
                             {
-                                LoggerHelper.Log($"{Globalization.Shared.ErrorDeserializingObject}: {obj};", TraceEventType.Error, "Business Error");
+                                LoggerHelper.Log($"{Globalization.Shared.ErrorDeserializingObject}: {elemObject};", TraceEventType.Error, "Business Error");
                             }
                             else
                             {

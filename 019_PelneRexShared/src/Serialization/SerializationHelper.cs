@@ -205,20 +205,20 @@ namespace PelneRex.Shared.Serialization {
                         Attribute[] att = Attribute.GetCustomAttributes(pInfo);
                         foreach (var item in att) {
                             if (item is SerializorProperty) {
-                                var att2 = item as SerializorProperty;
+                                var serializorProperty = item as SerializorProperty;
                                 // Only primary references, or any property on the outer most
                                 // object, are scanned, and IsGetDynamicReferencesDisabled opts a
                                 // property out completely.
-                                if ((att2!.IsPrimaryReference || isTopObject) && !att2!.IsGetDynamicReferencesDisabled) {
+                                if ((serializorProperty!.IsPrimaryReference || isTopObject) && !serializorProperty!.IsGetDynamicReferencesDisabled) {
                                     var propValue = pInfo.GetValue(objToSerialize, null);
 
-                                    if(att2!.IsDynamic) {
+                                    if(serializorProperty!.IsDynamic) {
                                         // ** A dynamic property, so return it as a dynamic object.
                                         if (propValue != null && propValue is ISerializor) {
                                             // For a single value, forceIsDynamic is passed as the
                                             // always-dynamic flag, so forcing makes every
                                             // single-valued dynamic property count as dynamic.
-                                            AddDynamicObject(savedObjects, ((ISerializor)pInfo.GetValue(objToSerialize, null)!)!, att2!.IsLooseDependency, att2!.IsLoadOnDemandDependency, att2!.IsLoadDynamicDependenciesDisabled, att2!.AssumeAlwaysDynamic || forceIsDynamic, att2!.IsSeperateLoadDependancy, att2!.IsPartialLoadDependency, att2!.IsIgnoreIfPartial);
+                                            AddDynamicObject(savedObjects, ((ISerializor)pInfo.GetValue(objToSerialize, null)!)!, serializorProperty!.IsLooseDependency, serializorProperty!.IsLoadOnDemandDependency, serializorProperty!.IsLoadDynamicDependenciesDisabled, serializorProperty!.AssumeAlwaysDynamic || forceIsDynamic, serializorProperty!.IsSeperateLoadDependancy, serializorProperty!.IsPartialLoadDependency, serializorProperty!.IsIgnoreIfPartial);
                                         } else if (propValue != null && (pInfo.PropertyType.IsGenericType || (pInfo.PropertyType.BaseType is not null && pInfo.PropertyType.BaseType.IsGenericType))) {
                                             if (propValue is System.Collections.IEnumerable) {
                                                 Type[]? types = null;
@@ -232,7 +232,7 @@ namespace PelneRex.Shared.Serialization {
                                                     foreach (var val in vals) {
 
                                                         // ** We are dealing with the collection containing serializable objects...
-                                                        AddDynamicObject(savedObjects, ((ISerializor)val)!, att2!.IsLooseDependency, att2!.IsLoadOnDemandDependency, att2!.IsLoadDynamicDependenciesDisabled, att2!.AssumeAlwaysDynamic, att2!.IsSeperateLoadDependancy, att2!.IsPartialLoadDependency, att2!.IsIgnoreIfPartial);
+                                                        AddDynamicObject(savedObjects, ((ISerializor)val)!, serializorProperty!.IsLooseDependency, serializorProperty!.IsLoadOnDemandDependency, serializorProperty!.IsLoadDynamicDependenciesDisabled, serializorProperty!.AssumeAlwaysDynamic, serializorProperty!.IsSeperateLoadDependancy, serializorProperty!.IsPartialLoadDependency, serializorProperty!.IsIgnoreIfPartial);
                                                     }
                                                 }
                                             }
@@ -243,7 +243,7 @@ namespace PelneRex.Shared.Serialization {
                                                 var serToSerialize = (ISerializor)propValue;
                                                 // NeverRefDynamicDependencies stops the search at
                                                 // this property, so nothing under it is collected.
-                                                if (att2!.NeverRefDynamicDependencies) {
+                                                if (serializorProperty!.NeverRefDynamicDependencies) {
                                                     // *** Skip the Reference Loading against this property...
                                                     continue;
                                                 }
@@ -554,14 +554,14 @@ namespace PelneRex.Shared.Serialization {
                                 }
                             } else if (propInfo.PropertyType.IsGenericType || (propInfo.PropertyType.BaseType is not null && propInfo.PropertyType.BaseType.IsGenericType)) {
                                 if (propValue is System.Collections.IEnumerable) {
-                                    Type[]? types2 = null;
+                                    Type[]? genericTypes = null;
                                     if (propInfo.PropertyType.IsGenericType) {
-                                        types2 = propInfo.PropertyType.GetGenericArguments();
+                                        genericTypes = propInfo.PropertyType.GetGenericArguments();
                                     } else {
-                                        types2 = propInfo.PropertyType.BaseType!.GetGenericArguments();
+                                        genericTypes = propInfo.PropertyType.BaseType!.GetGenericArguments();
                                     }
                                     // ** Serialization of serialization object...
-                                    if (UsesISerializorInterface(types2[0])) {
+                                    if (UsesISerializorInterface(genericTypes[0])) {
                                         // ** Only handle serializable objects being stored in the
                                         // ** collection, not clr types.
                                         var propValueSer = (System.Collections.IEnumerable)propValue!;
@@ -1126,14 +1126,14 @@ namespace PelneRex.Shared.Serialization {
                             // Any other type goes through Convert.ChangeType on the raw text, so
                             // it must implement IConvertible and its text form must parse back in
                             // the current culture.
-                            object? obj = Convert.ChangeType(elemProp.Attribute(tag)!.Value, propertyType);
-                            if (((obj is DateTime || (obj is not null && obj is DateTime?)) && performUTCDateConversion)) {
+                            object? value = Convert.ChangeType(elemProp.Attribute(tag)!.Value, propertyType);
+                            if (((value is DateTime || (value is not null && value is DateTime?)) && performUTCDateConversion)) {
                                 // With UTC conversion on, a stored UTC date is turned back into
                                 // local time, undoing the ToUniversalTime applied when it was
                                 // written.
-                                obj = ((DateTime?)obj!)!.Value.ToLocalTime();
+                                value = ((DateTime?)value!)!.Value.ToLocalTime();
                             }
-                            return obj;
+                            return value;
                         }
                     }
                 }
@@ -1279,21 +1279,21 @@ namespace PelneRex.Shared.Serialization {
                             // as the target unless PreserveCollection keeps the existing
                             // collection, so the property type must have a public parameterless
                             // constructor.
-                            var obj = Activator.CreateInstance(propType)!;
-                            if (obj is System.Collections.IEnumerable) {
+                            var collection = Activator.CreateInstance(propType)!;
+                            if (collection is System.Collections.IEnumerable) {
 
                                 bool setCollectionDefault = true;
                                 if (att.PreserveCollection) {
                                     var cobj = propInfo.GetValue(objToSerialize);
                                     if(cobj != null && cobj is System.Collections.IEnumerable) {
-                                        obj = cobj;
+                                        collection = cobj;
                                         // ** Use the PropType to clear the collection instead since the object actually has a clear method.
-                                        propType.InvokeMember("Clear", BindingFlags.InvokeMethod, null, obj, Array.Empty<object>());
+                                        propType.InvokeMember("Clear", BindingFlags.InvokeMethod, null, collection, Array.Empty<object>());
                                         setCollectionDefault = false;
                                     }
                                 }
                                 if(setCollectionDefault) {
-                                    propInfo.SetValue(objToSerialize, obj, null);
+                                    propInfo.SetValue(objToSerialize, collection, null);
                                 }
 
                                 // For a non-generic collection derived from a generic base, the
@@ -1337,30 +1337,30 @@ namespace PelneRex.Shared.Serialization {
                                     // Add is called by name through reflection, so any collection
                                     // type with a public one-argument Add works without a shared
                                     // interface.
-                                    propType.InvokeMember("Add", BindingFlags.InvokeMethod, null, obj, args);
+                                    propType.InvokeMember("Add", BindingFlags.InvokeMethod, null, collection, args);
                                 }
                             } else {
                                 if (elemProp.Attribute(att.Tag!) != null) {
                                     var prevTypes = propType.GetGenericArguments();
                                     var firstType = prevTypes.First();
 
-                                    var obj2 = DeserializeValue(elemProp, firstType, att.Tag!, att.PerformUTCDataConversion);
+                                    var value = DeserializeValue(elemProp, firstType, att.Tag!, att.PerformUTCDataConversion);
                                     // DeserializeValue returns enums as plain ints, so the
                                     // matching enum member is found to give the property a value
                                     // of the right type. If no member matches, the property keeps
                                     // its current value.
-                                    if (obj2 is int && firstType.IsEnum) {
+                                    if (value is int && firstType.IsEnum) {
                                         // ** If the value is an enum, then we need to work out which enum
                                         // ** value matches the integer value.
                                         var arrEnumItems = Enum.GetValues(firstType);
                                         foreach (var enumItem in arrEnumItems) {
-                                            if ((int)enumItem == (int)obj2) {
+                                            if ((int)enumItem == (int)value) {
                                                 propInfo.SetValue(objToSerialize, enumItem, null);
                                                 break;
                                             }
                                         }
                                     } else {
-                                        propInfo.SetValue(objToSerialize, obj2, null);
+                                        propInfo.SetValue(objToSerialize, value, null);
                                     }
                                 } else if (propType.GetGenericTypeDefinition() is not null && propType.GetGenericTypeDefinition()!.Equals(typeof(System.Nullable<>))) {
                                     propInfo.SetValue(objToSerialize, null, null);

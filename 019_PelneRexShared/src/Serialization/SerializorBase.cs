@@ -251,32 +251,32 @@ public abstract class SerializorBase : PersistanceObjectBase, ISerializor, IVali
                 foreach (AssemblyType assemblyType in assemblies)
                 {
                     AssemblyType item = assemblyType;
-                    XElement xElement2 = new XElement("asm");
-                    xElement2.SetAttributeValue("ix", item.Index.ToString());
-                    xElement2.Value = item.AsmblyType;
-                    elemRoot.Add(xElement2);
+                    XElement elemAssembly = new XElement("asm");
+                    elemAssembly.SetAttributeValue("ix", item.Index.ToString());
+                    elemAssembly.Value = item.AsmblyType;
+                    elemRoot.Add(elemAssembly);
                 }
                 List<AssemblyType> types = sharedObjects.Types;
-                foreach (AssemblyType assemblyType2 in types)
+                foreach (AssemblyType typeEntry in types)
                 {
-                    AssemblyType item = assemblyType2;
-                    XElement xElement2 = new XElement("typ");
-                    xElement2.SetAttributeValue("ix", item.Index.ToString());
-                    xElement2.Value = item.AsmblyType;
-                    elemRoot.Add(xElement2);
+                    AssemblyType item = typeEntry;
+                    XElement elemType = new XElement("typ");
+                    elemType.SetAttributeValue("ix", item.Index.ToString());
+                    elemType.Value = item.AsmblyType;
+                    elemRoot.Add(elemType);
                 }
-                foreach (SharedSerializedObject item2 in sharedObjects)
+                foreach (SharedSerializedObject sharedObject in sharedObjects)
                 {
-                    XElement xElement3 = new XElement("shr");
-                    xElement3.SetAttributeValue("ix", item2.Index.ToString());
-                    if (item2.IgnoreIfPartial == true)
+                    XElement elemSharedObject = new XElement("shr");
+                    elemSharedObject.SetAttributeValue("ix", sharedObject.Index.ToString());
+                    if (sharedObject.IgnoreIfPartial == true)
                     {
-                        xElement3.SetAttributeValue("ip", "1");
+                        elemSharedObject.SetAttributeValue("ip", "1");
                     }
                     // Each shared object gets the same list, so its own dependencies are written
                     // as indexes into this root and not repeated.
-                    xElement3.Add(item2.Object.GetXML(item2.SerializationParameters, sharedObjects));
-                    elemRoot.Add(xElement3);
+                    elemSharedObject.Add(sharedObject.Object.GetXML(sharedObject.SerializationParameters, sharedObjects));
+                    elemRoot.Add(elemSharedObject);
                 }
             }
             // Stored before PropertiesXML is read, because the property helper resolves shared
@@ -1658,22 +1658,22 @@ public abstract class SerializorBase : PersistanceObjectBase, ISerializor, IVali
                 {
                     if (value is ISerializor serializor)
                     {
-                        ISerializor obj = serializor;
+                        ISerializor child = serializor;
                         // Children are skipped when the property is declared dynamic and the child
                         // is dynamic, or when the property is declared AssumeAlwaysDynamic. Those
                         // children are saved on their own.
-                        if (serProp.IsDynamic && obj.IsDynamic || serProp.AssumeAlwaysDynamic)
+                        if (serProp.IsDynamic && child.IsDynamic || serProp.AssumeAlwaysDynamic)
                         {
                         }
                         else
                         {
-                            obj.PropogateSaveStatus();
+                            child.PropogateSaveStatus();
                         }
                     }
                     else if (value is IPersistanceObject persistanceObject)
                     {
-                        IPersistanceObject obj = persistanceObject;
-                        obj.PropogateSaveStatus();
+                        IPersistanceObject child = persistanceObject;
+                        child.PropogateSaveStatus();
                     }
                     else if (prop.PropertyType.IsGenericType == true)
                     {
@@ -1686,12 +1686,12 @@ public abstract class SerializorBase : PersistanceObjectBase, ISerializor, IVali
                             {
                                 foreach (object EnumObj in genEnumerable)
                                 {
-                                    var obj = (ISerializor)EnumObj;
-                                    if (serProp.IsDynamic == false || obj.IsDynamic == false)
+                                    var child = (ISerializor)EnumObj;
+                                    if (serProp.IsDynamic == false || child.IsDynamic == false)
                                     {
                                         if (serProp.AssumeAlwaysDynamic == false)
                                         {
-                                            obj.PropogateSaveStatus();
+                                            child.PropogateSaveStatus();
                                         }
                                     }
                                 }
@@ -1700,8 +1700,8 @@ public abstract class SerializorBase : PersistanceObjectBase, ISerializor, IVali
                             {
                                 foreach (object persistableObj in genEnumerable)
                                 {
-                                    var obj = (IPersistanceObject)persistableObj;
-                                    obj.PropogateSaveStatus();
+                                    var child = (IPersistanceObject)persistableObj;
+                                    child.PropogateSaveStatus();
                                 }
                             }
                         }
@@ -1884,17 +1884,17 @@ public abstract class SerializorBase : PersistanceObjectBase, ISerializor, IVali
             List<DynamicDependendObject> refObjects = [];
             this.GetDynamicDependantObjects(refObjects, true, false);
 
-            foreach (DynamicDependendObject obj in refObjects)
+            foreach (DynamicDependendObject refObject in refObjects)
             {
-                if (obj.SerializorObject != null && 
-                    obj.IsLoadSeperateDependency == false && 
-                    obj.IsLoadDependenciesDisabled == false &&
-                    obj.IsLoadOnDemand == false)
+                if (refObject.SerializorObject != null && 
+                    refObject.IsLoadSeperateDependency == false && 
+                    refObject.IsLoadDependenciesDisabled == false &&
+                    refObject.IsLoadOnDemand == false)
                 {
-                    if (dependents.Where(dObj => dObj.ID == obj.SerializorObject.ID).Any() == false)
+                    if (dependents.Where(dObj => dObj.ID == refObject.SerializorObject.ID).Any() == false)
                     {
-                        dependents.Add(obj.SerializorObject);
-                        obj.SerializorObject.AddNestedDependents(dependents);
+                        dependents.Add(refObject.SerializorObject);
+                        refObject.SerializorObject.AddNestedDependents(dependents);
                     }
                 }
             }

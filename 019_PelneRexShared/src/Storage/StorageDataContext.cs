@@ -807,12 +807,12 @@ namespace PelneRex.Shared.Storage
         /// </summary>
         public ISerializor GetSerializationObjectWithAttachment(Guid fileID)
         {
-            var obj = GetSerializationObject(fileID, true);
-            if (obj?.StorageItem is FileStorageItem item && RetreiveFileAttachment(item.ID) != null)
+            var fileObject = GetSerializationObject(fileID, true);
+            if (fileObject?.StorageItem is FileStorageItem item && RetreiveFileAttachment(item.ID) != null)
             {
                 item.AttachmentState = AttachmentLoadState.AttachmentLoaded;
             }
-            return obj;
+            return fileObject;
         }
 
         /// <summary>
