@@ -494,12 +494,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             get
             {
-                var obj = base.PropertiesXML;
+                var xml = base.PropertiesXML;
                 // The token is stored as the "aT" attribute next to the base properties; the
                 // setter reads it back, and a missing attribute yields null, which means waiting
                 // for authorization.
-                obj.SetAttributeValue("aT", AuthToken);
-                return obj;
+                xml.SetAttributeValue("aT", AuthToken);
+                return xml;
             }
             set
             {
@@ -1167,8 +1167,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     // An event is added only when it has both an id and a name.
                     if ((datanode.Attribute("id") != null) && (datanode.Attribute("name") != null))
                     {
-                        var obj = new Event() { EventID = datanode.Attribute("id")?.Value, EventName = datanode.Attribute("name")?.Value };
-                        events.Add(obj);
+                        var fbEvent = new Event() { EventID = datanode.Attribute("id")?.Value, EventName = datanode.Attribute("name")?.Value };
+                        events.Add(fbEvent);
                     }
 
                     var valueAttribute = datanode.Attribute("next");
@@ -1202,8 +1202,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         {
                             if ((nextdatanode.Attribute("id") != null) && (nextdatanode.Attribute("name") != null))
                             {
-                                var obj = new Event() { EventID = nextdatanode.Attribute("id")?.Value, EventName = nextdatanode.Attribute("name")?.Value };
-                                events.Add(obj);
+                                var fbEvent = new Event() { EventID = nextdatanode.Attribute("id")?.Value, EventName = nextdatanode.Attribute("name")?.Value };
+                                events.Add(fbEvent);
                             }
                             if (string.Equals(nextdatanode.Name.LocalName, "paging", StringComparison.InvariantCulture))
                             {

@@ -1473,10 +1473,10 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     var interests = adSet.Interests.Split(',');
                     var listString = interests.ToList();
                     var validInterests = "[";
-                    foreach (var list in listString)
+                    foreach (var interest in listString)
                     {
                         validInterests = validInterests + (string.Equals(validInterests, "[", StringComparison.InvariantCulture) ? "'" : ",'") +
-                                         list + "'";
+                                         interest + "'";
                     }
                     validInterests = validInterests + "]";
 
@@ -2135,8 +2135,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             catch (Exception ex)
             {
                 var fbError = FacebookHelper.GetFacebookError(ex.Message);
-                HandleFacebookError(fbError, out var message2, out var errorCode, out var subCode, out var fbTraceId);
-                throw FacebookPelneRexException.ReceivedFacebookMarketingErrorWithErrorCodeSubcodeAndTraceID(message2, errorCode, subCode, fbTraceId);
+                HandleFacebookError(fbError, out var errorMessage, out var errorCode, out var subCode, out var fbTraceId);
+                throw FacebookPelneRexException.ReceivedFacebookMarketingErrorWithErrorCodeSubcodeAndTraceID(errorMessage, errorCode, subCode, fbTraceId);
             }
         }
 
@@ -2188,8 +2188,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             catch (Exception ex)
             {
                 var fbError = FacebookHelper.GetFacebookError(ex.Message);
-                HandleFacebookError(fbError, out var message2, out var errorCode, out var subCode, out var fbTraceId);
-                throw FacebookPelneRexException.ReceivedFacebookMarketingErrorWithErrorCodeSubcodeAndTraceID(message2, errorCode, subCode, fbTraceId);
+                HandleFacebookError(fbError, out var errorMessage, out var errorCode, out var subCode, out var fbTraceId);
+                throw FacebookPelneRexException.ReceivedFacebookMarketingErrorWithErrorCodeSubcodeAndTraceID(errorMessage, errorCode, subCode, fbTraceId);
             }
         }
 
@@ -2313,8 +2313,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             catch (Exception ex)
             {
                 var fbError = FacebookHelper.GetFacebookError(ex.Message);
-                HandleFacebookError(fbError, out var message2, out var errorCode, out var subCode, out var fbTraceId);
-                throw FacebookPelneRexException.ReceivedFacebookMarketingErrorWithErrorCodeSubcodeAndTraceID(message2, errorCode, subCode, fbTraceId);
+                HandleFacebookError(fbError, out var errorMessage, out var errorCode, out var subCode, out var fbTraceId);
+                throw FacebookPelneRexException.ReceivedFacebookMarketingErrorWithErrorCodeSubcodeAndTraceID(errorMessage, errorCode, subCode, fbTraceId);
             }
         }
 
@@ -2378,8 +2378,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             catch (Exception ex)
             {
                 var fbError = FacebookHelper.GetFacebookError(ex.Message);
-                HandleFacebookError(fbError, out var message2, out var errorCode, out var subCode, out var fbTraceId);
-                throw FacebookPelneRexException.ReceivedFacebookMarketingErrorWithErrorCodeSubcodeAndTraceID(message2, errorCode, subCode, fbTraceId);
+                HandleFacebookError(fbError, out var errorMessage, out var errorCode, out var subCode, out var fbTraceId);
+                throw FacebookPelneRexException.ReceivedFacebookMarketingErrorWithErrorCodeSubcodeAndTraceID(errorMessage, errorCode, subCode, fbTraceId);
             }
         }
 
@@ -2441,8 +2441,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             catch (Exception ex)
             {
                 var fbError = FacebookHelper.GetFacebookError(ex.Message);
-                HandleFacebookError(fbError, out var message2, out var errorCode, out var subCode, out var fbTraceId);
-                throw FacebookPelneRexException.ReceivedFacebookMarketingErrorWithErrorCodeSubcodeAndTraceID(message2, errorCode, subCode, fbTraceId);
+                HandleFacebookError(fbError, out var errorMessage, out var errorCode, out var subCode, out var fbTraceId);
+                throw FacebookPelneRexException.ReceivedFacebookMarketingErrorWithErrorCodeSubcodeAndTraceID(errorMessage, errorCode, subCode, fbTraceId);
             }
         }
 
@@ -3391,18 +3391,18 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         var objVal = Newtonsoft.Json.Linq.JArray.Parse(
                             JsonConvert.SerializeObject(reaction["data"]));
 
-                        foreach (var obj in objVal)
+                        foreach (var reactionToken in objVal)
                         {
-                            var jObject = obj as Newtonsoft.Json.Linq.JObject;
-                            if (jObject != null)
+                            var reactionObject = reactionToken as Newtonsoft.Json.Linq.JObject;
+                            if (reactionObject != null)
                             {
                                 var reactionVal = new Reaction
                                 {
-                                    ReactionID = jObject["id"]?.ToString(),
-                                    ReactionName = jObject["name"]?.ToString(),
+                                    ReactionID = reactionObject["id"]?.ToString(),
+                                    ReactionName = reactionObject["name"]?.ToString(),
                                     Type = (ReactionType)Enum.Parse(typeof(ReactionType),
                                         CultureInfo.InvariantCulture.TextInfo.ToTitleCase(
-                                            jObject["type"]?.ToString().ToLowerInvariant() ?? "Like"))
+                                            reactionObject["type"]?.ToString().ToLowerInvariant() ?? "Like"))
                                 };
                                 reactions.Add(reactionVal);
                             }
