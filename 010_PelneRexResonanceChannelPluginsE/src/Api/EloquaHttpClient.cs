@@ -267,13 +267,13 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua.Api
             };
             using (httpMessage)
             using (var stream = ProcessRequestAsync(httpMessage).ConfigureAwait(false).GetAwaiter().GetResult())
-            using (var stream2 = new MemoryStream())
+            using (var bufferedStream = new MemoryStream())
             {
                 // The response is copied into a MemoryStream because it is read twice: once as
                 // text for the check, then again for deserialization.
-                stream.CopyTo(stream2);
-                stream2.Position = 0;
-                var message = new StreamReader(stream2).ReadToEnd();
+                stream.CopyTo(bufferedStream);
+                bufferedStream.Position = 0;
+                var message = new StreamReader(bufferedStream).ReadToEnd();
                 // Only a body that does not start with '{' is treated as an error text, so a JSON
                 // account that happens to contain the phrase still deserializes.
                 if(!message.StartsWith("{")
@@ -285,8 +285,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Eloqua.Api
                 }
                 // The text read left the stream at its end, so it must be rewound before
                 // deserializing.
-                stream2.Position = 0;
-                return EloquaHelper.Deserialize<UserAccount>(stream2);
+                bufferedStream.Position = 0;
+                return EloquaHelper.Deserialize<UserAccount>(bufferedStream);
             }
         }
 
