@@ -317,10 +317,10 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             var rowContent = dynamicTable.GetCurrentContent();
                             if (rowContent != null)
                             {
-                                var channelExecution1 = this._channelExecutionObject ?? GetChannelExecutionObject();
+                                var channelExecution = this._channelExecutionObject ?? GetChannelExecutionObject();
                                 
                                 var textLine = GetTextContentForChannel(((ActionChannelExecution)ProcessAction).Channel,
-                                    rowContent, true, channelExecution1);
+                                    rowContent, true, channelExecution);
                                 if (dynamicTable.DisplayMode != RepeaterDisplayMode.CustomText)
                                 {
                                     tableDeclaration.Append(dynamicTable.GetCustomRowOpeningString());
@@ -400,7 +400,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             var rowContent = dynamicTable.GetCurrentContent();
                             if (rowContent != null)
                             {
-                                var channelExecution1 = this._channelExecutionObject ?? GetChannelExecutionObject();
+                                var channelExecution = this._channelExecutionObject ?? GetChannelExecutionObject();
 
                                 if (dynamicTable.DisplayMode == RepeaterDisplayMode.CustomHTML)
                                 {
@@ -486,7 +486,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
 
                                                 //fulfill and stamp embedded object
                                                 var fulfilledTag = GetTextContentForChannel(((ActionChannelExecution)ProcessAction).Channel, 
-                                                    tempTextContent, isTestFulfillment, channelExecution1);
+                                                    tempTextContent, isTestFulfillment, channelExecution);
 
                                                 // Delimiters are stripped and double quotes turned
                                                 // into single quotes so the result can sit inside a
@@ -503,7 +503,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                         // Placeholders are replaced only after the row is
                                         // fulfilled, so the fulfilled link expressions are
                                         // inserted as-is.
-                                        textLine = GetTextContentForChannel(((ActionChannelExecution)ProcessAction).Channel, rowContent, isTestFulfillment, channelExecution1);
+                                        textLine = GetTextContentForChannel(((ActionChannelExecution)ProcessAction).Channel, rowContent, isTestFulfillment, channelExecution);
 
                                         //get stored fulfilled link tags from dict
                                         foreach (var item in columnTagDict)
@@ -516,7 +516,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     {
                                         // Rows without expression links are fulfilled as a live
                                         // send regardless of the isTestFulfillment flag.
-                                        textLine = GetTextContentForChannel(((ActionChannelExecution)ProcessAction).Channel, rowContent, false, channelExecution1);
+                                        textLine = GetTextContentForChannel(((ActionChannelExecution)ProcessAction).Channel, rowContent, false, channelExecution);
                                     }
 
                                     _isCustomTableTaggingEnabled = oldIsCustomTableTaggingEnabled;
@@ -618,10 +618,10 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             var rowContent = dynamicTable.GetCurrentContent();
                             if (rowContent != null)
                             {
-                                var channelExecution1 = this._channelExecutionObject ?? GetChannelExecutionObject();
+                                var channelExecution = this._channelExecutionObject ?? GetChannelExecutionObject();
 
                                 var textLine = GetTextContentForChannel(((ActionChannelExecution) ProcessAction).Channel, rowContent,
-                                    true, channelExecution1);
+                                    true, channelExecution);
                                 tableDeclaration.AppendLine(dynamicTable.GetCustomRowString(textLine));
                             }
                         }
@@ -664,7 +664,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             var rowContent = dynamicTable.GetCurrentContent();
                             if (rowContent != null)
                             {
-                                var channelExecution1 = this._channelExecutionObject ?? GetChannelExecutionObject();
+                                var channelExecution = this._channelExecutionObject ?? GetChannelExecutionObject();
 
                                 var oldIsCustomTableTaggingEnabled = _isCustomTableTaggingEnabled;
                                 var oldCustomTableRowSetVar = _customTableRowSetVar;
@@ -677,7 +677,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     _customTableRowSetVar = repeaterName;
                                     
                                     textLine = GetTextContentForChannel(((ActionChannelExecution)ProcessAction).Channel,
-                                        rowContent, false, channelExecution1);
+                                        rowContent, false, channelExecution);
 
                                     _isCustomTableTaggingEnabled = oldIsCustomTableTaggingEnabled;
                                     _customTableRowSetVar = oldCustomTableRowSetVar;
@@ -705,11 +705,11 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 if (dynamicTable.DisplayMode == RepeaterDisplayMode.CustomHTML ||
                     dynamicTable.DisplayMode == RepeaterDisplayMode.CustomText)
                 {
-                    var channelExecution1 = this._channelExecutionObject ?? GetChannelExecutionObject();
+                    var channelExecution = this._channelExecutionObject ?? GetChannelExecutionObject();
                     if (dynamicTable.IsCustomFooterRequired)
                     {
                         var customFooterContent = GetTextContentForChannel(((ActionChannelExecution)ProcessAction).Channel,
-                            dynamicTable.GetCurrentCustomFooter(), isTestFulfillment, channelExecution1);
+                            dynamicTable.GetCurrentCustomFooter(), isTestFulfillment, channelExecution);
 
                         if (dynamicTable.DisplayMode == RepeaterDisplayMode.CustomHTML)
                         {
@@ -868,16 +868,16 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     }
                     else
                     {
-                        var flag = item.GetAttributeFlag();
+                        var attributeFlag = item.GetAttributeFlag();
 
-                        if (flag != null)
+                        if (attributeFlag != null)
                         {
-                            var variable = "@" + flag.DatabaseColumnName;
+                            var variable = "@" + attributeFlag.DatabaseColumnName;
 
                             if (_isCustomTableTaggingEnabled &&
                                 !String.IsNullOrWhiteSpace(_customTableRowSetVar))
                             {
-                                variable = $"Field(Row(@{_customTableRowSetVar},@a),\"{flag.DatabaseColumnName}_att\")";
+                                variable = $"Field(Row(@{_customTableRowSetVar},@a),\"{attributeFlag.DatabaseColumnName}_att\")";
                             }
                             
                             // Flag-based items match when the flag column holds "Y".
@@ -1028,17 +1028,17 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
             }
 
             // Everything not handled above, including other content inserts, uses the base tag.
-            var content1 = base.GenerateContentTag(embeddedObject, isHTML, isTestFulfillment, contentFormat);
+            var contentTag = base.GenerateContentTag(embeddedObject, isHTML, isTestFulfillment, contentFormat);
 
             // in HTML content, convert links to redirects
             if (isHTML)
             {
                 // Only this fallback output has its links converted to redirects. The branches
                 // above return their own markup unchanged.
-                content1 = ExactTargetHelper.ConvertHrefToRedirectToContent(content1);
+                contentTag = ExactTargetHelper.ConvertHrefToRedirectToContent(contentTag);
             }
 
-            return content1;
+            return contentTag;
         }
     }
 }

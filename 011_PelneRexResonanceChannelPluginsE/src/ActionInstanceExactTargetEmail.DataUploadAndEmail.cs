@@ -69,7 +69,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     var attributes = sampler.ReadNextRow();
                     while (attributes != null)
                     {
-                        var obj = new ExactTargetClient.DataExtensionObject();
+                        var dataExtensionObject = new ExactTargetClient.DataExtensionObject();
                         var props = new List<ExactTargetClient.APIProperty>();
                         foreach (var a in attributes)
                         {
@@ -85,14 +85,14 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             if (InstanceContactKey != null)
                             {
                                 // Only the contact key column is checked as an email. A row whose
-                                // address fails validation is dropped whole: setting obj to null
+                                // address fails validation is dropped whole: setting dataExtensionObject to null
                                 // marks it as ignored, and break stops building its properties.
                                 if (a.DatabaseColumnName == InstanceContactKey.DatabaseColumnName)
                                 {
                                     if (!ChannelEmailBase.IsEmailAddressValid(a.Value?.ToString()))
                                     {
                                         ignoredRowsNum++;
-                                        obj = null;
+                                        dataExtensionObject = null;
                                         break;
                                     }
                                     else if (a.Value is string emailAddressString && contacts.Any(rec => rec.Equals(emailAddressString, StringComparison.InvariantCultureIgnoreCase)))
@@ -186,11 +186,11 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             }
                             props.Add(prop);
                         }
-                        if (obj != null) // obj = null, if ignored row(no valid email address).
+                        if (dataExtensionObject != null) // dataExtensionObject = null, if ignored row(no valid email address).
                         {
-                            obj.CustomerKey = _dataExtensionKey;
-                            obj.Properties = props.ToArray();
-                            apiObjs.Add(obj);
+                            dataExtensionObject.CustomerKey = _dataExtensionKey;
+                            dataExtensionObject.Properties = props.ToArray();
+                            apiObjs.Add(dataExtensionObject);
                         }
                         attributes = sampler.ReadNextRow();
                     }
@@ -244,7 +244,7 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 var seedsProcessed = 0;
                 foreach (var seed in seeds)
                 {
-                    var obj = new ExactTargetClient.DataExtensionObject();
+                    var dataExtensionObject = new ExactTargetClient.DataExtensionObject();
                     var props = new List<ExactTargetClient.APIProperty>();
                     // Stays false unless the seed carries a valid contact key that is not already
                     // among the data rows. A seed with no contact key value at all ends up skipped
@@ -269,13 +269,13 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                     if (!ChannelEmailBase.IsEmailAddressValid(valObj.ToString()))
                                     {
                                         ignoredSeedWithInvalidEmailAddress++;
-                                        obj = null;
+                                        dataExtensionObject = null;
                                         break;
                                     }
                                     else if (invalidSeedMatchedContact.Any(rec => rec.Equals(valObj.ToString(), StringComparison.InvariantCultureIgnoreCase)))
                                     {
                                         invalidSeedMatchedWithContact++;
-                                        obj = null;
+                                        dataExtensionObject = null;
                                         break;
                                     }
                                     else
@@ -360,11 +360,11 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     // not already rejected is counted as invalid, and every such seed is dropped.
                     if (shouldSkip == false)
                     {
-                        if (obj != null) // obj = null, if ignored row(no valid email address).
+                        if (dataExtensionObject != null) // dataExtensionObject = null, if ignored row(no valid email address).
                         {
                             ignoredSeedWithInvalidEmailAddress++;
                         }
-                        obj = null;
+                        dataExtensionObject = null;
                     }
 
 
@@ -380,12 +380,12 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         p.Value = param.Value;
                         props.Add(p);
                     }
-                    if (obj != null)
+                    if (dataExtensionObject != null)
                     {
-                        obj.CustomerKey = _dataExtensionKey;
-                        obj.Properties = props.ToArray();
+                        dataExtensionObject.CustomerKey = _dataExtensionKey;
+                        dataExtensionObject.Properties = props.ToArray();
 
-                        apiObjs.Add(obj);
+                        apiObjs.Add(dataExtensionObject);
                         seedsProcessed++;
                     }
                 }
@@ -478,9 +478,9 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                 {
                     sampler?.CloseReader();
                 }
-                catch (Exception ex2)
+                catch (Exception closeException)
                 {
-                    Trace.TraceError(typeof(ActionInstanceExactTargetEmail).FullName + Environment.NewLine + ex2);
+                    Trace.TraceError(typeof(ActionInstanceExactTargetEmail).FullName + Environment.NewLine + closeException);
                 }
                 LoggerHelper.HandleException(ex, "Business Error");
                 throw;

@@ -50,30 +50,30 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                             if (channelExecution.ExecutionStatus != ChannelExecutionStatus.Completed.ToString())
                             {
                                 DatabaseTable sendIdLookupTable = ExactTargetHelper.GetSendIdLookupTable(databaseObjects);
-                                AttributeColumn attributeColumn1 = new AttributeColumn(sendIdLookupTable.GetColumn("SendID"));
-                                AttributeColumn attributeColumn2 = new AttributeColumn(sendIdLookupTable.GetColumn("ChannelExecutionID"));
-                                AttributeColumn attributeColumn3 = new AttributeColumn(sendIdLookupTable.GetColumn("DateSent"));
-                                AttributeColumn attributeColumn4 = new AttributeColumn(sendIdLookupTable.GetColumn("ChannelID"));
+                                AttributeColumn sendIdColumn = new AttributeColumn(sendIdLookupTable.GetColumn("SendID"));
+                                AttributeColumn channelExecutionIdColumn = new AttributeColumn(sendIdLookupTable.GetColumn("ChannelExecutionID"));
+                                AttributeColumn dateSentColumn = new AttributeColumn(sendIdLookupTable.GetColumn("DateSent"));
+                                AttributeColumn channelIdColumn = new AttributeColumn(sendIdLookupTable.GetColumn("ChannelID"));
                                 // Only SendID and DateSent are selected. The ChannelExecutionID
                                 // and ChannelID columns are used only as filters, and the job
                                 // takes those values from the run and the channel instead.
                                 AttributeGroup attributeGroup = new AttributeGroup(sendIdLookupTable.GetAsDefaultResolutionLevel("SendID"))
                                   {
-                                    attributeColumn1,
-                                    attributeColumn3
+                                    sendIdColumn,
+                                    dateSentColumn
                                   };
                                 SelectionRule selectionRule = new SelectionRule(string.Empty, attributeGroup.ResolutionLevel);
                                 CriteriaList criteriaList = new CriteriaList(string.Empty, sendIdLookupTable);
                                 selectionRule.AddCriteria(criteriaList);
-                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(attributeColumn2, new PelneRex.Resonance.Attribute.AttributeConstant(channelExecution.ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.GUID)));
+                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(channelExecutionIdColumn, new PelneRex.Resonance.Attribute.AttributeConstant(channelExecution.ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.GUID)));
                                 // The channel ID is compared as a string, so the column must hold
                                 // its string form.
-                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(attributeColumn4, new PelneRex.Resonance.Attribute.AttributeConstant(channel.ID.ToString(), PelneRex.Resonance.DatabaseObjects.ColumnDataType.String)));
+                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(channelIdColumn, new PelneRex.Resonance.Attribute.AttributeConstant(channel.ID.ToString(), PelneRex.Resonance.DatabaseObjects.ColumnDataType.String)));
                                 // The cutoff uses local time (DateTime.Now). The document-database
                                 // branch uses DateTime.UtcNow, so the two windows can differ by
                                 // the UTC offset. For example, at UTC+2 the cutoff here falls two
                                 // hours later in absolute terms than the document branch's cutoff.
-                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(attributeColumn3, new PelneRex.Resonance.Attribute.AttributeConstant(DateTime.Now.AddDays(-30.0), PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime), PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterThanEqualTo));
+                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(dateSentColumn, new PelneRex.Resonance.Attribute.AttributeConstant(DateTime.Now.AddDays(-30.0), PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime), PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterThanEqualTo));
                                 PelneRex.Resonance.DataSampler.DataSamplerSelect dataSamplerSelect = new PelneRex.Resonance.DataSampler.DataSamplerSelect(attributeGroup);
                                 dataSamplerSelect.DeduplicationRule = PelneRex.Resonance.DataSampler.eDeduplicationRule.NoDeduplication;
                                 PelneRex.Resonance.DataSampler.DataSamplerSelect sampler = dataSamplerSelect;
@@ -99,19 +99,19 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 // Tracking rows are not filtered by channel. A run's rows are
                                 // assumed to belong to this channel already.
                                 DatabaseTable mustTrackingTable = ExactTargetHelper.GetTrackingTable(databaseObjects);
-                                AttributeColumn attributeColumn1 = new AttributeColumn(mustTrackingTable.GetColumn("SendID"));
-                                AttributeColumn attributeColumn2 = new AttributeColumn(mustTrackingTable.GetColumn("ChannelExecutionID"));
-                                AttributeColumn attributeColumn3 = new AttributeColumn(mustTrackingTable.GetColumn("DateSent"));
+                                AttributeColumn sendIdColumn = new AttributeColumn(mustTrackingTable.GetColumn("SendID"));
+                                AttributeColumn channelExecutionIdColumn = new AttributeColumn(mustTrackingTable.GetColumn("ChannelExecutionID"));
+                                AttributeColumn dateSentColumn = new AttributeColumn(mustTrackingTable.GetColumn("DateSent"));
                                 AttributeGroup attributeGroup = new AttributeGroup(mustTrackingTable.GetAsDefaultResolutionLevel("SendID"))
                                   {
-                                    attributeColumn1,
-                                    attributeColumn3
+                                    sendIdColumn,
+                                    dateSentColumn
                                   };
                                 SelectionRule selectionRule = new SelectionRule(string.Empty, attributeGroup.ResolutionLevel);
                                 CriteriaList criteriaList = new CriteriaList(string.Empty, mustTrackingTable);
                                 selectionRule.AddCriteria(criteriaList);
-                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(attributeColumn2, new PelneRex.Resonance.Attribute.AttributeConstant(channelExecution.ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.GUID)));
-                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(attributeColumn3, new PelneRex.Resonance.Attribute.AttributeConstant(DateTime.Now.AddDays(-30.0), PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime), PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterThanEqualTo));
+                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(channelExecutionIdColumn, new PelneRex.Resonance.Attribute.AttributeConstant(channelExecution.ChannelExecutionID, PelneRex.Resonance.DatabaseObjects.ColumnDataType.GUID)));
+                                criteriaList.Add(new PelneRex.Resonance.SelectionRules.Criterion.CriterionAttributeComparison(dateSentColumn, new PelneRex.Resonance.Attribute.AttributeConstant(DateTime.Now.AddDays(-30.0), PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime), PelneRex.Resonance.SelectionRules.CriterionOperator.GreaterThanEqualTo));
                                 PelneRex.Resonance.DataSampler.DataSamplerSelect dataSamplerSelect = new PelneRex.Resonance.DataSampler.DataSamplerSelect(attributeGroup);
                                 dataSamplerSelect.DeduplicationRule = PelneRex.Resonance.DataSampler.eDeduplicationRule.NoDeduplication;
                                 PelneRex.Resonance.DataSampler.DataSamplerSelect sampler = dataSamplerSelect;
@@ -180,23 +180,23 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                                 // integer are skipped without logging.
                                 if (dataReaderAttributeList.Count > 0 && dataReaderAttributeList.First<DataReaderAttribute>().Value is string)
                                 {
-                                    int result;
-                                    if (int.TryParse((string) dataReaderAttributeList.First<DataReaderAttribute>().Value, out result))
+                                    int sendId;
+                                    if (int.TryParse((string) dataReaderAttributeList.First<DataReaderAttribute>().Value, out sendId))
                                     {
                                         // The date is taken from the last attribute, which relies
                                         // on DateSent being requested second. If more attributes
                                         // are added after it, this will read the wrong value. Rows
                                         // whose value is not a DateTime are dropped.
-                                        object obj = dataReaderAttributeList.Last<DataReaderAttribute>().Value;
-                                        if (obj is DateTime)
+                                        object dateSentValue = dataReaderAttributeList.Last<DataReaderAttribute>().Value;
+                                        if (dateSentValue is DateTime)
                                         {
-                                            DateTime dateTime = (DateTime) obj;
+                                            DateTime dateSent = (DateTime) dateSentValue;
                                             exactTargetSendJobs.Add(new ExactTargetHelper.ExactTargetSendJob()
                                             {
                                                 ChannelExecutionID = channelExecution.ChannelExecutionID,
                                                 ResultsTableName = channelExecution.ResultsTableName,
-                                                SendID = result,
-                                                DateSent = dateTime
+                                                SendID = sendId,
+                                                DateSent = dateSent
                                             });
                                         }
                                     }
