@@ -832,10 +832,10 @@ namespace PelneRex.Resonance.Web.Shared
                     var json = JToken.Parse(jsonString);
 
                     // check if the json is an array or an object
-                    JArray? array = null;
+                    JArray? offerArray = null;
                     if (json is JArray)
                     {
-                        array = (JArray)json;
+                        offerArray = (JArray)json;
                     }
                     else if (json is JObject jobject)
                     {
@@ -843,37 +843,37 @@ namespace PelneRex.Resonance.Web.Shared
                         {
                             if (jobject["offerHistory"] is JArray)
                             {
-                                array = (JArray)jobject["offerHistory"]!;
+                                offerArray = (JArray)jobject["offerHistory"]!;
                             }
                         }
                     }
-                    if (array == null)
+                    if (offerArray == null)
                     {
                         return null;
                     }
 
                     // deserialize each element
                     List<OfferHistory> result = new List<OfferHistory>();
-                    foreach (var element in array)
+                    foreach (var element in offerArray)
                     {
                         // Elements that are not objects are skipped without logging.
                         if (element is JObject)
                         {
-                            var obj = element as JObject;
-                            if (obj != null)
+                            var offerObject = element as JObject;
+                            if (offerObject != null)
                             {
                                 try
                                 {
-                                    var offer = obj.ToObject<OfferHistory>();
+                                    var offer = offerObject.ToObject<OfferHistory>();
                                     // Entries in "offerMeta" are copied into Metadata, apart from
                                     // four ID and name keys. Dictionary.Add throws on a key that
                                     // is already present, and the catch below then drops the whole
                                     // offer.
-                                    if (obj.ContainsKey("offerMeta"))
+                                    if (offerObject.ContainsKey("offerMeta"))
                                     {
-                                        if (obj["offerMeta"] is JObject)
+                                        if (offerObject["offerMeta"] is JObject)
                                         {
-                                            var offerMeta = obj["offerMeta"] as JObject;
+                                            var offerMeta = offerObject["offerMeta"] as JObject;
                                             if (offerMeta != null)
                                             {
                                                 if (offer.offerMeta == null)

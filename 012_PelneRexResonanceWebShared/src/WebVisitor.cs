@@ -361,7 +361,7 @@ namespace PelneRex.Resonance.Web.Shared
         /// </summary>
         public JObject GetJsonDocOnParameters(List<string> paramNames, bool checkCals)
         {
-            var obj = new JObject();
+            var jsonDoc = new JObject();
             foreach (var paramName in paramNames)
             {
                 var param = GetParameterOnNameIgnoreSpaces(paramName);
@@ -372,18 +372,18 @@ namespace PelneRex.Resonance.Web.Shared
                         // Each type of value keeps its JSON shape: a JSON value as an object, a
                         // collection as an array, anything else as a string; a collection with no
                         // list adds nothing.
-                        obj.Add(paramName, param.ValueJSON);
+                        jsonDoc.Add(paramName, param.ValueJSON);
                     }
                     else if (param.IsCollection)
                     {
                         if (param.ValueCollection != null)
                         {
-                            obj.Add(paramName, new JArray(param.ValueCollection));
+                            jsonDoc.Add(paramName, new JArray(param.ValueCollection));
                         }
                     }
                     else
                     {
-                        obj.Add(paramName, param.Value?.ToString());
+                        jsonDoc.Add(paramName, param.Value?.ToString());
                     }
                 }
                 else if (checkCals)
@@ -393,16 +393,16 @@ namespace PelneRex.Resonance.Web.Shared
                     {
                         if (val.AttributeValues?.Count == 1)
                         {
-                            obj.Add(paramName, val.AttributeValues.First());
+                            jsonDoc.Add(paramName, val.AttributeValues.First());
                         }
                         else
                         {
-                            obj.Add(paramName, new JArray(val.AttributeValues));
+                            jsonDoc.Add(paramName, new JArray(val.AttributeValues));
                         }
                     }
                 }
             }
-            return obj;
+            return jsonDoc;
         }
 
         public WebParameter GetParameterOnNameIgnoreSpaces(string parameterName)
