@@ -739,7 +739,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                             string xmlAttribute = $"xml_attribute({this._customTableRowSetVar}, '{attribute}')";
                             // Inside a custom table row the switch value is read from the row
                             // variable, the same way attribute tags are.
-                            string attribute2 = this._isCustomTableTaggingEnabled && !string.IsNullOrWhiteSpace(this._customTableRowSetVar) ? xmlAttribute : attribute;
+                            string switchField = this._isCustomTableTaggingEnabled && !string.IsNullOrWhiteSpace(this._customTableRowSetVar) ? xmlAttribute : attribute;
                             
                             string ifStatement = string.Empty;
                             // Each band gets its own equality test joined with "or", so decimal
@@ -765,7 +765,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                     }
 
                                     ifStatement = prefix
-                                                  + attribute2
+                                                  + switchField
                                                   + " == " + "'"
                                                   + TrimOrEscapeDynamicContentValue(strValue)
                                                   + "'";
@@ -835,7 +835,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                     }
 
                                     ifStatement = prefix
-                                                  + attribute2
+                                                  + switchField
                                                   + " == " + "'"
                                                   + TrimOrEscapeDynamicContentValue(strValue)
                                                   + "'";
@@ -925,10 +925,10 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
             if (embeddedObject is IContentInsert && string.Equals(embeddedObject.TypeName, "HandwritingioInsert", StringComparison.InvariantCultureIgnoreCase))
             {
                 // append the field with parenthesis so that it does not return "null" value and still get the same result for html output
-                var obj = embeddedObject as IContentInsert;
-                if (obj != null)
+                var contentInsert = embeddedObject as IContentInsert;
+                if (contentInsert != null)
                 {
-                    var attr = EmailData.QualifyFieldName(SendGridHelper.ReformatAttributeName(obj.GenerateAttributeName()));
+                    var attr = EmailData.QualifyFieldName(SendGridHelper.ReformatAttributeName(contentInsert.GenerateAttributeName()));
                     return $"<img src=\"{attr}\" />";
                 }
             }

@@ -1420,9 +1420,9 @@ public class ChannelSendGrid : ChannelEmailBase, ISendGridChannel, IChannelConne
             // here.
             var faPageSizeAttr = taskDetails.Attribute(FA_PAGE_SIZE);
             var pageSize = DEFAULT_PAGE_SIZE;
-            if (faPageSizeAttr != null && int.TryParse(faPageSizeAttr.Value, out var value))
+            if (faPageSizeAttr != null && int.TryParse(faPageSizeAttr.Value, out var parsedPageSize))
             {
-                pageSize = value;
+                pageSize = parsedPageSize;
             }
 
             if (faPageSizeAttr == null)
@@ -1446,9 +1446,9 @@ public class ChannelSendGrid : ChannelEmailBase, ISendGridChannel, IChannelConne
 
             XAttribute faPageIndexAttr = taskDetails.Attribute(FA_PAGE_INDEX);
             var pageIndex = 0;
-            if (faPageIndexAttr != null && int.TryParse(faPageIndexAttr.Value, out var value1))
+            if (faPageIndexAttr != null && int.TryParse(faPageIndexAttr.Value, out var parsedPageIndex))
             {
-                pageIndex = value1;
+                pageIndex = parsedPageIndex;
             }
 
             // The page index wraps to 0 once it reaches the list count. Example with 250
