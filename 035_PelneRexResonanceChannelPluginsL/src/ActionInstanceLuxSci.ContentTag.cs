@@ -826,11 +826,11 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                         {
                             // Filter-based entries compare the flag column with 'Y'. An entry
                             // without a flag adds no condition but its content is still appended.
-                            var flag = content.GetAttributeFlag();
-                            if (flag != null)
+                            var attributeFlag = content.GetAttributeFlag();
+                            if (attributeFlag != null)
                             {
-                                var fieldname = $"xml_attribute({_customTableRowSetVar}, '{flag.DatabaseColumnName}')";
-                                var fieldValue = _isCustomTableTaggingEnabled && !string.IsNullOrWhiteSpace(_customTableRowSetVar) ? fieldname : flag.DatabaseColumnName;
+                                var fieldname = $"xml_attribute({_customTableRowSetVar}, '{attributeFlag.DatabaseColumnName}')";
+                                var fieldValue = _isCustomTableTaggingEnabled && !string.IsNullOrWhiteSpace(_customTableRowSetVar) ? fieldname : attributeFlag.DatabaseColumnName;
                                 // {2} supplies the single quote, and the "}}" escape ends the tag
                                 // as " %}".
                                 builder.AppendFormat("{0}{1} == {2}Y{2} %}}", singleIf, fieldValue, "'");
