@@ -864,10 +864,10 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                     }
                     else
                     {
-                        var flag = item.GetAttributeFlag();
-                        if (flag != null)
+                        var attributeFlag = item.GetAttributeFlag();
+                        if (attributeFlag != null)
                         {
-                            var ifFlag = flag.DatabaseColumnName;
+                            var ifFlag = attributeFlag.DatabaseColumnName;
                             sb.AppendFormat("{0}{1} == {2}Y{2} %}}", ifText, ifFlag, '\'');
                             isFirst = false;
                         }
@@ -982,12 +982,12 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                 }
 
                 IContentFormat format = null;
-                foreach (var item in textContent.GetAllEmbeddedObjects())
+                foreach (var embeddedObject in textContent.GetAllEmbeddedObjects())
                 {
-                    format = item.LinkedObject is IAttribute
-                             && item.LinkedObject.ID == attribute.ID
-                        ? item.ContentFormat
-                        : GetFormat(item.LinkedObject, attribute);
+                    format = embeddedObject.LinkedObject is IAttribute
+                             && embeddedObject.LinkedObject.ID == attribute.ID
+                        ? embeddedObject.ContentFormat
+                        : GetFormat(embeddedObject.LinkedObject, attribute);
 
                     if (format != null)
                     {
@@ -1330,9 +1330,9 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                     // receive several or none.
                     var generatedPsList = GeneratePersonalizeContent(mailMergeParams, cachedRows);
 
-                    foreach (var keyValuePair in generatedPsList)
+                    foreach (var renderedContent in generatedPsList)
                     {
-                        var pushNotificationJson = BuildNotificationJson(keyValuePair, airshipCachedRecord);
+                        var pushNotificationJson = BuildNotificationJson(renderedContent, airshipCachedRecord);
                         if (!string.IsNullOrEmpty(pushNotificationJson))
                         {
                             mergedRecords.Add(pushNotificationJson);

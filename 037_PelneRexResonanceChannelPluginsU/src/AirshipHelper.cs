@@ -60,8 +60,8 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
         /// </summary>
         public static string ReformatAttributeName(string attributeName, IQueryGenerator queryGenerator)
         {
-            bool flag = attributeName?.Contains(' ') == true;
-            if (flag)
+            bool hasSpace = attributeName?.Contains(' ') == true;
+            if (hasSpace)
             {
                 attributeName = attributeName.Replace(' ', '_');
             }
@@ -124,35 +124,35 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                     CollectionName = TrackingTableName
                 };
 
-                var obj = new DocumentDatabaseObject
+                var documentObject = new DocumentDatabaseObject
                 {
                     DisplayName = TrackingTableName,
                     Name = TrackingTableName,
                     Elements = new ObservableCollection<DocumentElement>(),
                     EmbeddedObjects = new ObservableCollection<DocumentDatabaseObject>(),
                 };
-                obj.Elements.Add(new DocumentElement()
+                documentObject.Elements.Add(new DocumentElement()
                 {
                     DisplayName = _pushIdColumnName,
                     Name = _pushIdColumnName,
                     DataType = ColumnDataType.String,
                     PathName = _pushIdColumnName
                 });
-                obj.Elements.Add(new DocumentElement()
+                documentObject.Elements.Add(new DocumentElement()
                 {
                     DisplayName = _channelIdColumnName,
                     Name = _channelIdColumnName,
                     DataType = ColumnDataType.String,
                     PathName = _channelIdColumnName
                 });
-                obj.Elements.Add(new DocumentElement()
+                documentObject.Elements.Add(new DocumentElement()
                 {
                     DisplayName = _channelExecutionIDColumnName,
                     Name = _channelExecutionIDColumnName,
                     DataType = ColumnDataType.Integer,
                     PathName = _channelExecutionIDColumnName
                 });
-                obj.Elements.Add(new DocumentElement()
+                documentObject.Elements.Add(new DocumentElement()
                 {
                     DisplayName = _dateSentColumnName,
                     Name = _dateSentColumnName,
@@ -160,7 +160,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                     PathName = _dateSentColumnName
                 });
 
-                definition.JSONDocumentDefinition = JsonConvert.SerializeObject(obj);
+                definition.JSONDocumentDefinition = JsonConvert.SerializeObject(documentObject);
 
                 return definition;
             }
@@ -249,10 +249,10 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                             {
                                 if (row.Count > 0)
                                 {
-                                    var item = row.First().Value as string;
-                                    if (item != null)
+                                    var pushId = row.First().Value as string;
+                                    if (pushId != null)
                                     {
-                                        var report = apiProvider.GetPushReport(item);
+                                        var report = apiProvider.GetPushReport(pushId);
                                         sends += report.Sends;
                                         directResponses += report.DirectResponses;
                                     }
@@ -779,8 +779,8 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
         /// </summary>
         public static string ReformatAttributeName(string attributeName)
         {
-            bool flag = attributeName?.Contains(' ') == true;
-            if (flag)
+            bool hasSpace = attributeName?.Contains(' ') == true;
+            if (hasSpace)
             {
                 attributeName = attributeName.Replace(' ', '_');
             }
@@ -793,16 +793,16 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                 return value;
 
             StringBuilder builder = new StringBuilder(128);
-            char[] array = value.ToCharArray();
+            char[] chars = value.ToCharArray();
 
             // Works per UTF-16 char, so a character outside the basic plane comes out as two
             // escaped surrogate halves.
-            for(var i = 0; i < array.Length; i++)
+            for(var i = 0; i < chars.Length; i++)
             {
-                var c = array[i];
+                var c = chars[i];
                 // A "#" straight after "&" is kept as is, so markup character references such as
                 // "&#233;" pass through unencoded.
-                if (i > 0 && array[i - 1] == '&' && c == '#')
+                if (i > 0 && chars[i - 1] == '&' && c == '#')
                 {
                     builder.Append('#');
                     continue;
@@ -811,11 +811,11 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                 if (c == '#')
                 {
                     string encodedValue;
-                    if (i + 1 < array.Length)
+                    if (i + 1 < chars.Length)
                     {
                         // A "#" followed by "." is also kept literally; only a "#" not preceded by
                         // "&" and not followed by "." is escaped, including a trailing "#".
-                        if (array[i + 1] == '.')
+                        if (chars[i + 1] == '.')
                         {
                             builder.Append('#');
                             continue;
