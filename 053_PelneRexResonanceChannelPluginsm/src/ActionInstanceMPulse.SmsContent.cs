@@ -49,14 +49,14 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                 if (!isOpsWorkflowCreateAsset)
                     exportedAttributes.AddRange(instance.ExportedAttributes);
 
-                foreach (var obj in smsTemplate.MobileMessage.GetAllEmbeddedObjects())
+                foreach (var embeddedObject in smsTemplate.MobileMessage.GetAllEmbeddedObjects())
                 {
                     // Text assets are searched for the dynamic content they contain. Other
                     // embedded objects are recorded by their own ID.
-                    if (obj.LinkedObject is TextContent add)
-                        _topLevelEmbeddedObjects.AddRange(FindTopLevelDynamicContentInTextAsset(add));
+                    if (embeddedObject.LinkedObject is TextContent textAsset)
+                        _topLevelEmbeddedObjects.AddRange(FindTopLevelDynamicContentInTextAsset(textAsset));
                     else
-                        _topLevelEmbeddedObjects.Add(obj.LinkedObject.ID);
+                        _topLevelEmbeddedObjects.Add(embeddedObject.LinkedObject.ID);
                 }
 
                 var contentStringBuilder = new StringBuilder(128);
@@ -72,19 +72,19 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
 
                 // personalization for link
                 // iterate added link to content
-                foreach (var item in smsTemplate.MobileMessage.EmbeddedLinks)
+                foreach (var link in smsTemplate.MobileMessage.EmbeddedLinks)
                 {
                     // Replace link token with sha256 hash token
-                    var sha256Hash = item.MatchAddress.GenerateSha256Hash();
+                    var sha256Hash = link.MatchAddress.GenerateSha256Hash();
                     // Each tracked link address is replaced by its SHA-256 token. _personalizeLink
                     // maps the token back to the address, so a link seen again from an earlier
                     // call is not added twice.
-                    emailContent = emailContent.Replace(item.MatchAddress, sha256Hash);
+                    emailContent = emailContent.Replace(link.MatchAddress, sha256Hash);
 
                     // Map: sha token => match address
                     if (!_personalizeLink.ContainsKey(sha256Hash))
                     {
-                        this._personalizeLink.Add(sha256Hash, item.MatchAddress);
+                        this._personalizeLink.Add(sha256Hash, link.MatchAddress);
                     }
                 }
 
@@ -292,10 +292,10 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                     }
                     else
                     {
-                        var flag = dci.GetAttributeFlag();
-                        if (flag != null)
+                        var attributeFlag = dci.GetAttributeFlag();
+                        if (attributeFlag != null)
                         {
-                            var tokenAttribute = MPulseHelper.ReformatAttributeName(flag);
+                            var tokenAttribute = MPulseHelper.ReformatAttributeName(attributeFlag);
                             // Flag-based items select a branch when the flag attribute equals 'Y'.
                             contentBuilder.AppendFormat("{0}{1} == {2}Y{2} %}}", operation, tokenAttribute, "'");
                             isFirst = false;
