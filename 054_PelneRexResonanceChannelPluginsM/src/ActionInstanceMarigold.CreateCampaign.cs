@@ -53,13 +53,13 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 var conditions = new List<string>();
                 if (dynamicContent.IsFilterBasedDynamicContent || item.AttributeValues.Count <= 0)
                 {
-                    var flag = item.GetAttributeFlag();
-                    if (flag == null)
+                    var attributeFlag = item.GetAttributeFlag();
+                    if (attributeFlag == null)
                     {
                         continue;
                     }
 
-                    conditions.Add(MarigoldHelper.GetMappedAttribute(standardEmailFieldName, flag, _customDataFieldMappings) + " == 'Y'");
+                    conditions.Add(MarigoldHelper.GetMappedAttribute(standardEmailFieldName, attributeFlag, _customDataFieldMappings) + " == 'Y'");
                 }
                 else
                 {
@@ -205,10 +205,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                     // part. An item whose flag is null adds nothing at all.
                     if (dynamicContent.IsFilterBasedDynamicContent || item.AttributeValues.Count <= 0)
                     {
-                        var flag = item.GetAttributeFlag();
-                        if (flag != null)
+                        var attributeFlag = item.GetAttributeFlag();
+                        if (attributeFlag != null)
                         {
-                            attribute = MarigoldHelper.ReformatAttributeName(flag);
+                            attribute = MarigoldHelper.ReformatAttributeName(attributeFlag);
                             var dataField = MarigoldHelper.GetMappedDataField(
                                 AppSettingsConfig.Plugins.Marigold.StandardEmailFieldName, attribute,
                                 _customDataFieldMappings);

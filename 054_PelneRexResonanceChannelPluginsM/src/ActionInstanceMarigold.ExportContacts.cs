@@ -451,8 +451,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
                             // DateTime and double values are unboxed and boxed again unchanged.
                             // Every other type passes through as is.
-                            var obj = attributeValue is DateTime ? (DateTime)attributeValue : (attributeValue is double ? (double)attributeValue : attributeValue);
-                            createdCsvRow.AddDataFieldValue(dataFieldName, attribute.DataType, obj);
+                            var fieldValue = attributeValue is DateTime ? (DateTime)attributeValue : (attributeValue is double ? (double)attributeValue : attributeValue);
+                            createdCsvRow.AddDataFieldValue(dataFieldName, attribute.DataType, fieldValue);
 
                             if (string.Equals(attribute.DatabaseColumnName, this.InstanceContactKey?.DatabaseColumnName, StringComparison.InvariantCultureIgnoreCase))
                             {
@@ -461,7 +461,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 var seedXElement = new XElement("seed");
                                 // The raw value is stored, so no formatting from the row's data
                                 // type is applied to seeds.xml.
-                                seedXElement.SetAttributeValue("em", obj);
+                                seedXElement.SetAttributeValue("em", fieldValue);
 
                                 seedsXMLDoc.Add(seedXElement);
                             }

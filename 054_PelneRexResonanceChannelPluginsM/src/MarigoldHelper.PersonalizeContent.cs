@@ -96,10 +96,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                     {
                         continue;
                     }
-                    var item = attributesToRemove.FirstOrDefault(rec => rec.DatabaseColumnName.Equals(attrName, StringComparison.InvariantCultureIgnoreCase));
-                    if (item != null)
+                    var queuedAttribute = attributesToRemove.FirstOrDefault(rec => rec.DatabaseColumnName.Equals(attrName, StringComparison.InvariantCultureIgnoreCase));
+                    if (queuedAttribute != null)
                     {
-                        attributesToRemove.Remove(item);
+                        attributesToRemove.Remove(queuedAttribute);
                     }
                 }
 
@@ -128,11 +128,11 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
                     // Only the first exported attribute with a matching column name is removed for
                     // each queued entry.
-                    var item = exportedAttributesResult.FirstOrDefault(rec => rec.DatabaseColumnName.Equals(attributeName, StringComparison.InvariantCultureIgnoreCase));
+                    var matchingAttribute = exportedAttributesResult.FirstOrDefault(rec => rec.DatabaseColumnName.Equals(attributeName, StringComparison.InvariantCultureIgnoreCase));
 
-                    if (item != null)
+                    if (matchingAttribute != null)
                     {
-                        exportedAttributesResult.Remove(item);
+                        exportedAttributesResult.Remove(matchingAttribute);
                     }
                 }
 
@@ -164,16 +164,16 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                     var savedPersonalizeContentTemplates = new List<PersonalizeContentTemplate>();
                     if (templateRecords.Any())
                     {
-                        foreach (var item in templateRecords)
+                        foreach (var templateRecord in templateRecords)
                         {
                             // Stored content is a JSON object wrapped in a single XML element, as
                             // written at line 213. For example, `<c>{"Content":"Hi"}</c>` yields
                             // "Hi". A record that is not valid XML throws and is rethrown after
                             // logging.
-                            var templateValue = XElement.Parse(item.Content).Value;
+                            var templateValue = XElement.Parse(templateRecord.Content).Value;
                             var serializer = new { Content = string.Empty };
-                            var obj = JsonConvert.DeserializeAnonymousType(templateValue, serializer);
-                            var personalizeContentTemplate = PersonalizeContentTemplate.Create(item.ContentTemplateGroupID, item.ContentTemplateID, item.ContentType, obj?.Content);
+                            var parsedContent = JsonConvert.DeserializeAnonymousType(templateValue, serializer);
+                            var personalizeContentTemplate = PersonalizeContentTemplate.Create(templateRecord.ContentTemplateGroupID, templateRecord.ContentTemplateID, templateRecord.ContentType, parsedContent?.Content);
                             savedPersonalizeContentTemplates.Add(personalizeContentTemplate);
                         }
                     }
@@ -298,12 +298,12 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                     {
                         return result;
                     }
-                    foreach (var item in templateRecords)
+                    foreach (var templateRecord in templateRecords)
                     {
-                        var templateValue = XElement.Parse(item.Content).Value;
+                        var templateValue = XElement.Parse(templateRecord.Content).Value;
                         var serializer = new { Content = string.Empty };
-                        var obj = JsonConvert.DeserializeAnonymousType(templateValue, serializer);
-                        var personalizeContentTemplate = PersonalizeContentTemplate.Create(item.ContentTemplateGroupID, item.ContentTemplateID, item.ContentType, obj?.Content);
+                        var parsedContent = JsonConvert.DeserializeAnonymousType(templateValue, serializer);
+                        var personalizeContentTemplate = PersonalizeContentTemplate.Create(templateRecord.ContentTemplateGroupID, templateRecord.ContentTemplateID, templateRecord.ContentType, parsedContent?.Content);
                         result.Add(personalizeContentTemplate);
                     }
                     return result;
@@ -434,10 +434,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 continue;
                         }
                     }
-                    var flag = contentItem.GetAttributeFlag();
-                    if (flag != null)
+                    var attributeFlag = contentItem.GetAttributeFlag();
+                    if (attributeFlag != null)
                     {
-                        dynamicContentAttributes.Add(flag);
+                        dynamicContentAttributes.Add(attributeFlag);
                     }
                 }
             }
