@@ -177,7 +177,7 @@ namespace PelneRex.Google.Shared.GoogleFirebase
                                
                                 if(shouldRefreshOauthToken)
                                 {
-                                    var flag = true;
+                                    var keepRetrying = true;
                                     var tryCount = 1;
                                     var minimumDelay = 5000;
                                     var maximumDelay = 20000;
@@ -186,7 +186,7 @@ namespace PelneRex.Google.Shared.GoogleFirebase
                                     // tryCount reaches 20 (at most 19 failed attempts); after
                                     // giving up, _accessToken holds whatever the last failed call
                                     // returned.
-                                    while (flag)
+                                    while (keepRetrying)
                                     {
                                         _accessToken = GoogleFirebaseServiceInstance.CheckRefreshTokenValidity(GoogleFirebaseChannel.RefreshToken, false, out var exception);
                                         if (exception != null)
@@ -198,12 +198,12 @@ namespace PelneRex.Google.Shared.GoogleFirebase
                                             // Assumes the issued token lives about an hour and
                                             // keeps a 5-minute margin.
                                             _accessTokenExpirationDate = DateTime.Now.AddMinutes(55);
-                                            flag = false;
+                                            keepRetrying = false;
                                         }
 
                                         if (tryCount == 20)
                                         {
-                                            flag = false;
+                                            keepRetrying = false;
                                         }
                                     }
                                 }
