@@ -82,7 +82,7 @@ internal static class TwilioDynamicContentBuilder
 
                 if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                 {
-                    foreach (var item in contentItem.ModelBands)
+                    foreach (var band in contentItem.ModelBands)
                     {
                         // Each clause is written only once the next value arrives, so the last
                         // clause stays pending and gets its closing " %}" at the end.
@@ -91,9 +91,9 @@ internal static class TwilioDynamicContentBuilder
                             sb.AppendLine(ifClause);
                         }
                         var caseStatement = string.Empty;
-                        if (item?.Name is not null)
+                        if (band?.Name is not null)
                         {
-                            caseStatement = item.Name;
+                            caseStatement = band.Name;
                         }
                         ifClause = $"{baseIfClause}{attributeName} == {'\''}{TrimOrEscapeDynamicContentValue(caseStatement)}{'\''}";
                         // After the first value, further values for the same item are joined with
@@ -103,7 +103,7 @@ internal static class TwilioDynamicContentBuilder
                 }
                 else
                 {
-                    foreach (AttributeConstant item in contentItem.AttributeValues)
+                    foreach (AttributeConstant attributeValue in contentItem.AttributeValues)
                     {
                         if (!String.IsNullOrEmpty(ifClause))
                         {
@@ -115,7 +115,7 @@ internal static class TwilioDynamicContentBuilder
                             case ColumnDataType.DateTime:
                             case ColumnDataType.Date:
                                 // DateTime conditions need to be in the same format at the source system.
-                                if (item?.Value is DateTime dt)
+                                if (attributeValue?.Value is DateTime dt)
                                 {
                                     // Falls back to the template's system date format when the
                                     // embedded attribute has no format of its own.
@@ -124,19 +124,19 @@ internal static class TwilioDynamicContentBuilder
                                 break;
                             case ColumnDataType.Decimal:
                             case ColumnDataType.Money:
-                                if (item?.Value != null)
+                                if (attributeValue?.Value != null)
                                 {
                                     // Numbers are normalised through decimal, so a value of 5
                                     // renders with the default "#.0000" as "5.0000".
-                                    var d = Convert.ToDecimal(item.Value);
+                                    var d = Convert.ToDecimal(attributeValue.Value);
                                     caseStatement = d.ToString(string.IsNullOrWhiteSpace(systemFormat) ? Convert.ToString("#.0000") : systemFormat);
                                 }
                                 break;
                             default:
                                 // Just fall back to a raw value in the filter.
-                                if (item?.Value != null)
+                                if (attributeValue?.Value != null)
                                 {
-                                    caseStatement = item.Value.ToString() ?? string.Empty;
+                                    caseStatement = attributeValue.Value.ToString() ?? string.Empty;
                                 }
                                 break;
                         }
@@ -151,10 +151,10 @@ internal static class TwilioDynamicContentBuilder
             }
             else
             {
-                var flag = contentItem.GetAttributeFlag();
-                if (flag is not null)
+                var attributeFlag = contentItem.GetAttributeFlag();
+                if (attributeFlag is not null)
                 {
-                    var attributeName = flag.DatabaseColumnName;
+                    var attributeName = attributeFlag.DatabaseColumnName;
                     // Renders as, for example, "{% if Col == 'Y' %}".
                     sb.AppendFormat("{0}{1} == {2}Y{2} %}}", baseIfClause, attributeName, "'");
                     first = false;
