@@ -185,25 +185,25 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 			// The input schema is copied first so that the added fields are appended to a separate
 			// schema and the input schema stays unchanged.
 			base.OutputSchema = (FileSchema)InputSchema.CopySerializorObject();
-			FileField fileField = AddStringFileField("RP_STD_ADDR_LINE1", 128, base.OutputSchema);
-			FileField fileField2 = AddStringFileField("RP_STD_ADDR_LINE2", 128, base.OutputSchema);
-			FileField fileField3 = AddStringFileField("RP_STD_CITY", 64, base.OutputSchema);
+			FileField addressline1Field = AddStringFileField("RP_STD_ADDR_LINE1", 128, base.OutputSchema);
+			FileField addressline2Field = AddStringFileField("RP_STD_ADDR_LINE2", 128, base.OutputSchema);
+			FileField cityField = AddStringFileField("RP_STD_CITY", 64, base.OutputSchema);
 			// The widths follow the standard address parts: a two-letter state code, a five-digit
 			// ZIP and a four-digit ZIP+4 extension.
-			FileField fileField4 = AddStringFileField("RP_STD_STATE_CD", 2, base.OutputSchema);
-			FileField fileField5 = AddStringFileField("RP_STD_ZIP", 5, base.OutputSchema);
-			FileField fileField6 = AddStringFileField("RP_STD_ZIP4", 4, base.OutputSchema);
-			FileField fileField7 = AddStringFileField("RP_STD_ADDR_NUMBER", 32, base.OutputSchema);
-			FileField fileField8 = AddStringFileField("RP_STD_STREET_PRE_DIRECTIONAL", 32, base.OutputSchema);
-			FileField fileField9 = AddStringFileField("RP_STD_STREET_NAME", 64, base.OutputSchema);
-			FileField fileField10 = AddStringFileField("RP_STD_STREET_SUFFIX", 64, base.OutputSchema);
-			FileField fileField11 = AddStringFileField("RP_STD_STREET_POST_DIRECTIONAL", 32, base.OutputSchema);
-			FileField fileField12 = AddStringFileField("RP_STD_SUITE", 32, base.OutputSchema);
-			FileField fileField13 = AddStringFileField("RP_STD_SUITE_ABBR", 16, base.OutputSchema);
-			FileField fileField14 = AddStringFileField("RP_STD_SUITE_NUMBER", 16, base.OutputSchema);
+			FileField stateField = AddStringFileField("RP_STD_STATE_CD", 2, base.OutputSchema);
+			FileField zipField = AddStringFileField("RP_STD_ZIP", 5, base.OutputSchema);
+			FileField zip4Field = AddStringFileField("RP_STD_ZIP4", 4, base.OutputSchema);
+			FileField addressNumberField = AddStringFileField("RP_STD_ADDR_NUMBER", 32, base.OutputSchema);
+			FileField preDirectionalField = AddStringFileField("RP_STD_STREET_PRE_DIRECTIONAL", 32, base.OutputSchema);
+			FileField streetNameField = AddStringFileField("RP_STD_STREET_NAME", 64, base.OutputSchema);
+			FileField streetSuffixField = AddStringFileField("RP_STD_STREET_SUFFIX", 64, base.OutputSchema);
+			FileField postDirectionalField = AddStringFileField("RP_STD_STREET_POST_DIRECTIONAL", 32, base.OutputSchema);
+			FileField suiteField = AddStringFileField("RP_STD_SUITE", 32, base.OutputSchema);
+			FileField suiteAbbrvField = AddStringFileField("RP_STD_SUITE_ABBR", 16, base.OutputSchema);
+			FileField suiteNumberField = AddStringFileField("RP_STD_SUITE_NUMBER", 16, base.OutputSchema);
 			// Type and status codes are single characters.
-			FileField fileField15 = AddStringFileField("RP_STD_ADDR_TYPE_CD", 1, base.OutputSchema);
-			FileField fileField16 = AddStringFileField("RP_STD_STATUS_CD", 1, base.OutputSchema);
+			FileField addrTypeCodeField = AddStringFileField("RP_STD_ADDR_TYPE_CD", 1, base.OutputSchema);
+			FileField statusCodeField = AddStringFileField("RP_STD_STATUS_CD", 1, base.OutputSchema);
 			return base.OutputSchema;
 		}
 	}

@@ -29,40 +29,40 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 
 		public override FileSchema GetOutputSchema()
 		{
-			FileField fileField = new FileField();
-			fileField.Type = FileField.FieldType.Integer;
-			fileField.Size = 19;
-			fileField.MaxLength = 19;
-			fileField.IsNullable = false;
-			fileField.DisplayName = "SEQ_NUM";
-			fileField.IsDLField = true;
-			FileField fileField2 = new FileField();
-			fileField2.Type = FileField.FieldType.DateTime;
-			fileField2.IsNullable = false;
+			FileField seqNumField = new FileField();
+			seqNumField.Type = FileField.FieldType.Integer;
+			seqNumField.Size = 19;
+			seqNumField.MaxLength = 19;
+			seqNumField.IsNullable = false;
+			seqNumField.DisplayName = "SEQ_NUM";
+			seqNumField.IsDLField = true;
+			FileField brandDateField = new FileField();
+			brandDateField.Type = FileField.FieldType.DateTime;
+			brandDateField.IsNullable = false;
 			// Single-letter month, day, hour and minute parts accept values without leading zeros,
 			// for example "2024-3-7 9:5:2.123".
-			fileField2.Format = "yyyy-M-d H:m:s.fff";
-			fileField2.DisplayName = "Brand DT";
-			fileField2.IsDLField = true;
-			FileField fileField3 = new FileField();
-			fileField3.Type = FileField.FieldType.String;
-			fileField3.IsNullable = false;
-			fileField3.DisplayName = "JobID";
-			fileField3.Size = 64;
-			fileField3.MaxLength = 64;
-			fileField3.IsDLField = true;
-			FileField fileField4 = new FileField();
-			fileField4.Type = FileField.FieldType.String;
-			fileField4.Size = 128;
-			fileField4.MaxLength = 128;
-			fileField4.IsNullable = false;
-			fileField4.DisplayName = "Brand File";
-			fileField4.IsDLField = true;
+			brandDateField.Format = "yyyy-M-d H:m:s.fff";
+			brandDateField.DisplayName = "Brand DT";
+			brandDateField.IsDLField = true;
+			FileField jobIdField = new FileField();
+			jobIdField.Type = FileField.FieldType.String;
+			jobIdField.IsNullable = false;
+			jobIdField.DisplayName = "JobID";
+			jobIdField.Size = 64;
+			jobIdField.MaxLength = 64;
+			jobIdField.IsDLField = true;
+			FileField brandFileField = new FileField();
+			brandFileField.Type = FileField.FieldType.String;
+			brandFileField.Size = 128;
+			brandFileField.MaxLength = 128;
+			brandFileField.IsNullable = false;
+			brandFileField.DisplayName = "Brand File";
+			brandFileField.IsDLField = true;
 			base.OutputSchema = (FileSchema)InputSchema.CopySerializorObject();
-			base.OutputSchema.Fields.Add(fileField);
-			base.OutputSchema.Fields.Add(fileField2);
-			base.OutputSchema.Fields.Add(fileField3);
-			base.OutputSchema.Fields.Add(fileField4);
+			base.OutputSchema.Fields.Add(seqNumField);
+			base.OutputSchema.Fields.Add(brandDateField);
+			base.OutputSchema.Fields.Add(jobIdField);
+			base.OutputSchema.Fields.Add(brandFileField);
 			// Brand fields already present in the input collapse by name rather than appearing
 			// twice.
 			base.OutputSchema.Fields.RemoveDuplicateFieldNames();

@@ -95,28 +95,28 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 		public override FileSchema GetOutputSchema()
 		{
 			base.OutputSchema = (FileSchema)InputSchema.CopySerializorObject();
-			FileField fileField = new FileField();
-			fileField.Type = FileField.FieldType.Integer;
+			FileField accountIdField = new FileField();
+			accountIdField.Type = FileField.FieldType.Integer;
 			// A size of 19 matches the digit count of a signed 64-bit integer.
-			fileField.Size = 19;
-			fileField.MaxLength = 19;
-			fileField.IsNullable = false;
-			fileField.DisplayName = "RP_ACCOUNT_ID";
-			base.OutputSchema.Fields.Add(fileField);
-			FileField fileField2 = new FileField();
-			fileField2.Type = FileField.FieldType.Integer;
-			fileField2.Size = 19;
-			fileField2.MaxLength = 19;
-			fileField2.IsNullable = false;
-			fileField2.DisplayName = "RP_PROSPECT_ID";
-			base.OutputSchema.Fields.Add(fileField2);
-			FileField fileField3 = new FileField();
-			fileField3.Type = FileField.FieldType.Integer;
-			fileField3.Size = 19;
-			fileField3.MaxLength = 19;
-			fileField3.IsNullable = false;
-			fileField3.DisplayName = "RP_TRANSACTION_ID";
-			base.OutputSchema.Fields.Add(fileField3);
+			accountIdField.Size = 19;
+			accountIdField.MaxLength = 19;
+			accountIdField.IsNullable = false;
+			accountIdField.DisplayName = "RP_ACCOUNT_ID";
+			base.OutputSchema.Fields.Add(accountIdField);
+			FileField prospectIdField = new FileField();
+			prospectIdField.Type = FileField.FieldType.Integer;
+			prospectIdField.Size = 19;
+			prospectIdField.MaxLength = 19;
+			prospectIdField.IsNullable = false;
+			prospectIdField.DisplayName = "RP_PROSPECT_ID";
+			base.OutputSchema.Fields.Add(prospectIdField);
+			FileField transactionIdField = new FileField();
+			transactionIdField.Type = FileField.FieldType.Integer;
+			transactionIdField.Size = 19;
+			transactionIdField.MaxLength = 19;
+			transactionIdField.IsNullable = false;
+			transactionIdField.DisplayName = "RP_TRANSACTION_ID";
+			base.OutputSchema.Fields.Add(transactionIdField);
 			return base.OutputSchema;
 		}
 	}
