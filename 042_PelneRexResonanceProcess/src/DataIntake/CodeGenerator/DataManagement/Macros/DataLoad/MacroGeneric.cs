@@ -93,34 +93,34 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 			// change takes effect without rebuilding the block.
 			DatabaseConnectionDetails databaseConnectionDetails = DatabaseMapping.DatabaseAdapterFactory.CreateDatabaseConnectionDetails(ClientID);
 			string path = ConfigurationHelper.GetValue(databaseConnectionDetails.ConnectionStrings.OperationDatabase, "MacroPath").Value.ToString();
-			XElement xElement = new XElement("m");
-			xElement.Add(new XAttribute("process_node_id", BlockID));
-			xElement.Add(new XAttribute("type", "Macro"));
-			XElement xElement2 = DataManagementJob.CreateNode("m", "config", xElement);
+			XElement xmlprocessNode = new XElement("m");
+			xmlprocessNode.Add(new XAttribute("process_node_id", BlockID));
+			xmlprocessNode.Add(new XAttribute("type", "Macro"));
+			XElement xmlConfig = DataManagementJob.CreateNode("m", "config", xmlprocessNode);
 			// The macro path is joined straight to the name, so the configured path must already
 			// end with its separator.
-			xElement2.Add(new XAttribute("macro_name", $"{path}{MacroName}"));
-			xElement2.Add(new XAttribute("macro_path", $"{path}{MacroName}"));
-			xElement2.Add(new XAttribute("name", MacroName));
-			xElement2.Add(new XAttribute("version", "4.4.8.1"));
-			XElement xElement3 = DataManagementJob.CreateNode("m", "parameters", xElement2);
+			xmlConfig.Add(new XAttribute("macro_name", $"{path}{MacroName}"));
+			xmlConfig.Add(new XAttribute("macro_path", $"{path}{MacroName}"));
+			xmlConfig.Add(new XAttribute("name", MacroName));
+			xmlConfig.Add(new XAttribute("version", "4.4.8.1"));
+			XElement xmlParameters = DataManagementJob.CreateNode("m", "parameters", xmlConfig);
 			// Each dictionary entry becomes an attribute named by its key; a key that is not a
 			// valid XML name throws.
 			for (int i = 0; i < MacroParams.Count; i++)
 			{
-				xElement3.Add(new XAttribute(MacroParams.Keys.ElementAt(i).ToString(), MacroParams.Values.ElementAt(i).ToString()));
+				xmlParameters.Add(new XAttribute(MacroParams.Keys.ElementAt(i).ToString(), MacroParams.Values.ElementAt(i).ToString()));
 			}
-			XElement xElement4 = DataManagementJob.CreateNode("m", "report_options", xElement2);
+			XElement xmlReportOptions = DataManagementJob.CreateNode("m", "report_options", xmlConfig);
 			// Errors are reported as warnings.
-			xElement4.Add(new XAttribute("errors_as_warnings", "1"));
-			xElement4.Add(new XAttribute("priority_type", "NORMAL"));
-			xElement4.Add(new XAttribute("priority_value", "0"));
-			xElement4.Add(new XAttribute("realtime_init", "0"));
-			xElement4.Add(new XAttribute("summary", "1"));
-			xElement4.Add(new XAttribute("warnings", "1"));
+			xmlReportOptions.Add(new XAttribute("errors_as_warnings", "1"));
+			xmlReportOptions.Add(new XAttribute("priority_type", "NORMAL"));
+			xmlReportOptions.Add(new XAttribute("priority_value", "0"));
+			xmlReportOptions.Add(new XAttribute("realtime_init", "0"));
+			xmlReportOptions.Add(new XAttribute("summary", "1"));
+			xmlReportOptions.Add(new XAttribute("warnings", "1"));
 			// The layout is added to the root node; the returned element itself is not used here.
-			XElement e = AddLayout(xElement);
-			return xElement;
+			XElement e = AddLayout(xmlprocessNode);
+			return xmlprocessNode;
 		}
 
 		public override FileSchema GetOutputSchema()

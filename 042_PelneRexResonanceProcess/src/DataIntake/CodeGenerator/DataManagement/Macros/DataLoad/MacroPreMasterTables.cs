@@ -32,31 +32,31 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 
             // HHID, PID and ADDR_ID are all non-nullable 16-digit integers marked as data load
             // fields.
-            var field1 = new FileField();
-            field1.Type = FileField.FieldType.Integer;
-            field1.Size = 16;
-            field1.MaxLength = 16;
-            field1.IsNullable = false;
-            field1.DisplayName = "HHID";
-            field1.IsDLField = true;
-            this.OutputSchema.Fields.Add(field1);
+            var hhidField = new FileField();
+            hhidField.Type = FileField.FieldType.Integer;
+            hhidField.Size = 16;
+            hhidField.MaxLength = 16;
+            hhidField.IsNullable = false;
+            hhidField.DisplayName = "HHID";
+            hhidField.IsDLField = true;
+            this.OutputSchema.Fields.Add(hhidField);
 
-            var field2 = new FileField();
-            field2.Type = FileField.FieldType.Integer;
-            field2.Size = 16;
-            field2.MaxLength = 16;
-            field2.IsNullable = false;
-            field2.DisplayName = "PID";
-            field2.IsDLField = true;
-            this.OutputSchema.Fields.Add(field2);
-            var field3 = new FileField();
-            field3.Type = FileField.FieldType.Integer;
-            field3.Size = 16;
-            field3.MaxLength = 16;
-            field3.IsNullable = false;
-            field3.DisplayName = "ADDR_ID";
-            field3.IsDLField = true;
-            this.OutputSchema.Fields.Add(field3);
+            var pidField = new FileField();
+            pidField.Type = FileField.FieldType.Integer;
+            pidField.Size = 16;
+            pidField.MaxLength = 16;
+            pidField.IsNullable = false;
+            pidField.DisplayName = "PID";
+            pidField.IsDLField = true;
+            this.OutputSchema.Fields.Add(pidField);
+            var addrIdField = new FileField();
+            addrIdField.Type = FileField.FieldType.Integer;
+            addrIdField.Size = 16;
+            addrIdField.MaxLength = 16;
+            addrIdField.IsNullable = false;
+            addrIdField.DisplayName = "ADDR_ID";
+            addrIdField.IsDLField = true;
+            this.OutputSchema.Fields.Add(addrIdField);
             return this.OutputSchema;
         }
     }
