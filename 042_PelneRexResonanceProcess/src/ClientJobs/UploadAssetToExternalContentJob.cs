@@ -39,14 +39,19 @@ namespace PelneRex.Resonance.Process.ClientJobs
                         throw ClientJobsException.ContentManagementConnectorNotFound();
                     }
 
-                    // When no stored file has this ID, FileID is looked up as an attachment ID,
-                    // and no permission check applies.
+                    // When no stored file has this ID, FileID is looked up as an attachment ID;
+                    // one held by a deleted file is read only if the user may read that file.
                     var file = dbStorage.GetLatest(Definition.FileID, false, true, false, false);
 
                     MemoryStream memoryStreamFromDB = null;
 
                     if (file == null)
                     {                        
+                        var owner = dbStorage.GetLatest(Definition.FileID, true, true, false, false);
+                        if (owner != null && !dbStorage.GetFileItem(owner).IsReadAllowed)
+                        {
+                            throw FilePermissionUserException.YouDoNotHavePermissionToViewThisFile(owner.Name);
+                        }
                         var attachment = dbStorage.Attachments.Where(att => att.ID == Definition.FileID).FirstOrDefault();
                         if (attachment != null)
                         {                            

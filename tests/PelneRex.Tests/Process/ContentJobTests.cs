@@ -100,4 +100,32 @@ public sealed class ContentJobTests
         var upload = Assert.Single(server.Requests, r => r.Method == "PUT");
         Assert.Equal(("/Docs/logo.png", "the logo's bytes"), (upload.PathAndQuery, upload.Body));
     }
+
+    [Fact]
+    public void Upload_asset_job_uploads_no_attachment_of_a_deleted_file_the_user_may_not_read()
+    {
+        using var tenant = new TestTenant();
+        using var server = new LoopbackServer(r => r.Method == "PUT" ? (201, "") : (404, ""));
+        var connector = new WebDAVConnector { Name = "Docs", ServerURL = server.Url };
+        CollectionPersistence.UpdateObjects(tenant.Connections.OperationDatabase, new ContentManagementConnectors { connector });
+        Guid fileID;
+        using (var store = new StorageDataContext(tenant.Connections.OperationDatabase))
+        {
+            store.CreateFolder(new FolderStorageItem { Name = "Private" }, "admin", out var folder);
+            fileID = store.SaveNewFile(new FileStorageItem(new TextContent { Content = "plan" }) { Name = "Plan" }, "admin", folder.ID).ID;
+            store.StoreFileAttachment(fileID, System.Text.Encoding.UTF8.GetBytes("secret"), false);
+            store.Files.Single(f => f.ID == fileID).IsDeleted = true;
+            store.SubmitChanges();
+        }
+        var definition = new UploadAssetToExternalContentDefinition
+        {
+            FileID = fileID,
+            FileNameIncludingExtension = "plan.txt",
+            ExternalFolder = new ContentManagementFolderItem { ConnectorID = connector.ID, Name = "Docs", FullPath = "/Docs" }
+        };
+
+        WebPublishingJobTests.Run(tenant.Connections, definition);
+
+        Assert.DoesNotContain(server.Requests, r => r.Method == "PUT");
+    }
 }
