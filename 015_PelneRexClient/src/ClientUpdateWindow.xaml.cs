@@ -142,6 +142,8 @@ namespace PelneRex.Client
                 {
                     ClientPluginHelper.DownloadPluginUpdates(CurrentSession, updates.Updates);
                 }
+                // A Cancel clicked while downloading ends the worker on the cancelled path.
+                e.Cancel = this._updateWorker.CancellationPending;
             }
             else
             {
@@ -325,12 +327,14 @@ namespace PelneRex.Client
             {
                 if (this._updateWorker.IsBusy)
                 {
-                    // Cancellation is only requested; the window closes at once without waiting
-                    // for the worker to stop.
+                    // Cancellation is only requested; HandleCancelled closes the window once the
+                    // worker has stopped.
                     this._updateWorker.CancelAsync();
                 }
-
-                DialogResult = false;
+                else
+                {
+                    DialogResult = false;
+                }
             }
             catch (Exception ex)
             {
