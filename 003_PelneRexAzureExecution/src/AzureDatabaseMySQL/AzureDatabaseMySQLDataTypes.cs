@@ -98,8 +98,6 @@ namespace PelneRex.Azure.Execution.AzureDatabaseMySQL
                 case Int:
                 case Smallint:
                 case Mediumint:
-                // Timestamp maps to Number here, not to DateTime.
-                case Timestamp:
                     return (int)ColumnDataType.Integer;
                 case Bigint:
                 case Serial:
@@ -115,6 +113,8 @@ namespace PelneRex.Azure.Execution.AzureDatabaseMySQL
                     return (int)ColumnDataType.Date;
                 case Time:
                     return (int)ColumnDataType.Time;
+                case Timestamp:
+                    return (int)ColumnDataType.DateTime;
                 case Char:
                 case Text:
                 case Json:

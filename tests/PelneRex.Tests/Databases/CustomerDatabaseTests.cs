@@ -269,6 +269,15 @@ public class CustomerDatabaseTests
         Assert.Equal(ColumnDataType.String, columns["City"]);
     }
 
+    [Fact]
+    public void Mapping_reads_a_mysql_timestamp_column_as_a_date_and_time()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.AzureDatabaseMySQL);
+        db.Objects.DatabaseAccess.Execute("ALTER TABLE Customers ADD Seen timestamp NULL");
+
+        Assert.Equal(ColumnDataType.DateTime, db.Objects.DatabaseMapping.GetColumnList(db.Schema).Single(c => c.ColumnName == "Seen").DataType);
+    }
+
     [Theory]
     [InlineData(DatabaseProvider.PostgreSQL)]
     [InlineData(DatabaseProvider.AzureDatabaseMySQL)]
