@@ -191,7 +191,7 @@ public class AzurePushDirectTemplate : OfferTemplateBase
         // type.
         if (attributeColumn.DataType == ColumnDataType.DateTimeOffset
             || attributeColumn.DataType == ColumnDataType.Bool
-            || attributeColumn.DataType == ColumnDataType.DateTimeOffset
+            || attributeColumn.DataType == ColumnDataType.DateTime
             || attributeColumn.DataType == ColumnDataType.Decimal)
         {
             message = string.Format(PelneRex.Plugins.Globalization.Shared.AttributeIsOfTypeAndIsNotSupportedYetWithinContent, attributeColumn.Name, attributeColumn.DataType);

@@ -107,4 +107,14 @@ public class AzurePushDirectChannelTests
         Assert.Equal(new Dictionary<Guid, decimal> { [Sent] = 0, [Failed] = 1, [Invalid] = 1 }, counts);
         Assert.Equal(1, ChannelRun.Pending(channel, instance.PersonalizeContentQueuePath + "Failed_1"));
     }
+
+    [Fact]
+    public void Message_that_embeds_a_date_and_time_column_is_refused()
+    {
+        var template = new AzurePushDirectTemplate { MessageContent = new TextContent() };
+        var seen = new AttributeColumn(new DatabaseTable { TableName = "Customers", Schema = "public" }.AddColumn("Seen", ColumnDataType.DateTime, "timestamp"));
+        template.MessageContent.Content = "Last seen " + template.MessageContent.EmbedObject(seen);
+
+        Assert.Contains(string.Format(PelneRex.Plugins.Globalization.Shared.AttributeIsOfTypeAndIsNotSupportedYetWithinContent, seen.Name, ColumnDataType.DateTime), template.ValidationIssues);
+    }
 }
