@@ -143,7 +143,7 @@ namespace PelneRex.Azure.Shared.AzurePushDirect
                     // steps fail, the read error message is the one reported.
                     try
                     {
-                        instance = queueConnector.GetInstance(channel.PersonalizeContentSendQueuePath, PelneRex.Resonance.Web.Shared.Queues.QueueFunction.Send);
+                        instance = queueConnector.GetInstance(channel.PersonalizeContentSendQueuePath, PelneRex.Resonance.Web.Shared.Queues.QueueFunction.Read);
                         instance.ReadNext(0);
                     }
                     catch (Exception ex)
