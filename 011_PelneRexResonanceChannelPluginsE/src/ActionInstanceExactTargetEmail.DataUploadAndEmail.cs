@@ -522,10 +522,8 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                     // closing tag gets its own tag too.
                     while (position >= 0)
                     {
-                        // The tag is inserted one character before the "<" of the closing tag,
-                        // i.e. just ahead of the character that precedes it. Position 0 is clamped
-                        // so the insert cannot go negative.
-                        position -= 1;
+                        // The tag is inserted at the "<" of the closing tag, just ahead of it.
+                        // Position 0 is clamped so the insert cannot go negative.
                         if (position < 0)
                         {
                             position = 0;
@@ -544,7 +542,6 @@ namespace PelneRex.Resonance.ChannelPlugins.ExactTarget
                         position = htmlBody.ToLower().IndexOf("</html>", StringComparison.InvariantCulture);
                         if (position >= 0)
                         {
-                            position -= 1;
                             if (position < 0)
                             {
                                 position = 0;

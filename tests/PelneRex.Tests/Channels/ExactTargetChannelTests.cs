@@ -5,6 +5,13 @@ using PelneRex.Resonance.ChannelPlugins.ExactTarget;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
+using PelneRex.Resonance.DatabaseMapping;
+using PelneRex.Resonance.Process.Dataflow;
+using PelneRex.Resonance.Process.Dataflow.ProcessAction;
+using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
+using PelneRex.Resonance.SelectionRules;
+using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Tests.Databases;
 using PelneRex.Shared.Plugins;
 using PelneRex.Tests.Plugins;
 using Xunit;
@@ -91,5 +98,29 @@ public class ExactTargetChannelTests
 
         Assert.Contains("Error Code: invalid_client, Error Description: Bad secret", refused.Message);
         Assert.Equal(("POST", "/v2/token"), (Assert.Single(server.Requests).Method, server.Requests[0].PathAndQuery));
+    }
+
+    [Fact]
+    public void Open_counter_goes_whole_before_a_closing_body_that_follows_another_tag()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var channel = Channel("https://localhost/");
+        var template = new EmailTemplate { HTMLContent = new HTMLContent { IsRawHTML = true, Content = "<html><head></head><body><p>Hi</p></body></html>" } };
+        var action = new ActionChannelExecution { Channel = channel, OfferTemplate = template, Name = "Mail", ActivityName = "Spring" };
+        var process = new ProcessInteractionAction { Name = "Spring" };
+        process.AddAction(action);
+        var run = (ProcessInteractionActionInstance)process.GetInstance();
+        run.ClientID = db.Tenant.ClientID;
+        run.Initialise(new DatabaseConnectionDetails { DatabaseObjects = db.Objects, ConnectionStrings = db.Tenant.Connections });
+        run.SetAudience(new DataflowTemplate("Cork", new DataflowTemplateDefinition("Customers") { ResolutionLevel = new ResolutionLevel(db.Customers, db.CustomerID) }));
+        var instance = Assert.IsType<ActionInstanceExactTargetEmail>(action.GetInstance(run));
+        var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+
+        // no service client: the call fails once the email is built
+        var ex = Assert.ThrowsAny<Exception>(() => typeof(ActionInstanceExactTargetEmail).GetMethod("CreateEmail", flags)!.Invoke(instance, new object?[] { null, channel, template, true, action, null }));
+
+        var email = typeof(ActionInstanceExactTargetEmail).GetField("_email", flags)!.GetValue(instance) as global::PelneRex.Resonance.ChannelPlugins.ExactTarget.ExactTargetClient.Email;
+        Assert.True(email != null, ex.InnerException!.ToString());
+        Assert.Contains("<p>Hi</p><custom name=\"opencounter\" type=\"tracking\"/></body>", email.HTMLBody);
     }
 }
