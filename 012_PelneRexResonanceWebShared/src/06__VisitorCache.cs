@@ -311,9 +311,9 @@ namespace PelneRex.Resonance.Web.Shared
                     TraceLogHelper.SendTraceError(ex, "Error deleting profile from main cache", visitorID, RealtimeLogCategory.Shared);
                 }
 
-                // The main store is reused here for the history delete when it is visitor-aware,
-                // and only when a separate history cache is configured.
-                IWebCacheVisitor historyCache = cacheProfile.CacheSettings.WebCache as IWebCacheVisitor;
+                // History kept in a separate history cache is deleted there: the visitor record on
+                // a visitor-aware store, else the visitor ID plus "_h" key.
+                CacheAccess historyCache = cacheSettings.HistoryCache;
                 if (historyCache != null)
                 {
                     bool mustDeleteHistoryCache = true;
@@ -327,7 +327,15 @@ namespace PelneRex.Resonance.Web.Shared
                     {
                         try
                         {
-                            await historyCache.DeleteVisitorAsync(visitorID).ConfigureAwait(false);
+                            IWebCacheVisitor visitorCache = historyCache.CacheSettings.WebCache as IWebCacheVisitor;
+                            if (visitorCache != null)
+                            {
+                                await visitorCache.DeleteVisitorAsync(visitorID).ConfigureAwait(false);
+                            }
+                            else
+                            {
+                                await historyCache.DeleteAsync(visitorID + "_h").ConfigureAwait(false);
+                            }
                         }
                         catch (Exception ex)
                         {

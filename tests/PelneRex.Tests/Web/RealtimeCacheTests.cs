@@ -92,4 +92,24 @@ public class RealtimeCacheTests
         clock.UtcNow += lifetime + TimeSpan.FromSeconds(1);
         await Assert.ThrowsAsync<InteractionException>(() => service.GetWebVisitorAsync(new CacheHelper(), "v1"));
     }
+
+    [Fact]
+    public async Task Deleting_a_visitor_removes_the_history_kept_in_the_separate_history_cache()
+    {
+        var main = new WebCache();
+        var history = new WebCache();
+        main.Values["v1"] = "{}";
+        history.Values["v1_h"] = "{}";
+        WebVisitorService.Cache = new MemoryCache(new MemoryCacheOptions());
+        var service = new WebCacheService(new CacheHelper
+        {
+            DefaultCache = new CacheAccess { CacheSettings = new CacheSettings { WebCache = main } },
+            HistoryCache = new CacheAccess { CacheSettings = new CacheSettings { WebCache = history } },
+        });
+
+        await service.DeleteWebVisitorAsync("v1");
+
+        Assert.Empty(main.Values);
+        Assert.Empty(history.Values);
+    }
 }
