@@ -1,6 +1,7 @@
 using System.Globalization;
 using System.Xml.Linq;
 using PelneRex.Resonance.Web.Shared;
+using PelneRex.Resonance.Web.Shared.Decisions.Geolocation;
 using Xunit;
 
 namespace PelneRex.Tests.Web;
@@ -43,5 +44,17 @@ public class GeofenceDecisionTests
         {
             CultureInfo.CurrentCulture = culture;
         }
+    }
+
+    [Fact]
+    public void Route_reply_with_a_multi_line_route_path_is_read()
+    {
+        const string Reply = "{'type':'FeatureCollection','features':["
+            + "{'type':'Feature','geometry':{'type':'Point','coordinates':[6.8,51.3]},'properties':{'type':'Waypoint'}},"
+            + "{'type':'Feature','geometry':{'type':'MultiLineString','coordinates':[[[6.8,51.3],[6.9,51.3]]]},'properties':{'type':'RoutePath','distanceInMeters':7000,'durationInSeconds':600}}]}";
+
+        var route = Newtonsoft.Json.JsonConvert.DeserializeObject<AzureRouteDirectionsResponse>(Reply)!;
+
+        Assert.Equal(7000, route.features![1].properties!.distanceInMeters);
     }
 }

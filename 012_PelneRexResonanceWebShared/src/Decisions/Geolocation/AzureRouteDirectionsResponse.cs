@@ -27,7 +27,7 @@ public record AzureRouteDirectionsResponse
     [JsonPropertyName("alternativeRoutes")]
     public AzureFeaturesCollection[]? alternativeRoutes { get; set; }
     [JsonPropertyName("features")]
-    public AzureFeaturesItem<AzureRoutePathProperties>[]? features { get; set; }
+    public AzureRouteFeatureItem[]? features { get; set; }
     [JsonPropertyName("type")]
     public string? type { get; set; }
 }
@@ -35,8 +35,22 @@ public record AzureRouteDirectionsResponse
 public record AzureFeaturesCollection
 {
     [JsonPropertyName("features")]
-    public AzureFeaturesItem<AzureRoutePathProperties>[]? features { get; set; }
+    public AzureRouteFeatureItem[]? features { get; set; }
 
+    [JsonPropertyName("type")]
+    public string? type { get; set; }
+}
+
+/// <summary>
+/// One feature of a route reply. Waypoints carry a Point geometry and the route path a
+/// MultiLineString (nested coordinate lists), so the geometry is kept as raw JSON.
+/// </summary>
+public record AzureRouteFeatureItem
+{
+    [JsonPropertyName("geometry")]
+    public Newtonsoft.Json.Linq.JToken? geometry { get; set; }
+    [JsonPropertyName("properties")]
+    public AzureRoutePathProperties? properties { get; set; }
     [JsonPropertyName("type")]
     public string? type { get; set; }
 }
