@@ -455,6 +455,10 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                                     results.VisitorProfile.LoadRequests.RemoveAll(req => req.ListName.Equals(param.Name));
                                 }
 
+                                // the loads keep this request's visitor ID and profile, as the request thread may
+                                // switch both to a master profile while the loads run
+                                var loadVisitorID = visitorID;
+                                var loadProfile = results.VisitorProfile;
                                 foreach (var dbKey in tablesToAttempt)
                                 {
                                     // will need a thread that can load cached keys and process them in the background,
@@ -463,34 +467,41 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                                     _ = FireAndForgetSafeAsync(() => Task.Run(async () =>
                                     {
                                         string masterIdInternal = string.Empty;
-                                        TraceLogHelper.SendTraceInformation("Requesting cache data for key {0}", LogLevel.Information, visitorID, param.Name);
-                                        var cacheData = await new CacheDataTransferHelper().RequestCacheDataAsync(results.VisitorProfile, visitorID, firstName: dbKey.CALName, firstVal: param.Value, saveToCache: false).ConfigureAwait(false);
+                                        TraceLogHelper.SendTraceInformation("Requesting cache data for key {0}", LogLevel.Information, loadVisitorID, param.Name);
+                                        var cacheData = await new CacheDataTransferHelper().RequestCacheDataAsync(loadProfile, loadVisitorID, firstName: dbKey.CALName, firstVal: param.Value, saveToCache: false).ConfigureAwait(false);
                                         var newMasterId = cacheData.MasterKeyValue;
                                         var lookupId = cacheData.ResultID;
                                         if (visitorEvents == null)
                                         {
-                                            TraceLogHelper.SendTraceInformation("HOLDING VISIT EVENTS IN Memory", LogLevel.Error, visitorID, RealtimeLogCategory.Shared);
+                                            TraceLogHelper.SendTraceInformation("HOLDING VISIT EVENTS IN Memory", LogLevel.Error, loadVisitorID, RealtimeLogCategory.Shared);
                                         }
                                         if (string.IsNullOrEmpty(newMasterId) && !string.IsNullOrWhiteSpace(masterIdInternal))
                                         {
                                             newMasterId = masterIdInternal;
                                         }
                                         // add in a lookup table match if it's not already there
-                                        if (visitorEvents?.DatabaseLookups != null && !visitorEvents.DatabaseLookups.Where(l => l.LookupID == lookupId).Any())
+                                        // the loads of one attribute run at once, so the check and add share a lock
+                                        if (visitorEvents?.DatabaseLookups != null)
                                         {
-                                            visitorEvents.DatabaseLookups.Add(new DatabaseCacheLookup
+                                            lock (visitorEvents.DatabaseLookups)
                                             {
-                                                IsAlwaysRefreshFromDB = false,
-                                                IsCachedTable = false,
-                                                LookupID = lookupId,
-                                                LookupValue = param.Value
-                                            });
+                                                if (!visitorEvents.DatabaseLookups.Where(l => l.LookupID == lookupId).Any())
+                                                {
+                                                    visitorEvents.DatabaseLookups.Add(new DatabaseCacheLookup
+                                                    {
+                                                        IsAlwaysRefreshFromDB = false,
+                                                        IsCachedTable = false,
+                                                        LookupID = lookupId,
+                                                        LookupValue = param.Value
+                                                    });
+                                                }
+                                            }
                                         }
                                         // remember, the profile is held on the return results, so the visit data is already attached to it
                                         await new CacheDataTransferHelper().SendDataAsync(
-                                            visitorID,
+                                            loadVisitorID,
                                             deviceId,
-                                            results.VisitorProfile,
+                                            loadProfile,
                                             masterKeyToRegister: newMasterId, // tells processing to look for all visitors with this ID
                                             visitorEvents: visitorEvents,
                                             discardAdditionalParameters: true,
