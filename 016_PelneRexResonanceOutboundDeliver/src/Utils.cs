@@ -33,13 +33,12 @@ namespace PelneRex.Resonance.OutboundDelivery
         }
 
         /// <summary>
-        /// The pattern accepts any four letters or digits. Letters beyond f make int.Parse throw
-        /// FormatException.
+        /// Only four hex digits are decoded; any other \u sequence is left as it is.
         /// </summary>
         public static string DecodeNonAsciiCharacters(string value)
         {
             return Regex.Replace(value,
-                @"\\u(?<Value>[a-zA-Z0-9]{4})",
+                @"\\u(?<Value>[a-fA-F0-9]{4})",
                 m => ((char)int.Parse(m.Groups["Value"].Value, System.Globalization.NumberStyles.HexNumber)).ToString());
         }
     }

@@ -95,6 +95,6 @@ internal sealed partial class Utils
         return value;
     }
 
-    [GeneratedRegex(@"\\{1,2}u(?<Value>[a-zA-Z0-9]{4})")]
+    [GeneratedRegex(@"\\{1,2}u(?<Value>[a-fA-F0-9]{4})")]
     private static partial Regex WordRegex();
 }

@@ -101,7 +101,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
             return value;
         }
 
-        [System.Text.RegularExpressions.GeneratedRegex(@"\\{1,2}u(?<Value>[a-zA-Z0-9]{4})")]
+        [System.Text.RegularExpressions.GeneratedRegex(@"\\{1,2}u(?<Value>[a-fA-F0-9]{4})")]
         private static partial Regex DecodeNonAsciiCharRegex();  
     }
 }

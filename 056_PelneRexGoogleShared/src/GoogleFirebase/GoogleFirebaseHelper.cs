@@ -181,7 +181,7 @@ namespace PelneRex.Google.Shared.GoogleFirebase
         {
             return Regex.Replace(
                 value,
-                @"\\u(?<Value>[a-zA-Z0-9]{4})",
+                @"\\u(?<Value>[a-fA-F0-9]{4})",
                 m =>
                 {
                     return ((char)int.Parse(m.Groups["Value"].Value, NumberStyles.HexNumber)).ToString();

@@ -60,4 +60,12 @@ public class LuxSciChannelTests
 
         Assert.Equal((true, "apple-mpp"), (row.Spam, row.MachineOpens));
     }
+
+    [Fact]
+    public void Decoding_leaves_a_backslash_u_without_four_hex_digits_as_it_is()
+    {
+        var decode = typeof(ChannelLuxSci).Assembly.GetType("PelneRex.Resonance.ChannelPlugins.LuxSci.Utils")!.GetMethod("DecodeNonAsciiCharacters")!;
+
+        Assert.Equal(@"C:\users\café", decode.Invoke(null, new object[] { @"C:\users\caf\u00e9" }));
+    }
 }

@@ -75,4 +75,12 @@ public class OutboundDeliveryChannelTests
         Assert.Equal("Murphy7", File.ReadAllText(helper.ExportSourcePath).TrimEnd());
         Directory.Delete(output, true);
     }
+
+    [Fact]
+    public void Decoding_leaves_a_backslash_u_without_four_hex_digits_as_it_is()
+    {
+        var decode = typeof(ChannelOutboundDelivery).Assembly.GetType("PelneRex.Resonance.OutboundDelivery.Utils")!.GetMethod("DecodeNonAsciiCharacters")!;
+
+        Assert.Equal(@"C:\users\café", decode.Invoke(null, new object[] { @"C:\users\caf\u00e9" }));
+    }
 }

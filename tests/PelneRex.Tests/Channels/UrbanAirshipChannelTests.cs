@@ -114,4 +114,12 @@ public class UrbanAirshipChannelTests
         using var ops = ContextHelper.GetClientOpsContext(audience.Tenant.Connections.OperationDatabase);
         Assert.Equal(1, ChannelRun.Pending(channel, $"{channel.PersonalizeContentSendQueuePath}_{ops.ChannelExecutions.Single().ChannelExecutionID}Failed_1"));
     }
+
+    [Fact]
+    public void Decoding_leaves_a_backslash_u_without_four_hex_digits_as_it_is()
+    {
+        var decode = typeof(ChannelUrbanAirshipPushDirect).Assembly.GetType("PelneRex.Resonance.ChannelPlugins.UrbanAirship.Utils")!.GetMethod("DecodeNonAsciiCharacters")!;
+
+        Assert.Equal(@"C:\users\café", decode.Invoke(null, new object[] { @"C:\users\caf\u00e9" }));
+    }
 }
