@@ -895,7 +895,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                                 };
 
                                 decision.AddDecisionItem("ChannelExecutionId", DocumentDatabaseCatalogHelper.ElemChannelExecutionID, channelExecutionIds, DecisionAttributeNumericOperator.IsInList);
-                                decision.AddDecisionItem("EntryDate", null, calcDate, DecisionAttributeNumericOperator.IsGreaterThanOrEqualTo);
+                                decision.AddDecisionItem("EntryDate", null, calcDate, DecisionAttributeNumericOperator.IsLessThanOrEqualTo);
 
                                 // Add criteria
                                 // set the db object for the offer for database that offer is stored
