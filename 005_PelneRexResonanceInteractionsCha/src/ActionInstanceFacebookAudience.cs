@@ -534,7 +534,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 if (IsTaskRequired("uCau"))
                 {
                     bool isCompleted;
-                    if (validEventCount > 0)
+                    // On resume the build ran earlier, so its files still waiting in the folder count
+                    if (validEventCount > 0 || Directory.EnumerateFiles(GetOutgoingDirectory(), "*.json").Any())
                     {
                         UploadOfflineEventData(out isCompleted, template.DatasetId);
                     }
