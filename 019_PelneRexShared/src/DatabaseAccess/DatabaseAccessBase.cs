@@ -671,13 +671,13 @@ public abstract class DatabaseAccessBase : DatabaseAccessTraceBase, IDatabaseAcc
                     var numberofMatches = batchLimit;
                     while (numberofMatches == batchLimit)
                     {
-                        this.StartTraceLogTimer(startTime, query);
+                        this.StartTraceLogTimer(startTime, secureSqlForLogging);
                         numberofMatches = command.ExecuteNonQuery();
                         this.StopTraceLogTimer();
                         totalMatches += numberofMatches;
                     }
 
-                    this.AddTraceLogEntry(startTime, DateTime.UtcNow, query, totalMatches.ToString());
+                    this.AddTraceLogEntry(startTime, DateTime.UtcNow, secureSqlForLogging, totalMatches.ToString());
                 }
             }
             else
