@@ -1240,7 +1240,7 @@ public abstract class DatabaseAccessBase : DatabaseAccessTraceBase, IDatabaseAcc
                                     this.AddDataTable(ds, ref tempQuery, conn);
                                 }
 
-                                this.AddTraceLogEntry(startTime, DateTime.UtcNow, tempQuery,
+                                this.AddTraceLogEntry(startTime, DateTime.UtcNow, this.ParseQuerySecuredParameters(q, QuerySecuredParametersOutput.ProtectedQuery),
                                     ds.Tables[0].Rows.Count.ToString());
                                 foundConnection = true;
                             }
@@ -1252,7 +1252,7 @@ public abstract class DatabaseAccessBase : DatabaseAccessTraceBase, IDatabaseAcc
                     }
                     catch (Exception ex2)
                     {
-                        this.AddErrorTraceLogEntry(startTime, DateTime.UtcNow, q, ex2.Message);
+                        this.AddErrorTraceLogEntry(startTime, DateTime.UtcNow, this.ParseQuerySecuredParameters(q, QuerySecuredParametersOutput.ProtectedQuery), ex2.Message);
                         throw;
                     }
                 }
@@ -1316,6 +1316,7 @@ public abstract class DatabaseAccessBase : DatabaseAccessTraceBase, IDatabaseAcc
         var startTime = DateTime.UtcNow;
         var reTries = 0;
         var foundConnection = false;
+        var secureSqlForLogging = this.ParseQuerySecuredParameters(query, QuerySecuredParametersOutput.ProtectedQuery);
         try
         {
             var ds = new DataSet();
@@ -1330,7 +1331,7 @@ public abstract class DatabaseAccessBase : DatabaseAccessTraceBase, IDatabaseAcc
                     }
 
                     this.AddDataTable(ds, ref query, connection);
-                    this.AddTraceLogEntry(startTime, DateTime.UtcNow, query,
+                    this.AddTraceLogEntry(startTime, DateTime.UtcNow, secureSqlForLogging,
                         ds.Tables[0].Rows.Count.ToString());
                     foundConnection = true;
                 }
@@ -1344,8 +1345,8 @@ public abstract class DatabaseAccessBase : DatabaseAccessTraceBase, IDatabaseAcc
         }
         catch (Exception ex)
         {
-            this.AddErrorTraceLogEntry(startTime, DateTime.UtcNow, query, ex.Message);
-            LoggerHelper.Log(Globalization.Shared.DatabaseAccessError + ". SQL: " + query, TraceEventType.Error, LogCategory.BusinessError);
+            this.AddErrorTraceLogEntry(startTime, DateTime.UtcNow, secureSqlForLogging, ex.Message);
+            LoggerHelper.Log(Globalization.Shared.DatabaseAccessError + ". SQL: " + secureSqlForLogging, TraceEventType.Error, LogCategory.BusinessError);
             LoggerHelper.HandleException(ex, LogCategory.BusinessError);
             throw;
         }

@@ -7,6 +7,7 @@ using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.SelectionRules;
 using PelneRex.Resonance.SelectionRules.Criterion;
 using PelneRex.Resonance.SelectionRules.Execution;
+using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Tests.Shared;
 using Xunit;
@@ -276,6 +277,24 @@ public class CustomerDatabaseTests
         db.Objects.DatabaseAccess.Execute("ALTER TABLE Customers ADD Seen timestamp NULL");
 
         Assert.Equal(ColumnDataType.DateTime, db.Objects.DatabaseMapping.GetColumnList(db.Schema).Single(c => c.ColumnName == "Seen").DataType);
+    }
+
+    [Fact]
+    public void Trace_log_shows_a_hidden_value_of_a_read_query_masked()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        using var audit = new TestDatabase("InteractionAudit");
+        var access = (DatabaseAccessTraceBase)db.Objects.DatabaseAccess;
+        access.TraceLog = new SQLTraceLog(audit.ConnectionString);
+        const string query = "SELECT \"Surname\" FROM \"Customers\" WHERE \"City\" = '{hidden:Galway}'";
+
+        Assert.Equal("Walsh", db.Objects.DatabaseAccess.GetDatatable(query, null).Rows[0][0]);
+        Assert.Equal("Walsh", db.Objects.DatabaseAccess.GetDatatable(new List<string> { query }).Rows[0][0]);
+        access.TraceLog.Flush();
+
+        using var context = audit.ConnectionString.GetClientAuditContext();
+        Assert.Equal(2, context.SqlTraceLog.Count(t => t.QueryString.Contains("'Galwa*")));
+        Assert.DoesNotContain(context.SqlTraceLog.ToList(), t => t.QueryString.Contains("Galway"));
     }
 
     [Theory]
