@@ -1387,6 +1387,7 @@ public abstract class DatabaseAccessBase : DatabaseAccessTraceBase, IDatabaseAcc
         var reTries = 0;
         var foundConnection = false;
         DataSet ds = null;
+        var secureSqlForLogging = this.ParseQuerySecuredParameters(query, QuerySecuredParametersOutput.ProtectedQuery);
         try
         {
             while (!foundConnection)
@@ -1412,7 +1413,7 @@ public abstract class DatabaseAccessBase : DatabaseAccessTraceBase, IDatabaseAcc
                     }
 
 
-                    this.AddTraceLogEntry(startTime, DateTime.UtcNow, query, ds.Tables[0].Rows.Count.ToString());
+                    this.AddTraceLogEntry(startTime, DateTime.UtcNow, secureSqlForLogging, ds.Tables[0].Rows.Count.ToString());
                     if (!this.IsSessionSupported)
                     {
                         conn.Close();
@@ -1445,8 +1446,8 @@ public abstract class DatabaseAccessBase : DatabaseAccessTraceBase, IDatabaseAcc
         }
         catch (Exception ex)
         {
-            this.AddErrorTraceLogEntry(startTime, DateTime.UtcNow, query, ex.Message);
-            LoggerHelper.Log(Globalization.Shared.DatabaseAccessError + ". SQL: " + query, TraceEventType.Error, LogCategory.BusinessError);
+            this.AddErrorTraceLogEntry(startTime, DateTime.UtcNow, secureSqlForLogging, ex.Message);
+            LoggerHelper.Log(Globalization.Shared.DatabaseAccessError + ". SQL: " + secureSqlForLogging, TraceEventType.Error, LogCategory.BusinessError);
             LoggerHelper.HandleException(ex, LogCategory.BusinessError);
             throw;
         }

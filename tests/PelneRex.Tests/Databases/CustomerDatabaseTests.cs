@@ -288,12 +288,13 @@ public class CustomerDatabaseTests
         access.TraceLog = new SQLTraceLog(audit.ConnectionString);
         const string query = "SELECT \"Surname\" FROM \"Customers\" WHERE \"City\" = '{hidden:Galway}'";
 
+        Assert.Equal("Walsh", db.Objects.DatabaseAccess.GetDatatable(query).Rows[0][0]);
         Assert.Equal("Walsh", db.Objects.DatabaseAccess.GetDatatable(query, null).Rows[0][0]);
         Assert.Equal("Walsh", db.Objects.DatabaseAccess.GetDatatable(new List<string> { query }).Rows[0][0]);
         access.TraceLog.Flush();
 
         using var context = audit.ConnectionString.GetClientAuditContext();
-        Assert.Equal(2, context.SqlTraceLog.Count(t => t.QueryString.Contains("'Galwa*")));
+        Assert.Equal(3, context.SqlTraceLog.Count(t => t.QueryString.Contains("'Galwa*")));
         Assert.DoesNotContain(context.SqlTraceLog.ToList(), t => t.QueryString.Contains("Galway"));
     }
 
