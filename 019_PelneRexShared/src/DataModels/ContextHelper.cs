@@ -101,8 +101,8 @@ namespace PelneRex.Shared.DataModels
         }
 
         /// <summary>
-        /// A tenant's operational database. When readUncommitted is set the session reads
-        /// uncommitted rows (see ClientOpsContext.SetIsolationLevelReadCommitted).
+        /// A tenant's operational database. When readUncommitted is set the session's isolation
+        /// level is set to read committed (see ClientOpsContext.SetIsolationLevelReadCommitted).
         /// </summary>
         public static ClientOpsContext GetClientOpsContext(string connectionString, bool disableRetryOnFailure = false, bool readUncommitted = false)
         {

@@ -17,7 +17,7 @@ public class ClientOpsContext(DbContextOptions<ClientOpsContext> options) : NORT
 {
     public void SetIsolationLevelReadCommitted()
     {
-        Database.ExecuteSqlRaw("SET TRANSACTION ISOLATION LEVEL READ UNCOMMITTED");
+        Database.ExecuteSqlRaw("SET TRANSACTION ISOLATION LEVEL READ COMMITTED");
     }
 
     /// <summary>
