@@ -392,7 +392,7 @@ public abstract class DatabaseAccessBase : DatabaseAccessTraceBase, IDatabaseAcc
                             {
                                 var batchRetries = 0;
                                 var foundBatch = false;
-                                while (!foundBatch)
+                                while (!foundBatch && canContinueBatching)
                                 {
                                     var batchQuery = query;
                                     try

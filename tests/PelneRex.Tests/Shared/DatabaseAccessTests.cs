@@ -1,0 +1,27 @@
+using Npgsql;
+using PelneRex.Azure.Execution.AzurePostgreSQL;
+using PelneRex.Shared.DataModels;
+using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Shared.DatabaseAccess.DatabaseService;
+using Xunit;
+
+namespace PelneRex.Tests.Shared;
+
+public class DatabaseAccessTests
+{
+    private static readonly string Postgres = (Environment.GetEnvironmentVariable("PELNEREX_TEST_POSTGRES") ?? "Host=127.0.0.1;Port=5432;Username=pelnerex;Password=pelnerex").TrimEnd(';') + ";Database=postgres";
+
+    [Fact]
+    public void Batched_query_whose_running_total_has_reached_its_maximum_is_skipped()
+    {
+        var access = new DatabaseAccessAzurePostgreSQL(Postgres);
+        var queries = new List<string>
+        {
+            "CREATE TEMP TABLE batch_rows AS SELECT generate_series(1, 20) AS id",
+            "//{&RUNNING_TOTAL@20}",
+            "(+10)DELETE FROM batch_rows WHERE id IN (SELECT id FROM batch_rows LIMIT //{+20@10})"
+        };
+
+        Assert.True(System.Threading.Tasks.Task.Run(() => access.Execute(queries)).Wait(TimeSpan.FromSeconds(60)));
+    }
+}
