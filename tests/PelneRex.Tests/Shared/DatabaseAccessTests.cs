@@ -24,4 +24,19 @@ public class DatabaseAccessTests
 
         Assert.True(System.Threading.Tasks.Task.Run(() => access.Execute(queries)).Wait(TimeSpan.FromSeconds(60)));
     }
+
+    [Fact]
+    public void Command_given_another_connection_runs_on_it()
+    {
+        using var first = new NpgsqlConnection(Postgres);
+        using var second = new NpgsqlConnection(Postgres);
+        first.Open();
+        second.Open();
+        using var command = new DatabaseServiceConnection(first).CreateCommand();
+        command.CommandText = "SELECT pg_backend_pid()";
+
+        command.Connection = new DatabaseServiceConnection(second);
+
+        Assert.Equal(second.ProcessID, command.ExecuteScalar());
+    }
 }

@@ -125,6 +125,7 @@ public class DatabaseServiceCommand : IDbCommand
                     ConnectionId = _connection.ConnectionId;
                 }
             }
+            _baseCommand.Connection = _connection?.BaseConnection;
         }
     }
 
