@@ -112,9 +112,6 @@ namespace PelneRex.Shared.DatabaseAccess
                             }
 
 
-                            // Set before the database call, so if the call fails the remaining
-                            // count no longer matches the stored block.
-                            seedData.Remaining = this.SeedCacheSize - numberOfSeeds;
                             // Table chosen by scope: the tenant table when TenantID is set,
                             // otherwise the cluster table.
                             seedData.SeedResult = dbContent.GetNextSeed(this.TenantID.HasValue ? "Pulse_Seed" : "nortalia_ClusterSeed",
@@ -123,6 +120,9 @@ namespace PelneRex.Shared.DatabaseAccess
                                                             seedType,
                                                             this.SeedCacheSize,
                                                             RetryOptions);
+                            // Set after the database call, so if the call fails the remaining
+                            // count still matches the stored block.
+                            seedData.Remaining = this.SeedCacheSize - numberOfSeeds;
                             results.Add(new SeedResult()
                             {
                                 NextSeedInt = seedData.SeedResult.NextSeedInt > 0 ? seedData.SeedResult.NextSeedInt - this.SeedCacheSize + numberOfSeeds : 0,

@@ -39,4 +39,28 @@ public class DatabaseAccessTests
 
         Assert.Equal(second.ProcessID, command.ExecuteScalar());
     }
+
+    [Fact]
+    public void Cached_seeds_are_not_handed_out_again_after_a_failed_block_request()
+    {
+        using var database = new TestDatabase("Interaction");
+        var seeds = new SeedService { TenantID = Guid.NewGuid(), SeedCacheSize = 10, RetryOptions = { MaxNumberOfRetries = 0, MaxRetryDelay = TimeSpan.Zero } };
+        void SetSeedType(string from, string to)
+        {
+            using var connection = new NpgsqlConnection(database.ConnectionString["PostgreSQL:".Length..]);
+            connection.Open();
+            using var command = new NpgsqlCommand($"UPDATE \"Pulse_Seed\" SET \"SeedType\" = '{to}' WHERE \"SeedType\" = '{from}'", connection);
+            command.ExecuteNonQuery();
+        }
+
+        using var context = ContextHelper.GetClientOpsContext(database.ConnectionString);
+        // the block 1-10, all handed out
+        Assert.Equal(1, seeds.GetNextSeedInt(context, "Process"));
+        seeds.GetSeeds(context, "Process", 9);
+        SetSeedType("Process", "Held");
+        Assert.ThrowsAny<Exception>(() => seeds.GetNextSeedInt(context, "Process"));
+        SetSeedType("Held", "Process");
+
+        Assert.Equal(11, seeds.GetNextSeedInt(context, "Process"));
+    }
 }
