@@ -358,10 +358,15 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             {
                 Mouse.OverrideCursor = Cursors.Wait;
 
-                // The grid and the mapping are both cleared so that parts from an earlier render
-                // no longer receive context changes or save configuration.
+                // The grid, the mapping and the pending cells are all cleared so that parts from an
+                // earlier render no longer receive context changes, save configuration or re-render.
                 this.previewGrid.Children.Clear();
                 this.PagePartMapping.Clear();
+                foreach (var pending in this.CellsPendingLoad)
+                {
+                    pending.Cell.PropertyChanged -= DashboardCell_PropertyChanged;
+                }
+                this.CellsPendingLoad.Clear();
                 this.previewGrid.UpdateLayoutGrid();
 
                 // Nothing is rendered until Initialise has supplied the host and plugins. A
