@@ -900,11 +900,11 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                         }
                     }
 
-                    // Only Successful and Error jobs are dropped from the poll list. A Canceled
-                    // job has its results applied above but stays queued, so it is polled again on
-                    // the next tick.
+                    // Successful, Canceled and Error jobs are dropped from the poll list; jobs in
+                    // other states stay queued and are polled again on the next tick.
                     IEnumerable<int> jobsToRemove = clientJobDetailsList.Where(jobDetail =>
                         jobDetail.Summary.Status == ClientJobStatus.Completed ||
+                        jobDetail.Summary.Status == ClientJobStatus.Canceled ||
                         jobDetail.Summary.Status == ClientJobStatus.Failed).Select(jobDetail => jobDetail.Summary.JobID);
 
                     foreach (int jobToRemove in jobsToRemove)
