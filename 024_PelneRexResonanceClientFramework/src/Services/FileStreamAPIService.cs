@@ -65,10 +65,11 @@ namespace PelneRex.Resonance.ClientFramework.Services
 
         public static XElement GetClientJobResults(Int32 jobID, bool deleteResultsAfterRead = false)
         {
-            // An empty response comes back as null, and the ConvertResultToMemoryStream call below
-            // then hands a null to XElement.Load.
+            // An empty response comes back as null, and then so do the results.
             using (var memoryStream = DownloadAPIWebRequest($"api/FileStream/ClientJob/{jobID}/Results?deleteAfterRead={deleteResultsAfterRead}", APIRequestVerb.Get))
             {
+                if (memoryStream == null)
+                    return null;
                 using (var memoryResults = ConvertResultToMemoryStream(memoryStream))
                 {
                     // The copy loop leaves the position at the end, so it must be rewound before
