@@ -425,10 +425,9 @@ namespace PelneRex.Resonance.ClientFramework.Services
         {
             string url = $"api/FileSystem/Files/{attributeFilterValues.VersionControlID}/FilterUsedInList?includeLooseDependencies={includeLooseDependencies}";
 
-            // These three values go into the query string without URL encoding, so a value holding
-            // '&', '=', '#' or spaces changes how the server splits the query. Compare RenameFile
-            // and CopyFile, which encode their names.
-            url += $"&attributeValue={attributeFilterValues.AttributeValue}&attributeOperator={attributeFilterValues.AttributeOperator}&attributeDatatype={attributeFilterValues.AttributeDatatype}";
+            // These three values are URL-encoded, as RenameFile and CopyFile encode their names, so a
+            // value holding '&', '=', '#' or spaces reaches the server whole.
+            url += $"&attributeValue={HttpUtility.UrlEncode(attributeFilterValues.AttributeValue)}&attributeOperator={HttpUtility.UrlEncode(attributeFilterValues.AttributeOperator)}&attributeDatatype={HttpUtility.UrlEncode(attributeFilterValues.AttributeDatatype)}";
 
             return new ObservableCollection<FileStorageItem>(PerformAPIWebRequest<IEnumerable<FileStorageItem>>(url, APIRequestVerb.Get, null));
         }
