@@ -219,6 +219,7 @@ public partial class StorageItemDetailsPane : UserControl
                     if (@this._loadingWorker.IsBusy)
                     {
                         @this._loadingWorker.CancelAsync();
+                        @this._storageItemLoadQueue.Clear();
                     }
 
                     // SetCurrentValue changes the shown text without replacing a binding that a
@@ -331,6 +332,7 @@ public partial class StorageItemDetailsPane : UserControl
                 if (@this._loadingWorker.IsBusy)
                 {
                     @this._loadingWorker.CancelAsync();
+                    @this._storageItemLoadQueue.Clear();
                 }
 
                 @this.SetCurrentValue(StorageItemDetailsPane.NoItemInfoTextProperty, @this.NoItemInfoTextOverride);
@@ -699,7 +701,7 @@ public partial class StorageItemDetailsPane : UserControl
             }
 
             // if anything was queued up in the mean time, load it now
-            if (!e.Cancelled && this._storageItemLoadQueue.Count > 0)
+            if (this._storageItemLoadQueue.Count > 0)
             {
                 IStorageItem? obj = null;
                 while (this._storageItemLoadQueue.Count > 0)
