@@ -406,9 +406,9 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
 
                         if (!IsDocumentDatabase)
                         {
-                            // The return value is discarded, so the cached field name stays the
-                            // raw database column name.
-                            AirshipHelper.ReformatAttributeName(attribute, ProcessInstance.QueryGenerator);
+                            // The cached field takes the reformatted name that the content's
+                            // placeholders use.
+                            attributeName = AirshipHelper.ReformatAttributeName(attribute, ProcessInstance.QueryGenerator);
                         }
 
                         if (string.Equals(attribute.DatabaseColumnName, InstanceContactKey?.DatabaseColumnName, StringComparison.InvariantCultureIgnoreCase))

@@ -5,6 +5,7 @@ using PelneRex.Resonance.Attribute;
 using PelneRex.Resonance.ChannelPlugins.UrbanAirship;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.DatabaseObjects;
+using PelneRex.Resonance.Shared.Seeds;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared.DataModels;
@@ -40,11 +41,11 @@ public class UrbanAirshipChannelTests
         return channel;
     }
 
-    /// <summary>The Spring offer titled "Sale", its message "Hi " and the customer's name.</summary>
-    private static ActionInstanceUrbanAirshipPushDirect Run(SampleAudience audience, ChannelUrbanAirshipPushDirect channel)
+    /// <summary>The Spring offer titled "Sale", its message "Hi " and the customer's name (or the column named).</summary>
+    private static ActionInstanceUrbanAirshipPushDirect Run(SampleAudience audience, ChannelUrbanAirshipPushDirect channel, string column = "Name")
     {
         var message = new TextContent();
-        message.Content = "Hi " + message.EmbedObject(new AttributeColumn(Customers().AddColumn("Name", ColumnDataType.String, 50)));
+        message.Content = "Hi " + message.EmbedObject(new AttributeColumn(Customers().AddColumn(column, ColumnDataType.String, 50)));
         var output = Directory.CreateTempSubdirectory().FullName;
         try
         {
@@ -113,6 +114,22 @@ public class UrbanAirshipChannelTests
         Assert.Single(server.Requests, r => r.Method == "POST");
         using var ops = ContextHelper.GetClientOpsContext(audience.Tenant.Connections.OperationDatabase);
         Assert.Equal(1, ChannelRun.Pending(channel, $"{channel.PersonalizeContentSendQueuePath}_{ops.ChannelExecutions.Single().ChannelExecutionID}Failed_1"));
+    }
+
+    [Fact]
+    public void A_seed_gets_the_message_personalised_by_a_column_whose_name_has_a_space()
+    {
+        using var audience = new SampleAudience("ALTER TABLE \"Customers\" ADD \"AirshipChannel\" varchar(50), ADD \"Nick Name\" varchar(50); UPDATE \"Customers\" SET \"AirshipChannel\" = 'ch-' || \"CustomerID\", \"Nick Name\" = \"Name\";");
+        using var server = new LoopbackServer(r => (r.Method == "GET" ? 200 : 202, "{\"ok\":true,\"operation_id\":\"op-1\",\"push_ids\":[\"push-1\"]}"));
+        var instance = Run(audience, Channel(audience, server), "Nick Name");
+        var seed = new Seed();
+        seed.Values.Add(new SeedValue { Attribute = new SeedAttribute { Attribute = new AttributeColumn(Customers().AddColumn("AirshipChannel", ColumnDataType.String, 50)) }, CurrentValue = "ch-seed" });
+        seed.Values.Add(new SeedValue { Attribute = new SeedAttribute { Attribute = new AttributeColumn(Customers().AddColumn("Nick Name", ColumnDataType.String, 50)) }, CurrentValue = "Seedy" });
+
+        typeof(ActionInstanceUrbanAirshipPushDirect).GetMethod("ProcessSeeds", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(instance, new object[] { new[] { seed } });
+
+        var push = JObject.Parse(server.Requests.Last().Body);
+        Assert.Equal(("ch-seed", "Hi Seedy"), ((string?)push["audience"]!["OR"]![0]!["android_channel"]![0], (string?)push["notification"]!["alert"]));
     }
 
     [Fact]
