@@ -495,7 +495,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold.Controls
 
             if (requestParameters.TypeName != typeof(PelneRex.Resonance.Shared.FTPLocation).FullName)
             {
-                if (CurrentChannel is ISerializor serializerObject && serializerObject.PersistanceState == ePersistanceState.Unchanged)
+                if (CurrentChannel is ISerializor serializerObject && serializerObject.PersistanceState == ePersistanceState.Added)
                 {
                     throw new MarigoldUserException("Please save this channel before setting the required parameter");
                 }
