@@ -479,6 +479,10 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                 readList.Clear();
             }
+
+            // Rows skipped after the last queued one leave no queued row marked SaveContent, so
+            // the groups still held are saved once the reader is done.
+            SaveMergeContactData(new MailMergeWriteArgs { IsRowValid = false, SaveContent = true }, batchSize);
         }
 
         private enum RecoveredBatchDecision
