@@ -192,9 +192,9 @@ public abstract class BlockBase : CommonObjectBase, IBlock
                     blocks.Add((T)child);
                 }
 
-                // The recursive call uses the single-argument overload, so includeNestedBlocks is
-                // ignored and all descendants are always included.
-                blocks.AddRange(child.GetBlocks<T>());
+                // All descendants are included; includeNestedBlocks is passed down so nested
+                // blocks are reached at every depth.
+                blocks.AddRange(child.GetBlocks<T>(includeNestedBlocks));
             }
 
             return blocks;

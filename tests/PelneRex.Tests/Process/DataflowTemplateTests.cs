@@ -72,6 +72,18 @@ public class DataflowTemplateTests
     }
 
     [Fact]
+    public void Nested_blocks_include_those_of_an_audience_embedded_below_the_first_block()
+    {
+        var (flow, all, _) = FilterThenSplit();
+        var inner = new DataflowTemplate("Inner", new DataflowTemplateDefinition("Def"));
+        inner.AddInitialProcesBlock(new BlockFilter("Nested"));
+        all.AddChild(new BlockEmbeddedDataflow(inner));
+
+        Assert.Contains("Nested", flow.GetBlocks<IBlock>(true).Select(b => b.Name));
+        Assert.DoesNotContain("Nested", flow.GetBlocks<IBlock>().Select(b => b.Name));
+    }
+
+    [Fact]
     public void Copied_block_with_two_selected_children_is_pasted_once_holding_both()
     {
         var flow = new DataflowTemplate("Flow", new DataflowTemplateDefinition("Def"));
