@@ -18,13 +18,13 @@ public class DiagnosticsDataExportJob : ClientJobBase
         int jobID)
     {
         var fileOutputWriter = FileOutputWriter.GetClusterFileOutputWriter();
-        var latest = DiagnosticsHistoryHelper.GetLatest(ContextHelper.GetPulseContext());
-        var pathToLatest = fileOutputWriter.CombineWithBase(latest.DataFile);
+        var dataFile = string.IsNullOrEmpty(FileToDownload) ? DiagnosticsHistoryHelper.GetLatest(ContextHelper.GetPulseContext()).DataFile : FileToDownload;
+        var pathToLatest = fileOutputWriter.CombineWithBase(dataFile);
         if (fileOutputWriter.FileManager.FileExists(pathToLatest))
         {
             return new DiagnosticsDataExportResult()
             {
-                ExportFileName = latest.DataFile,
+                ExportFileName = dataFile,
             };
         }
         return null;

@@ -114,8 +114,10 @@ public sealed class DiagnosticsDataExportJobTests : IDisposable
         Directory.Delete(_output, true);
     }
 
-    [Fact]
-    public void Diagnostics_export_job_hands_back_the_latest_diagnostics_data_file()
+    [Theory]
+    [InlineData(null, "new.zip")]
+    [InlineData("old.zip", "old.zip")]
+    public void Diagnostics_export_job_hands_back_the_named_or_else_the_latest_diagnostics_data_file(string? fileToDownload, string expected)
     {
         AppSettingsConfig.Initialize(new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?>
         {
@@ -130,7 +132,7 @@ public sealed class DiagnosticsDataExportJobTests : IDisposable
         }
         System.IO.File.WriteAllText(Path.Combine(_output, "old.zip"), "old");
         System.IO.File.WriteAllText(Path.Combine(_output, "new.zip"), "new");
-        var definition = new DiagnosticsDataExportDefinition();
+        var definition = new DiagnosticsDataExportDefinition { FileToDownload = fileToDownload };
         var ops = _tenant.Connections.OperationDatabase;
         int jobID;
         IClientJob job;
@@ -145,7 +147,7 @@ public sealed class DiagnosticsDataExportJobTests : IDisposable
         using (var jobs = new ClientJobsDataContext(ops))
         {
             jobs.MarkJobAsCompleted(jobID, results, job.FileAttachment, job.Log, job.LastStatusMessage);
-            Assert.Equal("new.zip", Assert.IsType<DiagnosticsDataExportResult>(jobs.GetResults(null, jobID, 1, false)).ExportFileName);
+            Assert.Equal(expected, Assert.IsType<DiagnosticsDataExportResult>(jobs.GetResults(null, jobID, 1, false)).ExportFileName);
         }
     }
 }
