@@ -18,7 +18,8 @@ public class DiagnosticsDataExportJob : ClientJobBase
         int jobID)
     {
         var fileOutputWriter = FileOutputWriter.GetClusterFileOutputWriter();
-        var dataFile = string.IsNullOrEmpty(FileToDownload) ? DiagnosticsHistoryHelper.GetLatest(ContextHelper.GetPulseContext()).DataFile : FileToDownload;
+        // A named file is taken by its name alone, so it stays inside the file output folder.
+        var dataFile = string.IsNullOrEmpty(FileToDownload) ? DiagnosticsHistoryHelper.GetLatest(ContextHelper.GetPulseContext()).DataFile : Path.GetFileName(FileToDownload);
         var pathToLatest = fileOutputWriter.CombineWithBase(dataFile);
         if (fileOutputWriter.FileManager.FileExists(pathToLatest))
         {
