@@ -496,9 +496,9 @@ namespace PelneRex.Resonance.Process.Dataflow
                             {
                                 ColumnDataType currType = GetDataType(value);
                                 bool isNull = value.Equals("null", StringComparison.OrdinalIgnoreCase) || string.IsNullOrWhiteSpace(value);
-                                // Empty or "null" values pass for non-text columns. For a text
-                                // column they are still checked against the parsed type.
-                                if (currType != corresponding.DataType && !(isNull && corresponding.DataType != ColumnDataType.String))
+                                // Empty or "null" values pass for non-text columns. A text
+                                // column takes any value, a number column a narrower number.
+                                if (!FitsDataType(currType, corresponding.DataType) && !(isNull && corresponding.DataType != ColumnDataType.String))
                                 {
                                     rowValue.IsValid = false;
                                     rowValue.InvalidReason = "Incorrect data type";
@@ -554,7 +554,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                             // Otherwise it keeps the default type.
                             column.DataType = corresponding.DataType;
                             bool isNull = value.Equals("null", StringComparison.OrdinalIgnoreCase) || string.IsNullOrWhiteSpace(value);
-                            if (currType != corresponding.DataType && !(isNull && corresponding.DataType != ColumnDataType.String))
+                            if (!FitsDataType(currType, corresponding.DataType) && !(isNull && corresponding.DataType != ColumnDataType.String))
                             {
                                 rowValue.IsValid = false;
                                 rowValue.InvalidReason = "Incorrect data type";
@@ -691,6 +691,18 @@ namespace PelneRex.Resonance.Process.Dataflow
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// Whether a value of the parsed type is legal in a column of the given type: any value in
+        /// a text column, and an integer in a long or decimal column or a long in a decimal one.
+        /// </summary>
+        private static bool FitsDataType(ColumnDataType valueType, ColumnDataType columnType)
+        {
+            return valueType == columnType
+                || columnType == ColumnDataType.String
+                || columnType == ColumnDataType.Decimal && (valueType == ColumnDataType.Integer || valueType == ColumnDataType.BigInteger)
+                || columnType == ColumnDataType.BigInteger && valueType == ColumnDataType.Integer;
         }
 
         /// <summary>

@@ -102,4 +102,21 @@ public class DataImportDataLoadJobTests
         var rows = objects.DatabaseAccess.GetDatatable($"SELECT {generator.GetDatabaseObjectIndentifier("CustomerID")}, {generator.GetDatabaseObjectIndentifier("Amount")} FROM {table}").Rows.Cast<System.Data.DataRow>();
         Assert.Equal(new double?[] { 12.5, null }, rows.OrderBy(r => Convert.ToInt32(r[0])).Select(r => r[1] is DBNull ? (double?)null : Convert.ToDouble(r[1])));
     }
+
+    [Fact]
+    public void Data_import_preview_takes_a_number_in_a_text_column_and_an_integer_in_a_decimal_or_long_column()
+    {
+        var definition = new List<DataImportColumn>
+        {
+            new() { Name = "Code", DataType = ColumnDataType.String, Length = 10, SourceOrdinal = 0 },
+            new() { Name = "Amount", DataType = ColumnDataType.Decimal, SourceOrdinal = 1 },
+            new() { Name = "Visits", DataType = ColumnDataType.BigInteger, SourceOrdinal = 2 }
+        };
+        var columns = new List<DataImportColumn>();
+        var rows = new List<DataImportRow>();
+        using var reader = new StreamReader(new MemoryStream(System.Text.Encoding.UTF8.GetBytes("Code,Amount,Visits\n123,5,7\n")));
+
+        Assert.True(DataImportHelper.ExtractDataFromFileStream(reader, ',', 10, definition, ref columns, rows, true));
+        Assert.All(rows.Single().Values, v => Assert.True(v.IsValid, v.InvalidReason));
+    }
 }
