@@ -1104,7 +1104,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         {
                             if (directory.DirectoryExists(childDirectory))
                             {
-                                var directoryContents = directory.GetFiles(childDirectory, includeSubDirectories: false);
+                                var directoryContents = directory.GetFiles(childDirectory, includeSubDirectories: true);
 
                                 if (!directoryContents.Any())
                                 {
