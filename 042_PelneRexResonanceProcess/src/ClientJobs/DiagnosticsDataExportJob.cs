@@ -18,13 +18,14 @@ public class DiagnosticsDataExportJob : ClientJobBase
         int jobID)
     {
         var fileOutputWriter = FileOutputWriter.GetClusterFileOutputWriter();
-        var latest = DiagnosticsHistoryHelper.GetLatest(ContextHelper.GetPulseContext());
-        var pathToLatest = fileOutputWriter.CombineWithBase(latest.DataFile);
+        // A named file is taken by its name alone, so it stays inside the file output folder.
+        var dataFile = string.IsNullOrEmpty(FileToDownload) ? DiagnosticsHistoryHelper.GetLatest(ContextHelper.GetPulseContext()).DataFile : Path.GetFileName(FileToDownload);
+        var pathToLatest = fileOutputWriter.CombineWithBase(dataFile);
         if (fileOutputWriter.FileManager.FileExists(pathToLatest))
         {
             return new DiagnosticsDataExportResult()
             {
-                ExportFileName = latest.DataFile,
+                ExportFileName = dataFile,
             };
         }
         return null;
