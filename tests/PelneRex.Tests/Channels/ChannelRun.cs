@@ -45,10 +45,12 @@ internal static class ChannelRun
     /// follows an audience activity takes it (its instance numbered as the run, whose contact table it reads), and its
     /// offer history rows go to the audience definition's table.
     /// </summary>
-    internal static T Execute<T>(SampleAudience audience, IChannelDataflow channel, IOfferTemplate? template, string output)
+    internal static T Execute<T>(SampleAudience audience, IChannelDataflow channel, IOfferTemplate? template, string output,
+        Action<ActionChannelExecution>? configure = null)
         where T : ActionInstanceChannelExecutionBase
     {
         var action = new ActionChannelExecution { Channel = channel, OfferTemplate = template, Name = channel.Name, ActivityName = "Spring", OfferName = "Spring offer" };
+        configure?.Invoke(action);
         // the in-memory internal cache that the server's start sets, where the send queue's reader tracks its batches
         AppSettingsConfig.InternalCacheService ??= new PelneRex.Shared.Cache.InternalCacheService();
         return Execute<T>(action, audience.Tenant.ClientID, audience.Details, audience.Audience.GetOutputFilter(new(), new()), audience.Template, audience.Audience.InstanceID, output, null);

@@ -6,6 +6,7 @@ using PelneRex.Resonance.ChannelPlugins.UrbanAirship;
 using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.Shared.Seeds;
+using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Shared.DataModels;
@@ -42,14 +43,15 @@ public class UrbanAirshipChannelTests
     }
 
     /// <summary>The Spring offer titled "Sale", its message "Hi " and the customer's name (or the column named).</summary>
-    private static ActionInstanceUrbanAirshipPushDirect Run(SampleAudience audience, ChannelUrbanAirshipPushDirect channel, string column = "Name")
+    private static ActionInstanceUrbanAirshipPushDirect Run(SampleAudience audience, ChannelUrbanAirshipPushDirect channel, string column = "Name",
+        Action<ActionChannelExecution>? configure = null)
     {
         var message = new TextContent();
         message.Content = "Hi " + message.EmbedObject(new AttributeColumn(Customers().AddColumn(column, ColumnDataType.String, 50)));
         var output = Directory.CreateTempSubdirectory().FullName;
         try
         {
-            return ChannelRun.Execute<ActionInstanceUrbanAirshipPushDirect>(audience, channel, new PushNotificationDirectTemplate { Title = "Sale", Message = message }, output);
+            return ChannelRun.Execute<ActionInstanceUrbanAirshipPushDirect>(audience, channel, new PushNotificationDirectTemplate { Title = "Sale", Message = message }, output, configure);
         }
         finally
         {
@@ -121,15 +123,14 @@ public class UrbanAirshipChannelTests
     {
         using var audience = new SampleAudience("ALTER TABLE \"Customers\" ADD \"AirshipChannel\" varchar(50), ADD \"Nick Name\" varchar(50); UPDATE \"Customers\" SET \"AirshipChannel\" = 'ch-' || \"CustomerID\", \"Nick Name\" = \"Name\";");
         using var server = new LoopbackServer(r => (r.Method == "GET" ? 200 : 202, "{\"ok\":true,\"operation_id\":\"op-1\",\"push_ids\":[\"push-1\"]}"));
-        var instance = Run(audience, Channel(audience, server), "Nick Name");
-        var seed = new Seed();
-        seed.Values.Add(new SeedValue { Attribute = new SeedAttribute { Attribute = new AttributeColumn(Customers().AddColumn("AirshipChannel", ColumnDataType.String, 50)) }, CurrentValue = "ch-seed" });
-        seed.Values.Add(new SeedValue { Attribute = new SeedAttribute { Attribute = new AttributeColumn(Customers().AddColumn("Nick Name", ColumnDataType.String, 50)) }, CurrentValue = "Seedy" });
+        // the offer's seed group, sent to at the end of the run
+        var seeds = new SeedGroup { Name = "Seeds", SeedAttributes = { new AttributeColumn(Customers().AddColumn("AirshipChannel", ColumnDataType.String, 50)), new AttributeColumn(Customers().AddColumn("Nick Name", ColumnDataType.String, 50)) } };
+        seeds.AddSeedRow(new[] { "ch-seed", "Seedy" });
 
-        typeof(ActionInstanceUrbanAirshipPushDirect).GetMethod("ProcessSeeds", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(instance, new object[] { new[] { seed } });
+        Run(audience, Channel(audience, server), "Nick Name", action => action.SeedGroups.Add(seeds));
 
-        var push = JObject.Parse(server.Requests.Last().Body);
-        Assert.Equal(("ch-seed", "Hi Seedy"), ((string?)push["audience"]!["OR"]![0]!["android_channel"]![0], (string?)push["notification"]!["alert"]));
+        var push = server.Requests.Where(r => r.Method == "POST").Select(r => JObject.Parse(r.Body)).Single(p => (string?)p["audience"]!["OR"]![0]!["android_channel"]![0] == "ch-seed");
+        Assert.Equal("Hi Seedy", (string?)push["notification"]!["alert"]);
     }
 
     [Fact]
