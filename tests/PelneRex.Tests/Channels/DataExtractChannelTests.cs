@@ -1,4 +1,5 @@
 using PelneRex.Resonance.Attribute;
+using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.DataModels.Reporting;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
@@ -59,6 +60,26 @@ public class DataExtractChannelTests
 
         var fulfillment = Assert.Single(repActivity.Fulfillments);
         Assert.Equal(("Extract", (long?)2), (fulfillment.OfferChannelName, fulfillment.OutputCount));
+        Directory.Delete(output, true);
+    }
+
+    [Fact]
+    public void Its_output_filter_with_a_record_level_wait_takes_the_offer_history_rows_that_have_waited_it()
+    {
+        using var audience = new SampleAudience();
+        var output = Directory.CreateTempSubdirectory().FullName;
+        var channel = Assert.IsType<ChannelDataExtract>(PluginHelper.GetClass("PelneRex", "PelneRex.Resonance.Process.Interactions.Channels.ChannelDataExtract"));
+        channel.Name = "Extract";
+        channel.ExportTemplate = new ExportTemplate();
+        channel.ExportTemplate.AddNewExportAttribute(new AttributeColumn(new DatabaseTable { TableName = "Customers", Schema = "public" }.AddColumn("Name", ColumnDataType.String, 50)), false);
+        var instance = ChannelRun.Execute<ActionInstanceExport>(audience, channel, null, output);
+        var objects = audience.Details.DatabaseObjects;
+        long Waited() => objects.DatabaseAccess.GetCount(objects.QueryGenerator.GetCountQueryString(instance.GetOutputFilter(new(), false, TimeSpan.FromHours(2)), true));
+
+        // just sent, the 10 Cork customers are still in a 2 hour wait; sent 3 hours ago, they have waited it
+        Assert.Equal(0, Waited());
+        SampleAudience.Run(audience.Warehouse, $"UPDATE \"OfferHistory\" SET \"{audience.Template.OutputDefinition.TimestampField}\" = now() - interval '3 hours'");
+        Assert.Equal(10, Waited());
         Directory.Delete(output, true);
     }
 }

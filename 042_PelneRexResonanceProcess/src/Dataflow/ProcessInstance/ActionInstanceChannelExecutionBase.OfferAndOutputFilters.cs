@@ -229,14 +229,13 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 }
 
                 // Only records older than the wait pass: with a 2 hour wait at 14:00, timestamps
-                // after 12:00 are taken as "more than" the cutoff as the operator states; the
-                // cutoff uses local time from DateTime.Now.
+                // at or before 12:00 are taken; the cutoff uses local time from DateTime.Now.
                 if (recordLevelWait.HasValue)
                 {
                     var dateInsertedCriteria = new CriterionAttributeComparison(
                         (AttributeColumn)historyGroup.Item(dataflow.OutputDefinition.TimestampField),
                         new AttributeConstant("", DateTime.Now.Subtract(recordLevelWait.Value), ColumnDataType.DateTime),
-                        CriterionOperator.GreaterThan);
+                        CriterionOperator.LessThanEqualTo);
 
                     historyCriteria.Add(dateInsertedCriteria);
                 }

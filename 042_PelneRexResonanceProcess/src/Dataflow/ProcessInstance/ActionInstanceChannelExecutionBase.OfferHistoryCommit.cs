@@ -137,14 +137,14 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
             if (recordLevelWait.HasValue)
             {
                 // This uses local time. With a wait of 2 days at 10:00 on the 5th, only executions
-                // on or after 10:00 on the 3rd match.
+                // before 10:00 on the 3rd match.
                 var timeStampOfDate = DateTime.Now.Subtract(recordLevelWait.Value);
                 dRclause.DecisionItems.Add(new DecisionAttributeDate()
                 {
                     Name = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.ElemChannelExecutionDate_Name,
                     ParameterID = Catalogs.DocumentDatabase.DocumentDatabaseCatalogHelper.ElemChannelExecutionDate,
                     Value = timeStampOfDate,
-                    Operator = DecisionAttributeDateOperator.IsAfterOrEqual
+                    Operator = DecisionAttributeDateOperator.IsBefore
                 });
             }
 

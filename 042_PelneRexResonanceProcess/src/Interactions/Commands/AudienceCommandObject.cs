@@ -1671,15 +1671,15 @@ public class AudienceCommandObject : DataflowCommandBase
                         Resonance.DatabaseObjects.ColumnDataType.Integer)));
                 }
 
-                // Only rows stamped at or after now minus the wait are kept. For example, a
-                // 48-hour wait keeps rows from the last 48 hours. The comparison uses local time.
+                // Only rows stamped at or before now minus the wait are kept. For example, a
+                // 48-hour wait keeps rows older than 48 hours. The comparison uses local time.
                 if (recordLevelWait.HasValue)
                 {
                     filterGroup.Add(new CriterionAttributeComparison(
                         zselectGroup.Item(outputDef.TimestampField),
                         new Resonance.Attribute.AttributeConstant("", DateTime.Now.Subtract(recordLevelWait.Value),
                          Resonance.DatabaseObjects.ColumnDataType.DateTime),
-                        CriterionOperator.GreaterThanEqualTo));
+                        CriterionOperator.LessThanEqualTo));
                 }
 
                 var states = fulfillmentInput.InputFulfillmentStates.ToList();
