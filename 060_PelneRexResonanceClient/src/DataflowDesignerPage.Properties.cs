@@ -375,6 +375,10 @@ namespace PelneRex.Resonance.Client
                         // Single block.
                         Control_RemoveProcessBlock((IProcessBlockPanel)e.Parameter);
                     }
+                    else if (e.Parameter as DesignerNote != null)
+                    {
+                        Control_RemoveProcessBlock((IDesignerContent)e.Parameter);
+                    }
                     else
                     {
                         // Two or more has been selected.
