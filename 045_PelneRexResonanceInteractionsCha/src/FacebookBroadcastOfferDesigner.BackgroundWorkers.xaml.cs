@@ -296,8 +296,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                 // chained campaign load is running.
                                 isLoading = true;
                                 // From here on this completed request counts as a Campaigns
-                                // request. The campaigns branch below and the campaign selection
-                                // sync in finally therefore also run for it.
+                                // request, so the campaigns branch below also runs for it; the
+                                // campaign selection sync in finally waits for the chained load.
                                 request.ActionType = RequestActionType.GetCampaigns;
                                 _facebookBackgroundWorker.RunWorkerAsync(action);
                             }
@@ -425,8 +425,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         // Campaign selection is synced only once, when the flag is set, and the
                         // flag is cleared whether or not a match was found. This runs in finally,
                         // so it also happens after a reported error, using whatever Campaigns
-                        // currently holds.
-                        if (_syncSelectedExistingCampaign)
+                        // currently holds. A pages load that chained the campaign load leaves the
+                        // sync to the campaigns it brings.
+                        if (_syncSelectedExistingCampaign && !isLoading)
                         {
                             int campaignIndex = 0;
                             foreach (var existingCampaign in Campaigns)
