@@ -425,9 +425,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         // Campaign selection is synced only once, when the flag is set, and the
                         // flag is cleared whether or not a match was found. This runs in finally,
                         // so it also happens after a reported error, using whatever Campaigns
-                        // currently holds. A pages load that chained the campaign load leaves the
-                        // sync to the campaigns it brings.
-                        if (_syncSelectedExistingCampaign && !isLoading)
+                        // currently holds; with no list yet it waits for one. A pages load that
+                        // chained the campaign load leaves the sync to the campaigns it brings.
+                        if (_syncSelectedExistingCampaign && !isLoading && Campaigns != null)
                         {
                             int campaignIndex = 0;
                             foreach (var existingCampaign in Campaigns)
@@ -451,7 +451,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     {
                         // One-shot ad set selection sync, handled the same way as the campaign
                         // sync above.
-                        if (_syncSelectedExistingAdSet)
+                        if (_syncSelectedExistingAdSet && AdSets != null)
                         {
                             int campaignIndex = 0;
                             foreach (var adSet in AdSets)
