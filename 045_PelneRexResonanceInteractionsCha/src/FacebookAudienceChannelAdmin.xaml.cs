@@ -590,7 +590,7 @@ public partial class FacebookAudienceChannelAdmin
                         throw FacebookUserException.WithMessage(requestAction.ErrorMessage);
                     }
 
-                    if (requestAction.ActionType == RequestActionType.GetLongTermToken)
+                    if (requestAction.ActionType == RequestActionType.GetLongTermToken && requestAction.FacebookChannel?.ID == channel.ID)
                     {
                         // Saving the token and accounts ends the pending request: the flags that
                         // CopyAuthorizationUrlCommand set are cleared here.

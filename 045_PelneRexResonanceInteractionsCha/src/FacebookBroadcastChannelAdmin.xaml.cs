@@ -501,8 +501,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     throw ex;
                 }
 
-                // Results are applied to the current channel, which may not be the one the request
-                // was made for if the selection changed meanwhile.
+                // Results are applied to the current channel only when it is the one the request
+                // was made for; a token for a channel no longer selected is dropped.
                 var channel = CurrentChannel as ChannelFacebookBroadcast;
                 if (channel != null)
                 {
@@ -517,7 +517,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         // Clearing these flags ends the offline wait set by
                         // CopyAuthorizationUrlCommand, and the URL box is emptied so it cannot be
                         // submitted twice.
-                        if (requestAction.ActionType == RequestActionType.GetLongTermToken)
+                        if (requestAction.ActionType == RequestActionType.GetLongTermToken && requestAction.FacebookChannel?.ID == channel.ID)
                         {
                             channel.SetLongTermToken(requestAction.Result.LongTermToken);
                             if (channel.IsPostAction || channel.IsMarketingAction)
