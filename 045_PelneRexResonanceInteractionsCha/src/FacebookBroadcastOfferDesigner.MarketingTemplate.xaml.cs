@@ -328,11 +328,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         }
                         else if (_template.MarketingTemplate.Objective == CampaignObjective.PageLikes)
                         {
-                            ObjectiveComboBox.SelectedIndex = 5;
+                            ObjectiveComboBox.SelectedIndex = 6;
                         }
                         else if (_template.MarketingTemplate.Objective == CampaignObjective.PostEngagement)
                         {
-                            ObjectiveComboBox.SelectedIndex = 6;
+                            ObjectiveComboBox.SelectedIndex = 7;
                             // Page posts are found by ID in the same way. A missing ID leaves the
                             // selection untouched.
                             var tempPagePostId = _template.MarketingTemplate.PagePost.PagePostID;
@@ -347,11 +347,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         }
                         else if (_template.MarketingTemplate.Objective == CampaignObjective.Reach)
                         {
-                            ObjectiveComboBox.SelectedIndex = 7;
+                            ObjectiveComboBox.SelectedIndex = 8;
                         }
                         else if (_template.MarketingTemplate.Objective == CampaignObjective.VideoViews)
                         {
-                            ObjectiveComboBox.SelectedIndex = 8;
+                            ObjectiveComboBox.SelectedIndex = 9;
                         }
                         // The radio state and the sync flag are set together. The sync flag
                         // records whether an existing campaign has to be kept in step with the
