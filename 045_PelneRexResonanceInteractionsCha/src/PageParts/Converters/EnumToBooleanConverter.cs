@@ -14,9 +14,9 @@ internal class EnumToBooleanConverter : IValueConverter
         => parameter != null && parameter.Equals(value);
 
     /// <summary>
-    /// Returns the parameter as the new source value on every call, including when the control is
-    /// unchecked, so bindings must only push on checks.
+    /// Returns the parameter as the new source value when the control is checked; an unchecked
+    /// control leaves the source as it is.
     /// </summary>
     public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
-        => parameter;
+        => value is true ? parameter : Binding.DoNothing;
 }
