@@ -731,7 +731,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                 Name = "Mobile Originated",
                 DBFieldName = "MobileOriginated",
                 StateType = eFulfillmentStateType.NegativeEndState,
-                ID = new Guid("716E0C15-5443-4CEA-A6E3-054864B1052C")
+                ID = new Guid("1698A642-E857-48A1-9A41-A1153788ADCE")
             });
         }
 

@@ -67,4 +67,13 @@ public class MPulseChannelTests
 
         Assert.Equal(new[] { "Basic dTpw", "Basic djpw" }, server.Requests.Select(r => r.Headers["Authorization"]));
     }
+
+    [Fact]
+    public void Mobile_originated_reply_state_is_found_again_by_its_id()
+    {
+        var states = Channel("http://127.0.0.1").ChannelFulfillmentStates;
+        var reply = states.GetStateOnDBName("MobileOriginated");
+
+        Assert.Same(reply, states.GetState(reply.ID));
+    }
 }
