@@ -20,7 +20,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
         /// </summary>
         public override bool ValidateIndexDirection => false;
 
-        public override OpDatabaseType DatabaseType => OpDatabaseType.SQLServer;
+        public override OpDatabaseType DatabaseType => OpDatabaseType.PostgreSQL;
 
         public override string GetDatabaseName(string connectionString)
         {
