@@ -83,13 +83,16 @@ namespace PelneRex.Resonance.Web.Shared.VisitorProfile
                      }
                      catch (Exception ex)
                      {
+                        // A failed load or merge fails the request, so the visitor's unmerged
+                        // profile is never saved over the master profile.
+                        throw;
                      }
 
                      // re-cache new profile
                      visitorID = dataResult.MasterKeyValue;
-                     // visitorID moves to the master key even when the master profile was missing
-                     // or the merge threw. In that case the visitor's own profile is flagged as
-                     // master and saved under the master key.
+                     // visitorID moves to the master key even when the master profile was missing.
+                     // In that case the visitor's own profile is flagged as master and saved under
+                     // the master key.
                      visitorDetails.IsMasterProfile = true;
                   }
                }
