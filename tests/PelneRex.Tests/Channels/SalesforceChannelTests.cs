@@ -137,6 +137,19 @@ public class SalesforceChannelTests
     }
 
     [Fact]
+    public void Refused_batch_fails_the_update_with_the_exception_code_the_bulk_service_answers()
+    {
+        LoopbackServer? server = null;
+        using var listener = server = new LoopbackServer(r => r.Method == "POST" && r.PathAndQuery == "/services/async/52.0/job/750/batch"
+            ? (400, $"<error xmlns=\"{Bulk}\"><exceptionCode>InvalidBatch</exceptionCode><exceptionMessage>Field name not found : Id</exceptionMessage></error>")
+            : Salesforce(r, server!.Url));
+
+        var error = Assert.Throws<SalesforcePelneRexException>(() => SignedInClient(server.Url, Directory.CreateTempSubdirectory().FullName).BulkUpdateSfObject(Leads(), SalesforceObjectEnum.Lead, new ObservableCollection<SalesforceFieldMapping>(), out _));
+
+        Assert.Equal(("InvalidBatch", "Field name not found : Id"), (error.SalesforceErrorCode, error.Message));
+    }
+
+    [Fact]
     public void Refused_login_fails_the_connectivity_test_with_the_login_fault_message()
     {
         using var server = new LoopbackServer(_ => (500, "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:sf=\"urn:fault.partner.soap.sforce.com\">" +

@@ -165,8 +165,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
 
 
                 var job = jobCreator.CreateJob(user, jobRequest);
-                // DoAddBatches swallows per-batch failures, so this result can list fewer batches
-                // than the callback supplied, or none at all.
+                // A batch that fails to upload is thrown from DoAddBatches, so this result lists
+                // every batch the callback supplied.
                 var executionResult = new BulkExecutions(DoAddBatches(user, job, batchCreator, sourceBatchCallback));
                 result = new BulkExecutionResult(job, executionResult);
 
@@ -482,8 +482,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
 #pragma warning disable CA1031
                 try
                 {
-                    // Every batch is tried even if earlier ones fail. Failures are only logged,
-                    // and a batch whose file is missing returns null from the default creator,
+                    // The first batch that fails is logged and thrown, so no batch after it is
+                    // tried. A batch whose file is missing returns null from the default creator,
                     // which is still added to the result.
                     var batch = batchCreator.AddBatch(user, job, item);
 
@@ -492,6 +492,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
                 catch (Exception ex)
                 {
                     LoggerHelper.HandleException(ex, "Business Error");
+                    throw;
                 }
 #pragma warning restore CA1031
             }
