@@ -532,54 +532,81 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                         // Seeds use their own queue instance and are sent right after enqueueing,
                         // separately from the audience send above.
                         var queueInstance = GetQueueInstance(QueueFunction.Send, out string primaryQueuePath, out _);
-                        QueueCampaignTrigger(
-                                    channel,
-                                    queueInstance,
-                                    primaryQueuePath,
-                                    personalizeTemplates!,
-                                    fileGeneratorSeed,
-                                    rows.ToArray(),
-                                    out int failureIndex,
-                                    out string lastError,
-                                    out int enqueueRetries);
-
-                        // Seed enqueueing is treated as all-or-nothing. Any failureIndex above 0
-                        // counts every valid seed as failed. For example, with 10 seeds and 2
-                        // invalid, wholeSend is 8. A failureIndex of 0 gives unsent 8 and failed
-                        // 0, while a failureIndex of 3 gives unsent 0 and failed 8.
-                        long wholeSend = latestSeeds.Count - invalidCount;
-                        long unsent = failureIndex > 0 ? 0 : wholeSend;
-                        long failedSend = failureIndex > 0 ? wholeSend : 0;
-
-                        if (unsent > 0)
+                        try
                         {
-                            // Seed sending does not take the run's token, so a halt requested now
-                            // does not interrupt it.
-                            InitiateTriggeredCampaignSend(this, queueInstance, primaryQueuePath, channel.MaxSendBatchSize, channel.ID, CancellationToken.None);
-                        }
-                        else
-                        {
-                            LogCurrentActivity("No seed content reached the queue, so no campaign has been created or launched", true);
-                        }
+                            QueueCampaignTrigger(
+                                        channel,
+                                        queueInstance,
+                                        primaryQueuePath,
+                                        personalizeTemplates!,
+                                        fileGeneratorSeed,
+                                        rows.ToArray(),
+                                        out int failureIndex,
+                                        out string lastError,
+                                        out int enqueueRetries);
 
-                        var seedsSummary = new StringBuilder(128);
-                        seedsSummary.AppendLine("Seeds processing results:");
-                        seedsSummary.AppendLine($" Total number of seeds processed:- {latestSeeds.Count}");
-                        seedsSummary.AppendLine($" Total number of invalid seeds:- {invalidCount}");
-                        seedsSummary.Append($" Total number of seeds sent to queue:- {unsent}");
+                            // Seed enqueueing is treated as all-or-nothing. Any failureIndex above 0
+                            // counts every valid seed as failed. For example, with 10 seeds and 2
+                            // invalid, wholeSend is 8. A failureIndex of 0 gives unsent 8 and failed
+                            // 0, while a failureIndex of 3 gives unsent 0 and failed 8.
+                            long wholeSend = latestSeeds.Count - invalidCount;
+                            long unsent = failureIndex > 0 ? 0 : wholeSend;
+                            long failedSend = failureIndex > 0 ? wholeSend : 0;
 
-                        if (failureIndex > 0)
-                        {
-                            seedsSummary.AppendLine();
-                            seedsSummary.AppendLine($" Total number of seeds failed sent to queue:- {failedSend}");
-
-                            if (!string.IsNullOrEmpty(lastError))
+                            if (unsent > 0)
                             {
-                                seedsSummary.AppendLine($"   Last error message:- '{lastError}'");
+                                // Seed sending does not take the run's token, so a halt requested now
+                                // does not interrupt it.
+                                InitiateTriggeredCampaignSend(this, queueInstance, primaryQueuePath, channel.MaxSendBatchSize, channel.ID, CancellationToken.None);
+                            }
+                            else
+                            {
+                                LogCurrentActivity("No seed content reached the queue, so no campaign has been created or launched", true);
+                            }
+
+                            var seedsSummary = new StringBuilder(128);
+                            seedsSummary.AppendLine("Seeds processing results:");
+                            seedsSummary.AppendLine($" Total number of seeds processed:- {latestSeeds.Count}");
+                            seedsSummary.AppendLine($" Total number of invalid seeds:- {invalidCount}");
+                            seedsSummary.Append($" Total number of seeds sent to queue:- {unsent}");
+
+                            if (failureIndex > 0)
+                            {
+                                seedsSummary.AppendLine();
+                                seedsSummary.AppendLine($" Total number of seeds failed sent to queue:- {failedSend}");
+
+                                if (!string.IsNullOrEmpty(lastError))
+                                {
+                                    seedsSummary.AppendLine($"   Last error message:- '{lastError}'");
+                                }
+                            }
+
+                            LogCurrentActivity(seedsSummary.ToString());
+                        }
+                        finally
+                        {
+                            // The queue now holds only seeds (the audience's was removed above), which a
+                            // resumed activity queues again, so it is removed and its connection closed
+                            // whether the seeds were sent or not. Failures are logged rather than thrown, so
+                            // they cannot mask an exception already in flight.
+                            try
+                            {
+                                queueInstance.DeleteQueue(primaryQueuePath, QueueFunction.Send);
+                            }
+                            catch (Exception ex)
+                            {
+                                LoggerHelper.HandleException(ex);
+                            }
+
+                            try
+                            {
+                                queueInstance.Close();
+                            }
+                            catch (Exception ex)
+                            {
+                                LoggerHelper.HandleException(ex);
                             }
                         }
-
-                        LogCurrentActivity(seedsSummary.ToString());
                     }
                 }
 
