@@ -443,9 +443,10 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                                     SystemTimestamp = resultDate,
                                 };
                                 fsResult.Results.Add(asResult);
-                                // A new day starts a fresh interaction group.
-                                interactionResult = null;
                             }
+                            // Another day, new or met before, goes on with its own entry for the
+                            // row's interaction, or a fresh one.
+                            interactionResult = asResult.InteractionResults.FirstOrDefault(iR => iR.InteractionID == stateItem.InteractionID);
                         }
                         // Rows with no increase, or a negative one, still add to the day's
                         // cumulative total, but not to Value or the interaction breakdown.
