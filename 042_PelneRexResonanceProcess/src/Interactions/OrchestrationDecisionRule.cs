@@ -35,14 +35,13 @@ namespace PelneRex.Resonance.Process.Interactions
                     return;
                 }
 
-                _fileAsset = value;
-
                 if (_fileAsset != null)
                 {
-                    // Removing the handler before adding it again leaves exactly one subscription
-                    // on this asset, even if this rule had already subscribed to it.
+                    // The old asset's handler is removed, so its saves no longer reach this rule.
                     _fileAsset.OnSave -= new EventHandler(_DynamicContent_OnSave);
                 }
+
+                _fileAsset = value;
                 // The change notification is raised after the field is updated, so listeners
                 // reading FileAsset see the new value.
                 this.RaisePropertyChanged("FileAsset");

@@ -1,4 +1,7 @@
 using PelneRex.Resonance.Decisions;
+using PelneRex.Resonance.Process.Interactions;
+using PelneRex.Resonance.Process.Interactions.Offers;
+using PelneRex.Resonance.Process.Messages;
 using PelneRex.Resonance.Web.Shared;
 using Xunit;
 
@@ -26,5 +29,24 @@ public class DesignedDecisionTests
         Assert.True(await PassesFor("gold"));
         Assert.False(await PassesFor("Silver"));
         Assert.Throws<NotSupportedException>(() => rule.CreateNewDecisionAttribute(new DecisionAttributeFactoryItem { ItemType = FactoryItemType.Geofence }));
+    }
+
+    [Fact]
+    public void Rules_moved_to_another_asset_no_longer_follow_the_first_assets_saves()
+    {
+        var first = new MessageListInbound { IsDynamic = true };
+        var rule = new OrchestrationDecisionRule { FileAsset = first };
+        rule.FileAsset = new MessageListInbound { IsDynamic = true };
+        var firstContent = new DynamicContent { IsDynamic = true };
+        var contentRule = new PelneRex.Resonance.Process.Interactions.Web.ContentDecisionRule { DynamicContent = firstContent };
+        contentRule.DynamicContent = new DynamicContent { IsDynamic = true };
+        var changes = new List<string?>();
+        rule.PropertyChanged += (_, e) => changes.Add(e.PropertyName);
+        contentRule.PropertyChanged += (_, e) => changes.Add(e.PropertyName);
+
+        first.FireOnSaveEvent();
+        firstContent.FireOnSaveEvent();
+
+        Assert.Empty(changes);
     }
 }

@@ -33,13 +33,12 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 {
                     return;
                 }
-                _dynamicContent = value;
                 if (_dynamicContent != null)
                 {
-                    // Detaching before attaching keeps the new asset from holding two save
-                    // handlers if it was already wired.
+                    // The old asset's handler is detached, so its saves no longer reach this rule.
                     _dynamicContent.OnSave -= new EventHandler(_DynamicContent_OnSave);
                 }
+                _dynamicContent = value;
                 this.RaisePropertyChanged("DynamicContent");
                 if (_dynamicContent != null)
                 {
