@@ -92,6 +92,18 @@ public class WorkflowPlanTests
     }
 
     [Fact]
+    public void Undoing_forever_on_an_interactive_audience_step_brings_back_its_duration()
+    {
+        var step = new InteractiveDataflowActivity { Duration = TimeSpan.FromHours(1) };
+        step.UndoRedoManager.IsUndoRedoEnabled = true;
+        step.Forever = true;
+
+        step.UndoRedoManager.Undo();
+
+        Assert.Equal((false, TimeSpan.FromHours(1)), (step.Forever, step.Duration));
+    }
+
+    [Fact]
     public void Data_management_step_sends_the_value_the_user_set_on_a_project_variable_to_its_action()
     {
         var project = new DataManagementProject();

@@ -455,6 +455,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
         {
             this.Duration = endrules.Duration;
             this.CompletionDate = endrules.EndDate;
+            this.Forever = endrules.Forever;
         }
 
         protected override bool IsDataflowOptional
