@@ -74,11 +74,11 @@ public class DataExtractChannelTests
         channel.ExportTemplate.AddNewExportAttribute(new AttributeColumn(new DatabaseTable { TableName = "Customers", Schema = "public" }.AddColumn("Name", ColumnDataType.String, 50)), false);
         var instance = ChannelRun.Execute<ActionInstanceExport>(audience, channel, null, output);
         var objects = audience.Details.DatabaseObjects;
-        long Waited() => objects.DatabaseAccess.GetCount(objects.QueryGenerator.GetCountQueryString(instance.GetOutputFilter(new(), false, TimeSpan.FromHours(2)), true));
+        long Waited() => objects.DatabaseAccess.GetCount(objects.QueryGenerator.GetCountQueryString(instance.GetOutputFilter(new(), false, TimeSpan.FromDays(2)), true));
 
-        // just sent, the 10 Cork customers are still in a 2 hour wait; sent 3 hours ago, they have waited it
+        // just sent, the 10 Cork customers are still in a 2 day wait (the offer history stamps the day); sent 3 days ago, they have waited it
         Assert.Equal(0, Waited());
-        SampleAudience.Run(audience.Warehouse, $"UPDATE \"OfferHistory\" SET \"{audience.Template.OutputDefinition.TimestampField}\" = now() - interval '3 hours'");
+        SampleAudience.Run(audience.Warehouse, $"UPDATE \"OfferHistory\" SET \"{audience.Template.OutputDefinition.TimestampField}\" = now() - interval '3 days'");
         Assert.Equal(10, Waited());
         Directory.Delete(output, true);
     }
