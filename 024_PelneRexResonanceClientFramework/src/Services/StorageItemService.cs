@@ -207,9 +207,9 @@ namespace PelneRex.Resonance.ClientFramework.Services
         }
         public static ContentManagementFolderItem CreateExternalFolder(ContentManagementFolderItem parentFolder, string folderName)
         {
-            // The folder name goes into the path without encoding, so characters such as '/', '?'
-            // or '#' in it change the address.
-            return PerformAPIWebRequest<ContentManagementFolderItem>($"api/FileSystem/External/Folders/{folderName}", APIRequestVerb.Post, parentFolder);
+            // The folder name is encoded into the path, so characters such as '/', '?' or '#' in it
+            // stay part of the name instead of changing the address.
+            return PerformAPIWebRequest<ContentManagementFolderItem>($"api/FileSystem/External/Folders/{Uri.EscapeDataString(folderName)}", APIRequestVerb.Post, parentFolder);
         }
         public static FolderStorageItem ModifyFolder(FolderStorageItem folderEdit)
         {
