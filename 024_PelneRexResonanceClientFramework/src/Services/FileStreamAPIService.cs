@@ -108,7 +108,8 @@ namespace PelneRex.Resonance.ClientFramework.Services
             {
                 using (var result = DownloadAPIWebRequest("api/FileStream/Telemetry", APIRequestVerb.Post, args))
                 {
-                    using (var memoryStream = ConvertResultToMemoryStream(result))
+                    // An empty body comes back as null and is written as an empty file.
+                    using (var memoryStream = ConvertResultToMemoryStream(result) ?? new MemoryStream())
                     {
                         // Rewind after the copy loop, or CopyTo would write an empty file.
                         memoryStream.Position = 0;
@@ -132,7 +133,7 @@ namespace PelneRex.Resonance.ClientFramework.Services
             {
                 using (var result = DownloadAPIWebRequest("api/FileStream/TriggerExecution", APIRequestVerb.Post, args))
                 {
-                    using (var memoryStream = ConvertResultToMemoryStream(result))
+                    using (var memoryStream = ConvertResultToMemoryStream(result) ?? new MemoryStream())
                     {
                         memoryStream.Position = 0;
                         using (var fileStream = new System.IO.FileStream(exportPath, System.IO.FileMode.Create, System.IO.FileAccess.Write))
