@@ -54,8 +54,8 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
         /// </summary>
         private ClientSession CurrentSession;
         /// <summary>
-        /// Applies only until OnPageHostLoaded reads MaxDashboardWidgets. From then on it is at
-        /// least 1.
+        /// Kept when OnPageHostLoaded finds no MaxDashboardWidgets setting. A setting that is
+        /// present makes it at least 1.
         /// </summary>
         private int MaxAllowedWidgets = 30;
         private DispatcherTimer AutoRefreshTimer;
@@ -458,9 +458,9 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
             {
                 CurrentSession = ClientSessionHelper.CurrentSession;
 
-                MaxAllowedWidgets = ClientSessionHelper.CurrentSession.GetConfigValueOrDefault<int>("MaxDashboardWidgets");
-                // A missing or non-positive setting is clamped to 1, so AddNewWidget and CloneItem
-                // can still enable for an empty dashboard.
+                MaxAllowedWidgets = ClientSessionHelper.CurrentSession.GetConfigValueOrDefault<int?>("MaxDashboardWidgets") ?? MaxAllowedWidgets;
+                // A missing setting keeps the default of 30. A non-positive one is clamped to 1, so
+                // AddNewWidget and CloneItem can still enable for an empty dashboard.
                 if (MaxAllowedWidgets < 1)
                     MaxAllowedWidgets = 1;
 
