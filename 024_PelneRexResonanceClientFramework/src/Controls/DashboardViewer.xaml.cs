@@ -560,7 +560,14 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         CellsPendingLoad.Remove(cellInfo!);
                         // The cell is no longer pending, so this call loads the real part into the
                         // same grid position.
-                        RenderCell(cell);
+                        try
+                        {
+                            RenderCell(cell);
+                        }
+                        catch (Exception ex)
+                        {
+                            AppMessageExceptionHandler.HandleUIException(ex, "UI Policy");
+                        }
 
                         // AllPartsLoaded is raised when the last pending cell finishes. A
                         // dashboard with no pending cells never raises it.
