@@ -129,4 +129,18 @@ public class WorkflowPlanTests
 
         Assert.Same(channel, Assert.Single(step.BroadcastChannelList).Channel);
     }
+
+    [Fact]
+    public void Copy_of_a_channel_action_keeps_inputs_of_its_own()
+    {
+        var action = new ActionChannelExecution();
+        action.InputSamples.Add(new DataflowInput { InputName = "Sample A" });
+        var copy = (ActionChannelExecution)action.Copy();
+
+        copy.InputSamples.Clear();
+        copy.InputMeta.Add(new MetadataInput("Region"));
+
+        Assert.Equal("Sample A", Assert.Single(action.InputSamples).InputName);
+        Assert.Empty(action.InputMeta);
+    }
 }

@@ -199,16 +199,16 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessAction
         }
 
         /// <summary>
-        /// Input samples and metadata are shared with the copy by reference, so editing the
-        /// collection on either action changes both.
+        /// The copy gets collections of its own holding the same input samples and metadata, so
+        /// adding, removing or reloading inputs on one action leaves the other's unchanged.
         /// </summary>
         protected override void CopyBase(IAction action)
         {
             base.CopyBase(action);
             var a = (IActionDataflow)action;
             a.ActivityName = this.ActivityName;
-            a.InputSamples = this.InputSamples;
-            a.InputMeta = this.InputMeta;
+            a.InputSamples = new ObservableCollection<DataflowInput>(this.InputSamples);
+            a.InputMeta = new ObservableCollection<MetadataInput>(this.InputMeta);
         }
 
         public override XElement GetXML(Dictionary<String, object> param, SharedSerializedObjectList SharedObjects)
