@@ -475,9 +475,9 @@ namespace PelneRex.Resonance.Process.Dataflow
                     // are used.
                     sourceOrdinals = ResolveSourceOrdinals(dataImportColumns, fields, definitionHasHeaderRow);
 
-                    // Only consume the first line as a row of data when the definition's column
-                    // names do not look like header names.
-                    if (!definitionListLooksLikeHeaders)
+                    // Only consume the first line as a row of data when the definition has no
+                    // header row or its column names do not look like header names.
+                    if (!definitionHasHeaderRow || !definitionListLooksLikeHeaders)
                     {
                         DataImportRow rowDefinition = new DataImportRow();
                         foreach (DataImportColumn column in columns)

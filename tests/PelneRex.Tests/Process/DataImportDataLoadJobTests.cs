@@ -119,4 +119,20 @@ public class DataImportDataLoadJobTests
         Assert.True(DataImportHelper.ExtractDataFromFileStream(reader, ',', 10, definition, ref columns, rows, true));
         Assert.All(rows.Single().Values, v => Assert.True(v.IsValid, v.InvalidReason));
     }
+
+    [Fact]
+    public void Data_import_preview_of_a_file_without_a_header_shows_its_first_line_as_a_row()
+    {
+        var definition = new List<DataImportColumn>
+        {
+            new() { Name = "Column1", DataType = ColumnDataType.Integer, SourceOrdinal = 0 },
+            new() { Name = "Column2", DataType = ColumnDataType.String, Length = 10, SourceOrdinal = 1 }
+        };
+        var columns = new List<DataImportColumn>();
+        var rows = new List<DataImportRow>();
+        using var reader = new StreamReader(new MemoryStream(System.Text.Encoding.UTF8.GetBytes("1,Ann\n2,Bob\n")));
+
+        Assert.True(DataImportHelper.ExtractDataFromFileStream(reader, ',', 10, definition, ref columns, rows, false));
+        Assert.Equal(new[] { "Ann", "Bob" }, rows.Select(r => r.Values[1].Value));
+    }
 }
