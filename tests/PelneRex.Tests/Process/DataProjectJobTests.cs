@@ -2,14 +2,17 @@ using System.Xml.Linq;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.ClientJobs.DataProjects;
+using PelneRex.Resonance.Process.DataIntake.Analysis;
 using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement;
 using PelneRex.Resonance.Process.DataIntake.FileDefinition;
 using PelneRex.Resonance.Process.DataIntake.Project;
 using PelneRex.Shared.DatabaseAccess;
 using PelneRex.Shared.DataModels;
 using PelneRex.Shared.DataModels.Client;
+using PelneRex.Shared.Exceptions;
 using PelneRex.Shared.SessionStorage;
 using PelneRex.Tests.Databases;
+using PelneRex.Tests.Shared;
 using Xunit;
 
 namespace PelneRex.Tests.Process;
@@ -84,5 +87,26 @@ public sealed class DataProjectJobTests : IDisposable
         var connection = new DataManagementDBConnection("data source=dw1;Initial Catalog=sales;User Id=dm;Password=s3cr=t==");
 
         Assert.Equal(("dw1", "sales", "dm", "s3cr=t=="), (connection.Server, connection.Database, connection.UserName, connection.Password));
+    }
+
+    [Fact]
+    public void Fixed_width_analysis_stops_once_failed_records_pass_the_allowed_share_of_records()
+    {
+        using var tenant = new TestTenant();
+        var ops = tenant.Connections.OperationDatabase;
+        foreach (var (name, value) in new[] { ("MinimumNumberOfAnalyzeFailures", "2"), ("MaximumPercentAnalyzeFailures", "20"), ("NumberFirstLinesToRead", "1000"), ("AnalyzeEveryNLines", "1") })
+        {
+            SetConfig(ops, name, value, "String");
+        }
+        var schema = new FileSchema();
+        schema.Fields.SetAsWidthArray(new[] { 5, 5, 5 });
+        var file = new FileInstance { Options = new FileOptionsFixedWidth { AllowShortLines = false }, Schema = schema, MinimalSchema = new FileSchema() };
+        // ten whole records of three fields, then three cut short: 3 failures in 13 records is over 20 %
+        var path = Path.Combine(_landing, "people.txt");
+        System.IO.File.WriteAllLines(path, Enumerable.Repeat("Ann  34   Cork ", 10).Concat(Enumerable.Repeat("Bob", 3)));
+        var analyzer = (FileAnalyzerFixedWidth)file.Options.GetAnalyzer();
+
+        var ex = Assert.Throws<DataIntakeUserException>(() => analyzer.AnalyzeFileSchema(path, file, new DatabaseConnectionDetails { ConnectionStrings = tenant.Connections }));
+        Assert.Equal("ErrorsWereFoundAfterAnalyzingRecords", ex.ResourceKey);
     }
 }

@@ -145,9 +145,9 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                     {
                         schema.Fields.Add(new FileField(value));
                     }
-                    // This counts one per field value, not one per line.
-                    this.RecordsParsed++;
                 }
+                // One record is counted per line, whatever its number of fields.
+                this.RecordsParsed++;
 
                 return schema;
             }
@@ -173,8 +173,8 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                     {
                         currentSchema.Fields[i].Expand(values[i]);
                     }
-                    this.RecordsParsed++;
                 }
+                this.RecordsParsed++;
             }
             catch (Exception ex)
             {
