@@ -4,6 +4,7 @@ using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.ClientJobs.DataProjects;
 using PelneRex.Resonance.Process.DataIntake.Analysis;
 using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement;
+using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blocks;
 using PelneRex.Resonance.Process.DataIntake.FileDefinition;
 using PelneRex.Resonance.Process.DataIntake.Project;
 using PelneRex.Shared.DatabaseAccess;
@@ -108,5 +109,18 @@ public sealed class DataProjectJobTests : IDisposable
 
         var ex = Assert.Throws<DataIntakeUserException>(() => analyzer.AnalyzeFileSchema(path, file, new DatabaseConnectionDetails { ConnectionStrings = tenant.Connections }));
         Assert.Equal("ErrorsWereFoundAfterAnalyzingRecords", ex.ResourceKey);
+    }
+
+    [Fact]
+    public void Select_block_passes_a_renamed_field_on_under_its_output_name()
+    {
+        var select = new BlockSelect();
+        select.SelectFields.Add(new SelectField { Field = new FileField { DisplayName = "Amount" }, Selected = true, OutputName = "Spend" });
+        select.SelectFields.Add(new SelectField { Field = new FileField { DisplayName = "City" }, Selected = true });
+
+        var output = select.GetOutputSchema();
+
+        Assert.Equal(new[] { "SPEND", "CITY" }, output.Fields.Select(f => f.DatabaseName));
+        Assert.Equal("AMOUNT", select.SelectFields[0].Field.DatabaseName);
     }
 }

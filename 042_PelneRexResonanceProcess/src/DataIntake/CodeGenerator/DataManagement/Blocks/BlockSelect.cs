@@ -109,9 +109,15 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blo
             {
                 if (field.Selected)
                 {
-                    // The original field object is added as is, so the output schema does not
-                    // carry the OutputName rename.
-                    this.OutputSchema.Fields.Add(field.Field);
+                    // A renamed field is added as a copy under its OutputName, as the XML renames
+                    // it; the input field itself keeps its name.
+                    var outputField = field.Field;
+                    if (!string.IsNullOrEmpty(field.OutputName))
+                    {
+                        outputField = field.Field.Copy();
+                        outputField.DisplayName = field.OutputName;
+                    }
+                    this.OutputSchema.Fields.Add(outputField);
                 }
             }
             return this.OutputSchema;
