@@ -3129,6 +3129,13 @@ namespace PelneRex.Resonance.OutboundDelivery
                             }
                         }
 
+                        // The table begin marker is shorter than the dynamic one, so what was read
+                        // is cut back to it when it starts with it.
+                        if (assetContentBegin.ToString().StartsWith(tableAssetBegin, StringComparison.Ordinal))
+                        {
+                            assetContentBegin.Length = tableAssetBegin.Length;
+                        }
+
                         var assetPosition = new AssetPosition();
                         if (dynamicAssetBegin.Equals(assetContentBegin.ToString().Trim()) ||
                             tableAssetBegin.Equals(assetContentBegin.ToString().Trim()))

@@ -451,14 +451,16 @@ namespace PelneRex.Resonance.OutboundDelivery
                         {
                             StringBuilder text = new(128);
                             // Reads as many characters as the dynamic begin tag is long. The table
-                            // begin tag is shorter, so a table match depends on Trim removing the
-                            // extra trailing characters. Near the end of the content fewer
-                            // characters may be read, and then neither tag matches.
+                            // begin tag is shorter, so what was read is cut back to it when it
+                            // starts with it. Near the end of the content fewer characters may be
+                            // read, and then the dynamic tag cannot match.
                             for (int i = 0; i < DynamicAssetBeginTag.Length; i++)
                             {
                                 if (i + length < convertedContent.Length)
                                     text.Append(convertedContent[i + length]);
                             }
+                            if (text.ToString().StartsWith(TableAssetBeginTag, StringComparison.Ordinal))
+                                text.Length = TableAssetBeginTag.Length;
 
                             AssetPosition tag = new();
                             string result = text.ToString().Trim();
@@ -469,7 +471,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                                 tag.ContentOffset = result.Length;
                                 assetTags.Push(tag);
                                 // Skips past the begin tag. The extra +1 at the bottom of the loop
-                                // lands just after the characters that were read.
+                                // lands just after the tag.
                                 length += text.Length - 1;
                             }
                         }

@@ -1,6 +1,7 @@
 using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.OutboundDelivery;
 using PelneRex.Resonance.OutboundDelivery.MailMerge;
+using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Shared;
 using PelneRex.Shared;
@@ -74,6 +75,23 @@ public class OutboundDeliveryChannelTests
 
         Assert.Equal("Murphy7", File.ReadAllText(helper.ExportSourcePath).TrimEnd());
         Directory.Delete(output, true);
+    }
+
+    [Fact]
+    public void Table_asset_whose_content_follows_its_begin_tag_directly_becomes_an_asset_column()
+    {
+        var mailMerge = new MailMergeParameters
+        {
+            Channel = new ChannelOutboundDelivery { StartTag = "%%", EndTag = "%%" },
+            Templates = [PersonalizeContentTemplate.Create("html", "Hi <![TABLE_ASSET_CONTENT[<table></table>]]>")]
+        };
+        var export = new OutboundDataExport(new ExportTemplate(), "out", "od.txt", null, "%%", "%%", [], null, null, mailMerge)
+        {
+            IsContentExported = true,
+            OutboundDeliveryContent = "Hi %%rootAssetContent_1%%"
+        };
+
+        Assert.Equal(new object[] { "<table></table>" }, export.AddExternalData([]));
     }
 
     [Fact]
