@@ -459,6 +459,7 @@ namespace PelneRex.Azure.Execution.AzureStorage
                 {
 
                     var fileSystems = _dataLakeServiceClient.GetFileSystems();
+                    var isFileSystem = fileSystems.Any(fileSystem => string.Equals(containerName, fileSystem.Name));
                     foreach (var fileSystem in fileSystems)
                     {
                         var fileSystemClient = _dataLakeServiceClient.GetFileSystemClient(fileSystem.Name);
@@ -469,10 +470,13 @@ namespace PelneRex.Azure.Execution.AzureStorage
                             fileSystemClient.Delete();
                             break;
                         }
+                        if (isFileSystem)
+                        {
+                            continue;
+                        }
                         var folders = fileSystemClient.GetPaths();
-                        // In file systems that do not match, any top-level path with that same
-                        // name is deleted as a directory. This scan runs only for file systems
-                        // reached before a matching one.
+                        // When no file system has that name, any top-level path with that same
+                        // name is deleted as a directory.
                         foreach (var folder in folders)
                         {
                             var directoryClient = fileSystemClient.GetDirectoryClient(containerName);
