@@ -497,6 +497,7 @@ namespace PelneRex.Resonance.Web.Shared
         /// </summary>
         public static async Task SetWebVisitorAsync( CacheAccess cacheProfile, CacheAccess cacheHistory, CacheAccess visitorBackupCache, string visitorID, WebVisitor visitor, string deviceID, bool logVerboseEntry, bool checkForProfileUpdatesOnSave, bool isSaveThread)
         {
+            WebVisitorHistory history = null;
             try
             {
                 TraceLogHelper.SendTraceInformation("Saving visitor profile", global::Microsoft.Extensions.Logging.LogLevel.Information, visitorID, RealtimeLogCategory.Shared);
@@ -537,7 +538,7 @@ namespace PelneRex.Resonance.Web.Shared
 
                 if (visitor.IsHistoryCachedSeperately)
                 {
-                    WebVisitorHistory history = visitor.History;
+                    history = visitor.History;
                     if (history != null)
                     {
 
@@ -626,7 +627,7 @@ namespace PelneRex.Resonance.Web.Shared
 
                     // Restores the history that was detached before serialising, so the caller's
                     // visitor object is unchanged after the save. If an exception is thrown before
-                    // this line, the visitor is left with an empty history.
+                    // this line, the catch below restores it.
                     visitor.History = history;
                 }
                 else
@@ -682,7 +683,11 @@ namespace PelneRex.Resonance.Web.Shared
             catch (Exception ex)
             {
                 // Errors are logged and swallowed, so callers, including fire-and-forget saves,
-                // never see a failed save.
+                // never see a failed save; history detached for the main cache is put back.
+                if (history != null)
+                {
+                    visitor.History = history;
+                }
                 TraceLogHelper.SendTraceError(ex, "Error saving visitor profile", visitorID, RealtimeLogCategory.Shared);
             }
         }

@@ -2,6 +2,7 @@ using System.Xml.Linq;
 using Microsoft.Extensions.Caching.Memory;
 using Microsoft.Extensions.Internal;
 using PelneRex.Resonance.Web.Shared;
+using PelneRex.Resonance.Web.Shared.AgentModels;
 using PelneRex.Resonance.Web.Shared.ConfigurationModels;
 using PelneRex.Shared.Configuration.Core;
 using Xunit;
@@ -111,5 +112,27 @@ public class RealtimeCacheTests
 
         Assert.Empty(main.Values);
         Assert.Empty(history.Values);
+    }
+
+    // A main cache that keeps visitors field by field and cannot be written to.
+    private sealed class VisitorCacheThatRefusesWrites : WebCache, IWebCacheVisitor
+    {
+        public Task<VisitorCacheObject?> GetVisitorAsync(string key, bool includeProfile, bool includeHistory) => Task.FromResult<VisitorCacheObject?>(null);
+        public Task PutVisitorAsync(string key, VisitorCacheObject visitorDetails, bool includeProfile, bool includeHistory, int duration) => throw new InvalidOperationException("not reachable");
+        public Task DeleteVisitorAsync(string key) => Task.CompletedTask;
+    }
+
+    [Fact]
+    public async Task Visitor_keeps_its_history_when_the_main_cache_cannot_be_written()
+    {
+        var visitor = new WebVisitor();
+        var history = visitor.History;
+
+        await VisitorCachePersister.SetWebVisitorAsync(
+            new CacheAccess { CacheSettings = new CacheSettings { WebCache = new VisitorCacheThatRefusesWrites() }, Profile = new ProfileSettings() },
+            new CacheAccess { CacheSettings = new CacheSettings { WebCache = new WebCache() }, Profile = new ProfileSettings() },
+            null!, "v1", visitor, "d1", false, false, false);
+
+        Assert.Same(history, visitor.History);
     }
 }
