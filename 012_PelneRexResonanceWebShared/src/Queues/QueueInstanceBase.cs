@@ -22,7 +22,7 @@ namespace PelneRex.Resonance.Web.Shared.Queues
         protected int _maxNumberQueueMessages; //should be greater than _sendBatchSize
         protected int _sendBatchSize = 1;
 
-        protected readonly ConcurrentQueue<string> _sendMessageQueue = new();
+        protected readonly ConcurrentQueue<(string Body, int DaysExpiry, string Label, Dictionary<string, string>? Properties)> _sendMessageQueue = new();
         /// <summary>
         /// Starts as an already completed task so the first send always starts a drain task and
         /// dispose has something to await.
@@ -251,7 +251,7 @@ namespace PelneRex.Resonance.Web.Shared.Queues
 
                 // Enqueued before the drain check so a task that is starting or running picks this
                 // message up.
-                _sendMessageQueue.Enqueue(messageBody);
+                _sendMessageQueue.Enqueue((messageBody, daysExpiry, messageLabel, queueProperties));
                 //This _sendErrorMessage should be empty, since CheckInternalSendQueueAvailability only
                 //throws the exception it is queue if the queue is full and we can not send any more message to the queue at so far
                 if (!string.IsNullOrEmpty(errorMessage))
@@ -266,8 +266,8 @@ namespace PelneRex.Resonance.Web.Shared.Queues
                     if ((_sendMessageTask?.IsCompleted ?? true) || _sendMessageTask.IsFaulted ||
                         _sendMessageTask.IsCanceled)
                     {
-                        // daysExpiry, label and properties from this call apply to every
-                        // message the task drains, including ones queued by other calls.
+                        // Each message the task drains is sent with the expiry, label and
+                        // properties it was queued with, including ones queued by other calls.
                         _sendMessageTask = Task.Run(() => { return SendMessages(daysExpiry, messageLabel, queueProperties, _sendBatchSize); });
                     }
                 }
@@ -292,11 +292,11 @@ namespace PelneRex.Resonance.Web.Shared.Queues
 
                 // Messages enqueued while this loop runs are sent by this same task; the final
                 // empty check is made under the lock, so a later message starts a new task.
-                while (_sendMessageQueue.TryDequeue(out string? value) || TryDequeueOrFinish(result, out value))
+                while (_sendMessageQueue.TryDequeue(out var value) || TryDequeueOrFinish(result, out value))
                 {
                     try
                     {
-                        await SendMessageAsync(value, daysExpiry, messageLabel, queueProperties).ConfigureAwait(false);
+                        await SendMessageAsync(value.Body, value.DaysExpiry, value.Label, value.Properties).ConfigureAwait(false);
                     }
                     catch (Exception ex)
                     {
@@ -322,7 +322,7 @@ namespace PelneRex.Resonance.Web.Shared.Queues
             }
         }
 
-        private bool TryDequeueOrFinish(SendQueueResults result, out string? value)
+        private bool TryDequeueOrFinish(SendQueueResults result, out (string Body, int DaysExpiry, string Label, Dictionary<string, string>? Properties) value)
         {
             lock (_sendMessageLocker)
             {
