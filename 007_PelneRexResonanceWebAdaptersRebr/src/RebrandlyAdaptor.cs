@@ -372,11 +372,9 @@ public class RebrandlyAdaptor : WebAdaptorBase
         get
         {
             var issues = base.ValidationIssues;
-            // In the Deleted, CreatedAndDeleted and Dirty states only the base issues are
-            // returned, and the workspace and domain checks are skipped.
-            if(PersistanceState == ePersistanceState.Deleted ||
-                PersistanceState == ePersistanceState.Deleted ||
-                PersistanceState == ePersistanceState.Edited)
+            // In the Deleted state only the base issues are returned, and the workspace and
+            // domain checks are skipped.
+            if(PersistanceState == ePersistanceState.Deleted)
             {
                 return issues;
             }
