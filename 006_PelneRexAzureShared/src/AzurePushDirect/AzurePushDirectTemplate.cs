@@ -92,9 +92,10 @@ public class AzurePushDirectTemplate : OfferTemplateBase
         get
         {
             var issues = base.ValidationIssues;
-            // Requires MessageContent to be set; a null value throws here.
-            var embeddedObjects = this.MessageContent.GetAllEmbeddedObjects();
-            if (string.IsNullOrEmpty(MessageContent.Content))
+            // A template whose MessageContent is not set yet has no embedded objects and reports
+            // the missing message.
+            var embeddedObjects = this.MessageContent?.GetAllEmbeddedObjects() ?? new List<EmbeddedObject>();
+            if (string.IsNullOrEmpty(MessageContent?.Content))
             {
                 issues.Add(PluginValidationIssue.NewAzurePushDirectNotificationTemplateNoPushNotificationMessageHasBeenProvided());
             }

@@ -117,4 +117,10 @@ public class AzurePushDirectChannelTests
 
         Assert.Contains(string.Format(PelneRex.Plugins.Globalization.Shared.AttributeIsOfTypeAndIsNotSupportedYetWithinContent, seen.Name, ColumnDataType.DateTime), template.ValidationIssues);
     }
+
+    [Fact]
+    public void Template_whose_message_is_not_set_yet_reports_the_missing_message()
+    {
+        Assert.Contains(PelneRex.Plugins.Validation.PluginValidationIssue.NewAzurePushDirectNotificationTemplateNoPushNotificationMessageHasBeenProvided().Message, new AzurePushDirectTemplate().ValidationIssues);
+    }
 }
