@@ -691,11 +691,12 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         {
                             jsonArray.Add(personalizedContent);
                         }
-                        // The tracker cache is updated before the message is sent. A send that
-                        // then fails still marks the contact range as processed for resume.
-                        queueReader.UpdateBatchTrackerCache(cachedRecords, out var logMessage);
+                        // The tracker cache is updated only once the message is sent, so a send
+                        // that fails leaves the contact range to be sent again on resume.
+                        var logMessage = cachedRecords.MaxRPContactID > 0 ? "ContactIDs from " + cachedRecords.MinRPContactID + " - " + cachedRecords.MaxRPContactID : null;
                         LogCurrentActivity_FlushOnLargeOutput($"Sending {jsonArray.Count} batch(es) to the queue, {logMessage}", 1000);
                         QueuePersonalizeContent(queueReader, isCompleted: false, jsonArray.ToJsonString(), logMessage);
+                        queueReader.UpdateBatchTrackerCache(cachedRecords, out _);
                         successCount += jsonArray.Count;
                     }
                     catch (CacheNotAvailableException)
@@ -739,9 +740,10 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 }
                 try
                 {
-                    queueReader.UpdateBatchTrackerCache(cachedRecords, out var logMessage);
+                    var logMessage = cachedRecords.MaxRPContactID > 0 ? "ContactIDs from " + cachedRecords.MinRPContactID + " - " + cachedRecords.MaxRPContactID : null;
                     LogCurrentActivity_FlushOnLargeOutput($"Sending a batch of {jsonArray.Count} record(s) to the queue, {logMessage}", 1000);
                     QueuePersonalizeContent(queueReader, isCompleted: false, jsonArray.ToJsonString(), logMessage);
+                    queueReader.UpdateBatchTrackerCache(cachedRecords, out _);
                     successCount += jsonArray.Count;
                 }
                 catch (CacheNotAvailableException)
