@@ -351,14 +351,14 @@ namespace PelneRex.Resonance.Process.QueueProcessing.CallbackService
                 databaseObjects.QueryGenerator.GetQueryStrings_DropTable(tidyQueries, databaseObjects.QueryGenerator.WriteSchema, importDestinationTempDatabaseTable.TableName);
 
                 databaseObjects.DatabaseAccess.PerformBulkInsert(databaseObjects.QueryGenerator.WriteSchema, importDestinationTempDatabaseTable.TableName, importTable);
-                // The rows are cleared once they are in staging, so the caller's later Clear is a
-                // no-op.
-                importTable.Clear();
 
                 // The drop runs after the insert-from-source in the same batch, so the staging
                 // table is gone only after the merge.
                 queries.AddRange(tidyQueries);
                 databaseObjects.DatabaseAccess.Execute(queries);
+                // The rows are cleared only once they are merged, so a failed merge keeps them
+                // for the next flush; the caller's later Clear is a no-op.
+                importTable.Clear();
             }
             catch (Exception ex)
             {
