@@ -242,9 +242,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     }
 
                     DataSamplerSelect dataSamplerSelect = new DataSamplerSelect(expAttrList);
-                    // The select is flagged to return JSON. This matches the JSON-based handling
-                    // of map items above.
-                    dataSamplerSelect.SelectAsJSON = true;
+                    // The select is flagged to return JSON where the query generator supports it.
+                    // This matches the JSON-based handling of map items above.
+                    dataSamplerSelect.SelectAsJSON = _actionInstance.ProcessInstance.QueryGenerator.IsSelectAsJSONSupported;
                     dataSamplerSelect.Filters.Add(offerFilter);
 
                     //apply list suppression join override
