@@ -320,6 +320,14 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 
                                     Thread.Sleep(100);
                                 }
+
+                                // A failed upload is rethrown here, and batches still queued after the
+                                // time limit stop the method too, so no sync date moves past unsent rows.
+                                _processSalesforceTask.Wait();
+                                if (!this.taskQueue.IsEmpty)
+                                {
+                                    throw new OperationCanceledException(this.taskCancellationToken);
+                                }
                             }
                             catch (AggregateException ae)
                             {
@@ -331,8 +339,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                         dataTable.Clear();
                         trackingStatements.Clear();
 
-                        // Sync dates are saved only after the upload task has finished, and they
-                        // are written in ascending execution order.
+                        // Sync dates are saved only after the upload task has sent every batch, and
+                        // they are written in ascending execution order.
                         if (leadActivitySynches.Any())
                         {
                             leadActivitySynches.Sort((x, y) => x.SalesForceChannelExecutionID.CompareTo(y.SalesForceChannelExecutionID));

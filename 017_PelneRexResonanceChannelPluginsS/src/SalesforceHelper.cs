@@ -562,8 +562,9 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                         }, cancellationToken);
 
                         // The caller polls every 100 ms; after ProcessingTimeout minutes (60)
-                        // cancellation is requested, and the consumer stops before its next batch,
-                        // leaving the lookup table partly filled without an error.
+                        // cancellation is requested, and the consumer stops before its next batch.
+                        // A failed insert or the cancel then fails the lookup rather than leave the
+                        // table partly filled.
                         while (!Task.WhenAll(importDataToDB).IsCompleted)
                         {
                             if ((DateTime.Now - startTime).TotalMinutes > ProcessingTimeout)
@@ -572,6 +573,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                             }
                             Thread.Sleep(100);
                         }
+                        importDataToDB.Wait();
+                        cancellationToken.ThrowIfCancellationRequested();
                     }
                     catch (AggregateException me)
                     {

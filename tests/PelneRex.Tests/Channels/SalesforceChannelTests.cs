@@ -205,4 +205,65 @@ public class SalesforceChannelTests
         Assert.Equal(new[] { "\"701C\",\"00Q1\"", "\"701C\",\"00Q3\"" }, batches[1].Skip(1).Select(l => string.Join(",", l.Split(',').Take(2))));
         Assert.Contains("<operation>insert</operation><object>lead</object>", server.Requests.First(r => r.PathAndQuery == "/services/async/52.0/job/").Body);
     }
+
+    /// <summary>
+    /// The service as a synchronisation meets it: an object without the tracking fields, every bulk query answered with
+    /// no result but the lookup of the leads made for contacts, lead 00Q1 for contact 1. A job of tasks is refused (and
+    /// with no file output directory set for the cluster, a task upload has no pickup folder and fails before it).
+    /// </summary>
+    private static (int, string) Synchronise(LoopbackServer.Request r, LoopbackServer server)
+    {
+        string LastQuery()
+        {
+            lock (server.Requests)
+            {
+                return server.Requests.Last(q => (q.Method, q.PathAndQuery) == ("POST", "/services/async/52.0/job/750/batch")).Body;
+            }
+        }
+
+        return r.PathAndQuery.EndsWith("/describe") ? (200, "{\"fields\":[]}")
+            : (r.Method, r.PathAndQuery) switch
+            {
+                ("POST", "/services/async/52.0/job/") when r.Body.Contains("<object>Task</object>", StringComparison.OrdinalIgnoreCase) =>
+                    (400, $"<error xmlns=\"{Bulk}\"><exceptionCode>InvalidEntity</exceptionCode><exceptionMessage>Entity 'Task' is not supported by the Bulk API.</exceptionMessage></error>"),
+                ("GET", "/services/async/52.0/job/750/batch/751/result") => (200, LastQuery().StartsWith("select RPContactId__c, Id from Lead")
+                    ? $"<result-list xmlns=\"{Bulk}\"><result>754</result></result-list>"
+                    : $"<result-list xmlns=\"{Bulk}\"/>"),
+                ("GET", "/services/async/52.0/job/750/batch/751/result/754") => (200, "\"RPContactId__c\",\"Id\"\n\"1\",\"00Q1\"\n"),
+                _ => Salesforce(r, server.Url)
+            };
+    }
+
+    [Fact]
+    public void Failed_activity_upload_fails_the_synchronisation_and_leaves_the_executions_sync_date_unsaved()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        LoopbackServer? server = null;
+        using var listener = server = new LoopbackServer(r => Synchronise(r, server!));
+        var channel = Channel(server.Url);
+        channel.SalesForceObjectID = (int)SalesforceObjectEnum.Lead;
+        channel.SalesForceTableName = "Leads";
+        channel.SalesforceFieldMappings = new ObservableCollection<SalesforceFieldMapping>();
+        var audience = new DataflowTemplateDefinition("Customers") { ResolutionLevel = new ResolutionLevel(db.Customers, db.CustomerID) };
+        PelneRex.Shared.SessionStorage.CollectionPersistence.UpdateObjects(db.Tenant.Connections.OperationDatabase, new DataflowTemplateDefinitions { audience });
+        // execution 1 e-mailed Murphy, contact 1, as its results and their details record it
+        db.Objects.DatabaseAccess.Execute(new List<string>
+        {
+            "CREATE TABLE public.\"Results\" (\"CustomerID\" int, \"OfferName\" varchar(100), \"OfferChannelSubName\" varchar(100), \"Timestamp\" timestamp, \"AddressKey\" varchar(100), \"RPContactID\" bigint, \"ChannelExecutionID\" int, \"Selected\" boolean)",
+            "INSERT INTO public.\"Results\" VALUES (1, 'Spring offer', 'Email', '2026-01-10 10:00:00', 'murphy@example.com', 1, 1, true)",
+            "CREATE TABLE public.\"Results_Details\" (\"ChannelExecutionID\" int, \"DeliveryMethod\" varchar(50))",
+            "INSERT INTO public.\"Results_Details\" VALUES (1, 'Email')"
+        });
+        var execution = new ChannelExecution
+        {
+            ChannelExecutionID = 1, ChannelID = channel.ID, DataflowTemplateDefinitionID = audience.ID, ResultsTableName = "Results", ExecutionStatus = "Successful", ExecutionDate = DateTime.Now, IsActive = true
+        };
+        // synchronised up to New Year's Day
+        var details = System.Xml.Linq.XElement.Parse("<r><channelExecution id=\"1\" jobTaskLastSynch=\"2026-01-01T00:00:00\" /></r>");
+
+        channel.SynchroniseData(null!, db.Tenant.Connections, db.Objects, new List<ChannelExecution> { execution }, "", details);
+
+        // the upload of Murphy's e-mail failed, so the next synchronisation sends it again
+        Assert.Equal("2026-01-01T00:00:00", (string?)details.Element("channelExecution")!.Attribute("jobTaskLastSynch"));
+    }
 }
