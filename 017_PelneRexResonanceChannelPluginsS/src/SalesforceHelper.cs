@@ -222,19 +222,18 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                                 }
                                 table.Rows.Clear();
                             }
-
-                            // The swap runs per CSV stream: drop the live table, rename the
-                            // freshly loaded table into its place, then drop the import name in
-                            // case the rename left it behind. With more than one stream, later
-                            // streams find the import table already renamed away.
-                            queries = new List<string>();
-                            databaseObjects.QueryGenerator.GetQueryStrings_DropTable(queries, databaseObjects.QueryGenerator.WriteSchema, mappingTable);
-                            queries.AddRange(databaseObjects.QueryGenerator.GetQueryStrings_RenameTable(databaseObjects.QueryGenerator.WriteSchema, dataSynchronizationTable, mappingTable));
-                            databaseObjects.QueryGenerator.GetQueryStrings_DropTable(queries, databaseObjects.QueryGenerator.WriteSchema, dataSynchronizationTable);
-                            databaseObjects.DatabaseAccess.Execute(queries);
                         }
                     }
                 }
+
+                // The swap runs once, after every CSV stream is loaded: drop the live table, rename
+                // the freshly loaded table into its place, then drop the import name in case the
+                // rename left it behind.
+                queries = new List<string>();
+                databaseObjects.QueryGenerator.GetQueryStrings_DropTable(queries, databaseObjects.QueryGenerator.WriteSchema, mappingTable);
+                queries.AddRange(databaseObjects.QueryGenerator.GetQueryStrings_RenameTable(databaseObjects.QueryGenerator.WriteSchema, dataSynchronizationTable, mappingTable));
+                databaseObjects.QueryGenerator.GetQueryStrings_DropTable(queries, databaseObjects.QueryGenerator.WriteSchema, dataSynchronizationTable);
+                databaseObjects.DatabaseAccess.Execute(queries);
             }
             catch (Exception ex)
             {

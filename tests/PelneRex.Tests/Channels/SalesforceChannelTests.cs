@@ -208,8 +208,9 @@ public class SalesforceChannelTests
 
     /// <summary>
     /// The service as a synchronisation meets it: an object without the tracking fields, every bulk query answered with
-    /// no result but the lookup of the leads made for contacts, lead 00Q1 for contact 1. A job of tasks is refused (and
-    /// with no file output directory set for the cluster, a task upload has no pickup folder and fails before it).
+    /// no result except two: the leads' own, whose records come back as two result files, Murphy and then Kelly, and the
+    /// lookup of the leads made for contacts, lead 00Q1 for contact 1. A job of tasks is refused (and with no file
+    /// output directory set for the cluster, a task upload has no pickup folder and fails before it).
     /// </summary>
     private static (int, string) Synchronise(LoopbackServer.Request r, LoopbackServer server)
     {
@@ -226,12 +227,38 @@ public class SalesforceChannelTests
             {
                 ("POST", "/services/async/52.0/job/") when r.Body.Contains("<object>Task</object>", StringComparison.OrdinalIgnoreCase) =>
                     (400, $"<error xmlns=\"{Bulk}\"><exceptionCode>InvalidEntity</exceptionCode><exceptionMessage>Entity 'Task' is not supported by the Bulk API.</exceptionMessage></error>"),
-                ("GET", "/services/async/52.0/job/750/batch/751/result") => (200, LastQuery().StartsWith("select RPContactId__c, Id from Lead")
-                    ? $"<result-list xmlns=\"{Bulk}\"><result>754</result></result-list>"
-                    : $"<result-list xmlns=\"{Bulk}\"/>"),
+                ("GET", "/services/async/52.0/job/750/batch/751/result") => (200, LastQuery() == "select LastName from Lead"
+                    ? $"<result-list xmlns=\"{Bulk}\"><result>752</result><result>753</result></result-list>"
+                    : LastQuery().StartsWith("select RPContactId__c, Id from Lead")
+                        ? $"<result-list xmlns=\"{Bulk}\"><result>754</result></result-list>"
+                        : $"<result-list xmlns=\"{Bulk}\"/>"),
                 ("GET", "/services/async/52.0/job/750/batch/751/result/754") => (200, "\"RPContactId__c\",\"Id\"\n\"1\",\"00Q1\"\n"),
+                ("GET", "/services/async/52.0/job/750/batch/751/result/752") => (200, "\"LastName\"\n\"Murphy\"\n"),
+                ("GET", "/services/async/52.0/job/750/batch/751/result/753") => (200, "\"LastName\"\n\"Kelly\"\n"),
                 _ => Salesforce(r, server.Url)
             };
+    }
+
+    [Fact]
+    public void Synchronisation_keeps_the_records_of_every_result_file_of_the_download_in_the_mapping_table()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        LoopbackServer? server = null;
+        using var listener = server = new LoopbackServer(r => Synchronise(r, server!));
+        var channel = Channel(server.Url);
+        channel.SalesForceObjectID = (int)SalesforceObjectEnum.Lead;
+        channel.SalesForceTableName = "Leads";
+        channel.SalesforceFieldMappings = new ObservableCollection<SalesforceFieldMapping>
+        {
+            new("Lead", "Last Name", "LastName", false, "", "string", 80, false) { Attribute = new AttributeColumn(db.Customers.GetColumn("Surname")) }
+        };
+        var execution = new ChannelExecution { ChannelExecutionID = 1, ChannelID = channel.ID, ExecutionStatus = "Successful", ExecutionDate = DateTime.Now, IsActive = true };
+
+        channel.SynchroniseData(null!, db.Tenant.Connections, db.Objects, new List<ChannelExecution> { execution }, "", new System.Xml.Linq.XElement("r"));
+
+        var table = Assert.Single(db.Objects.DatabaseAccess.GetDatatable("SELECT table_name FROM information_schema.tables WHERE table_name LIKE 'NORTALIA_SFLEAD%'").Rows.Cast<DataRow>());
+        var leads = db.Objects.DatabaseAccess.GetDatatable($"SELECT \"LastName\" FROM public.\"{table[0]}\" ORDER BY \"LastName\"");
+        Assert.Equal(new[] { "Kelly", "Murphy" }, leads.Rows.Cast<DataRow>().Select(r => (string)r[0]));
     }
 
     [Fact]
