@@ -824,6 +824,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             catch (Exception ex)
             {
                 LoggerHelper.HandleException(ex, LogCategory.BusinessError);
+                // The file saved before the event set was made holds no event set id; it goes, so a
+                // later run makes the event set again instead of uploading to none.
+                System.IO.File.Delete(Path.Combine(GetOutgoingDirectory(), UploadConfigFileName));
                 throw;
             }
         }
@@ -1770,6 +1773,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             catch (Exception ex)
             {
                 LoggerHelper.HandleException(ex, LogCategory.BusinessError);
+                // The file saved before the audience was made holds no audience id; it goes, so a
+                // later run makes the audience again instead of uploading to none.
+                System.IO.File.Delete(Path.Combine(GetOutgoingDirectory(), UploadConfigFileName));
                 throw;
             }
         }

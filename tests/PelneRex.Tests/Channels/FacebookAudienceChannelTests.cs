@@ -41,4 +41,22 @@ public class FacebookAudienceChannelTests
         Assert.Equal("0", (string?)XElement.Load(staged).Attribute("st"));
         Assert.Empty(Directory.GetFiles(Outgoing(instance), "*.json"));
     }
+
+    [Fact]
+    public void Real_time_offline_event_run_whose_event_set_cannot_be_created_leaves_no_event_set_file_behind()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var template = new FacebookAudienceTemplate
+        {
+            AudienceActionType = FacebookAudienceActionType.OfflineEvent,
+            OfflineEventTemplate = new FacebookAudienceOfflineEventTemplate { OfflineEventName = "Store sales", UploadTag = "store-sales", CustomerData = EventFields(db) }
+        };
+        var (instance, fulfil) = RealtimeRun<ActionInstanceFacebookAudience>(db, nameof(ChannelFacebookAudience), template, ("c1", Event(db, "Refund", "3")));
+
+        // the channel has no ad account, so the event set the run stages for itself is not created
+        Assert.ThrowsAny<Exception>(fulfil);
+
+        // so a later run creates it again instead of uploading to no event set
+        Assert.False(System.IO.File.Exists(Path.Combine(Outgoing(instance), "upload.xml")));
+    }
 }
